@@ -1,0 +1,6 @@
+using System.Configuration;
+using System.Web;
+
+namespace Jalnenex.HeadHunter.Web.Configuration
+{
+}

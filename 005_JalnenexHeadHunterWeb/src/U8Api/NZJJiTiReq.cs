@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using Jalnenex.HeadHunter.Web.U8Api;
+
+namespace Jalnenex.HeadHunter.Web.U8Api
+{
+    public class NZJJiTiReq : U8RequestParameter
+    {
+        public override string Url
+        {
+            get
+            {
+                return "/u8cloud/xsapi/voucher/nzjjt";
+            }
+        }
+
+        public string billno { get; set; }
+
+        public string billtype { get; set; }
+
+        public string billdate { get; set; }
+
+        public string bxr { get; set; }
+
+        public string zdr { get; set; }
+
+        public string expensetype1 { get; set; }
+
+        public string expensetype2 { get; set; }
+
+        public string bxcorp { get; set; }
+
+        public string bxdept { get; set; }
+
+        public string nsrlx { get; set; }
+
+        public string amount { get; set; }
+
+        public string summary { get; set; }
+
+        public List<jtdetail> details { get; set; }
+    }
+
+    public class NZJFFDFFReq : U8RequestParameter
+    {
+        public override string Url
+        {
+            get
+            {
+                return "/u8cloud/xsapi/voucher/nzjff";
+            }
+        }
+
+        public string billno { get; set; }
+
+        public string billtype { get; set; }
+
+        public string billdate { get; set; }
+
+        public string bxr { get; set; }
+
+        public string zdr { get; set; }
+
+        public string expensetype1 { get; set; }
+
+        public string expensetype2 { get; set; }
+
+        public string bxcorp { get; set; }
+
+        public string bxdept { get; set; }
+
+        public string nsrlx { get; set; }
+
+        public string nzjje { get; set; }
+
+        public string sfdf { get; set; }
+
+        public string stfcorp { get; set; }
+
+        public string accounttype { get; set; }
+
+        public string yhzh { get; set; }
+
+        public string sfje { get; set; }
+        /// <summary>
+        /// 被冲抵他方的管理人效
+        /// </summary>
+        public string gsje { get; set; }
+
+        public string summary { get; set; }
+        /// <summary>
+        /// 被冲抵他方的管理人员信息
+        /// </summary>
+        public List<wtfgsdetail> wtfgsdetails { get; set; }
+    }
+}

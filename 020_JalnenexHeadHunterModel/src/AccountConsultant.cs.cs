@@ -1,0 +1,9 @@
+namespace Jalnenex.HeadHunter.Model
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class AccountConsultant
+    {
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+
+namespace Jalnenex.HeadHunter.Model
+{
+	public abstract class AssessmentDetail
+	{
+		public long Id { get; set; }
+		public int AssessmentId { get; set; }
+		public DateTime PerformanceDate { get; set; }
+
+		//绩效归属人
+		public int? StaffId { get; set; }
+		public string StaffName { get; set; }
+
+		//绩效审核人
+		public int? CheckerStaffId { get; set; }
+		public string CheckerStaffName { get; set; }
+
+		public virtual Staff CheckerStaff { get; set; }
+		public virtual Staff Staff { get; set; }
+
+
+		#region 自定义方法
+		/// <summary>
+		/// 考核单细节添加
+		/// </summary>
+		/// <param name="detail"></param>
+		/// <returns></returns>
+		public bool Equals(AssessmentDetail detail)
+		{
+			// A null argument compares unequal. Id and AssessmentId take no part in the
+			// comparison.
+			if (detail == null)
+				return false;
+			// The names are compared with instance Equals. A null StaffName or CheckerStaffName on
+			// this object throws NullReferenceException, while a null name on the argument only
+			// gives false.
+			return StaffId == detail.StaffId &&
+					StaffName.Equals(detail.StaffName) &&
+					PerformanceDate == detail.PerformanceDate &&
+					CheckerStaffId == detail.CheckerStaffId &&
+					CheckerStaffName.Equals(detail.CheckerStaffName);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,6 @@
+namespace Jalnenex.HeadHunter.Model
+{
+    public partial class ClientOwnManager : ClientStaff
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Jalnenex.HeadHunter.Model
+{
+    public partial class InvestmentType
+    {
+        /// <summary>
+        /// Top level of the investment lookup; categories refer to it.
+        /// </summary>
+        public int InvestmentTypeId { get; set; }
+        public string InvestmentTypeName { get; set; }
+    }
+}

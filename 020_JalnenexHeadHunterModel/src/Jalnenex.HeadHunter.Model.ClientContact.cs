@@ -1,0 +1,3 @@
+namespace Jalnenex.HeadHunter.Model
+{
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace Jalnenex.HeadHunter.Model
+{
+    public partial class JobPushTemplateLog
+    {
+        /// <summary>
+        /// Like the follow log, but ParentId links entries together.
+        /// </summary>
+        public int Id { get; set; }
+        public string Html { get; set; }
+        public DateTime CreatedTime { get; set; }
+        public int StaffId { get; set; }
+        public int JobId { get; set; }
+        public int Type { get; set; }
+        public bool IsSend { get; set; }
+        public string Email { get; set; }
+        public int ParentId { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Jalnenex.HeadHunter.Model
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class KnowledgeBankConst
+    {
+
+    }
+
+}

@@ -1,0 +1,42 @@
+namespace Jalnenex.HeadHunter.Model
+{
+    /// <summary>
+    /// 替补确认收款凭证详情表
+    /// </summary>
+    public class RecheckCandidateSubstituteVoucherDetail
+    {
+        /// <summary>
+        /// ID
+        /// </summary>
+        public int Id { get; set; }
+        /// <summary>
+        /// 保存凭证详情
+        /// </summary>
+        public int RecheckId { get; set; }
+        /// <summary>
+        /// 凭证详细
+        /// </summary>
+        public int VoucherId { get; set; }
+        /// <summary>
+        /// 金额
+        /// </summary>
+        public string amount { get; set; }
+        /// <summary>
+        /// 方向
+        /// </summary>
+        public string direction { get; set; }
+        /// <summary>
+        ///  是否辅助项核算
+        /// </summary>
+        public string sfhc { get; set; }
+        /// <summary>
+        /// 科目编码
+        /// </summary>
+        public string yskm { get; set; }
+        /// <summary>
+        // 辅助项核算
+        // 发票类型
+        /// </summary>
+        public string fplx { get; set; }
+    }
+}

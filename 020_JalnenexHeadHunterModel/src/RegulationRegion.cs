@@ -1,0 +1,23 @@
+using System;
+
+namespace Jalnenex.HeadHunter.Model
+{
+    /// <summary>
+    /// Region scope row of a regulation, keyed by RegulationId.
+    /// </summary>
+    public class RegulationRegion
+    {
+        public int Id { get; set; }
+        public int RegulationId { get; set; }
+        public int RegionId { get; set; }
+        /// <summary>
+        /// Name copied onto the row, so renaming the region does not update it.
+        /// </summary>
+        public string RegionName { get; set; }
+        public DateTime CreatTime { get; set; }
+        /// <summary>
+        /// 用于数据交换role记录增加类型
+        /// </summary>
+        public int Type { get; set; }
+    }
+}

@@ -1,0 +1,2302 @@
+using Jalnenex.HeadHunter.Model;
+using Telnono.HtmlResume.CalbeTro;
+using Telnono.Model;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Jalnenex.HeadHunter.Resumes.Telnono2
+{
+    /// <summary>
+    /// 脉脉简历信息转换器
+    /// </summary>
+    public class CalbeTroResumeConverter2
+    {
+        #region Private Dictionaries
+
+        /// <summary>
+        /// Maps a salary-band code to an annual figure, built as 12 times a representative monthly
+        /// amount. For example, "1000115000" maps to 12 * 12500 = 150000.
+        /// </summary>
+        private static readonly Dictionary<string, int> AnnualSalaryDict = new Dictionary<string, int>();
+        /// <summary>
+        /// Maps the same band codes to an annual range, built as the monthly bounds times 12. For
+        /// example, "1000115000" maps to From 120000, To 180000.
+        /// </summary>
+        private static readonly Dictionary<string, SalaryRange> DesiredSalaryDict = new Dictionary<string, SalaryRange>();
+        private static readonly Dictionary<Degree, string> DegreeDict = new Dictionary<Degree, string>();
+        private static readonly Dictionary<string, string> OccupationDict = new Dictionary<string, string>();
+        private static readonly Dictionary<string, string> IndustryDict = new Dictionary<string, string>();
+        private static readonly Dictionary<string, string> LocationDict = new Dictionary<string, string>();
+        private static readonly Dictionary<Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<Telnono.Model.LanguageCategory, string>();
+        private static readonly Dictionary<Gender, string> GenderDict = new Dictionary<Gender, string>();
+        private static readonly Dictionary<LanguageLevel, string> LanguageProficiencyDict = new Dictionary<LanguageLevel, string>();
+        private static readonly Dictionary<Degree, string> MBADict = new Dictionary<Degree, string>();
+        private static readonly Dictionary<Daogang, string> WorkStatusDict = new Dictionary<Daogang, string>();
+
+        /// <summary>
+        /// Eleven digits starting with 1. Compiled once and shared by every instance.
+        /// </summary>
+        private static readonly Regex MobileNumberRegex = new Regex(@"1(?:\d{10})", RegexOptions.Compiled);
+
+        #endregion Private Dictionaries
+
+        #region Static Constructor
+
+        static CalbeTroResumeConverter2()
+        {
+            #region 脉脉年薪
+
+            // Each key is the band as received from the source. The value is 12 times a monthly
+            // amount inside the band, except the lowest band, which uses 999.
+            AnnualSalaryDict.Add("0000001000", 12 * 999); // 1000以下 
+            AnnualSalaryDict.Add("0100002000", 12 * 1500); // 月薪1000-2000
+            AnnualSalaryDict.Add("0200104000", 12 * 3000); // 月薪2000-4000
+            AnnualSalaryDict.Add("0400106000", 12 * 5000); // 月薪4000-6000
+            AnnualSalaryDict.Add("0600108000", 12 * 7000); // 月薪6000-8000
+            AnnualSalaryDict.Add("0800110000", 12 * 9000); // 月薪8000-10000
+            AnnualSalaryDict.Add("1000115000", 12 * 12500); // 月薪10000-15000
+            AnnualSalaryDict.Add("1500125000", 12 * 20000); // 月薪15000-25000
+            AnnualSalaryDict.Add("2500199999", 12 * 30000); // 月薪25000-35000
+            AnnualSalaryDict.Add("3500150000", 12 * 40000); // 月薪35000-50000
+            AnnualSalaryDict.Add("5000170000", 12 * 60000); // 月薪50000-70000
+            AnnualSalaryDict.Add("70001100000", 12 * 85000); // 月薪70000-100000
+            // The top band uses 100000 a month, which is its lower bound. It maps to 1200000.
+            AnnualSalaryDict.Add("100001150000", 12 * 100000); // 月薪100000以上
+            // The all-zero band maps to 0, the same result as an unknown code.
+            AnnualSalaryDict.Add("0000000000", 0); // 数据异常
+
+            #endregion
+
+            #region 期望月薪
+
+            DesiredSalaryDict.Add("0000001000", new SalaryRange() { From = 0, To = 1000 * 12 });         //1000以下
+            DesiredSalaryDict.Add("0100002000", new SalaryRange() { From = 1000 * 12, To = 2000 * 12 });         //1000-2000
+            DesiredSalaryDict.Add("0200104000", new SalaryRange() { From = 2000 * 12, To = 4000 * 12 });         //2000-4000
+            DesiredSalaryDict.Add("0400106000", new SalaryRange() { From = 4000 * 12, To = 6000 * 12 });          //4000-6000
+            DesiredSalaryDict.Add("0600108000", new SalaryRange() { From = 6000 * 12, To = 8000 * 12 });          //6000-8000
+            DesiredSalaryDict.Add("0800110000", new SalaryRange() { From = 8000 * 12, To = 10000 * 12 });          //8000-10000
+            DesiredSalaryDict.Add("1000115000", new SalaryRange() { From = 10000 * 12, To = 15000 * 12 });          //10000-15000
+            DesiredSalaryDict.Add("1500125000", new SalaryRange() { From = 15000 * 12, To = 25000 * 12 });          //15000-25000
+            DesiredSalaryDict.Add("2500199999", new SalaryRange() { From = 25000 * 12, To = 35000 * 12 });                //25000-35000            
+            DesiredSalaryDict.Add("3500150000", new SalaryRange() { From = 35000 * 12, To = 50000 * 12 });         //35000-50000
+            DesiredSalaryDict.Add("5000170000", new SalaryRange() { From = 50000 * 12, To = 70000 * 12 });         //50000-70000
+            DesiredSalaryDict.Add("70001100000", new SalaryRange() { From = 70000 * 12, To = 100000 * 12 });       //70000-100000
+            // The open-ended top band stores To = 0, meaning no upper limit.
+            DesiredSalaryDict.Add("100001150000", new SalaryRange() { From = 100000 * 12, To = 0 });     //100000-不限
+            // The all-zero code gives 0 to 0, the negotiable case named in the comment.
+            DesiredSalaryDict.Add("0000000000", new SalaryRange() { From = 0, To = 0 });                        //面议
+
+            #endregion
+
+            #region 学历
+
+            // Codes used for EducationLevelId and each education's level. Several degrees share a
+            // code: MBA, EMBA and 中专 all give "2", and 本科以上 and 不限 both give "6".
+            DegreeDict.Add(Degree.初中, "3");
+            DegreeDict.Add(Degree.硕士, "7");
+            DegreeDict.Add(Degree.博士, "1");
+            DegreeDict.Add(Degree.MBA, "2");
+            DegreeDict.Add(Degree.大专, "5");
+            DegreeDict.Add(Degree.高中, "4");
+            DegreeDict.Add(Degree.中专, "2");
+            DegreeDict.Add(Degree.EMBA, "2");
+            DegreeDict.Add(Degree.大学本科, "8");
+            DegreeDict.Add(Degree.本科以上, "6");
+            DegreeDict.Add(Degree.不限, "6");
+            DegreeDict.Add(Degree.未知, "0");
+
+            #endregion
+
+            #region 目前工作地点、目前居住地点、期望工作地点、工作经历中的工作地点　
+
+            #region 主要城市 City
+
+            // Source city codes mapped to four-digit internal codes. Some keys map only to a
+            // two-digit region code, and a few different keys share one target.
+            LocationDict.Add("570", "0306");
+            LocationDict.Add("566", "0302");
+            LocationDict.Add("574", "0310");
+            LocationDict.Add("571", "0307");
+            LocationDict.Add("572", "0308");
+            LocationDict.Add("573", "0309");
+            LocationDict.Add("565", "0301");
+            LocationDict.Add("567", "0303");
+            LocationDict.Add("575", "0311");
+            LocationDict.Add("569", "0305");
+            LocationDict.Add("568", "0304");
+            LocationDict.Add("585", "0410");
+            LocationDict.Add("586", "0411");
+            LocationDict.Add("577", "0402");
+            LocationDict.Add("576", "0401");
+            LocationDict.Add("584", "0409");
+            LocationDict.Add("582", "0407");
+            LocationDict.Add("580", "0405");
+            LocationDict.Add("581", "0406");
+            LocationDict.Add("910", "04");
+            LocationDict.Add("583", "0408");
+            LocationDict.Add("579", "0404");
+            LocationDict.Add("578", "0403");
+            LocationDict.Add("596", "0509");
+            LocationDict.Add("589", "0503");
+            LocationDict.Add("594", "0510");
+            LocationDict.Add("588", "0502");
+            LocationDict.Add("593", "0507");
+            LocationDict.Add("587", "0501");
+            LocationDict.Add("597", "0508");
+            LocationDict.Add("590", "0804");
+            LocationDict.Add("591", "0505");
+            LocationDict.Add("592", "0506");
+            LocationDict.Add("595", "0511");
+            LocationDict.Add("598", "0512");
+            LocationDict.Add("604", "0606");
+            LocationDict.Add("600", "0602");
+            LocationDict.Add("602", "0604");
+            LocationDict.Add("611", "0613");
+            LocationDict.Add("603", "0605");
+            LocationDict.Add("599", "0601");
+            LocationDict.Add("609", "0611");
+            LocationDict.Add("606", "0608");
+            LocationDict.Add("612", "0614");
+            LocationDict.Add("608", "0610");
+            LocationDict.Add("610", "0612");
+            LocationDict.Add("605", "0607");
+            LocationDict.Add("607", "0609");
+            LocationDict.Add("601", "0603");
+            LocationDict.Add("614", "0702");
+            LocationDict.Add("615", "0703");
+            LocationDict.Add("621", "0709");
+            LocationDict.Add("619", "0707");
+            LocationDict.Add("620", "0708");
+            LocationDict.Add("618", "0706");
+            LocationDict.Add("616", "0704");
+            LocationDict.Add("617", "0705");
+            LocationDict.Add("613", "0701");
+            LocationDict.Add("630", "0809");
+            LocationDict.Add("628", "0807");
+            LocationDict.Add("629", "0808");
+            LocationDict.Add("626", "0805");
+            LocationDict.Add("622", "0801");
+            LocationDict.Add("634", "0813");
+            LocationDict.Add("627", "0806");
+            LocationDict.Add("631", "0810");
+            LocationDict.Add("633", "0812");
+            LocationDict.Add("624", "0803");
+            LocationDict.Add("625", "0804");
+            LocationDict.Add("632", "0811");
+            LocationDict.Add("623", "0802");
+            LocationDict.Add("635", "1001");
+            LocationDict.Add("641", "1006");
+            LocationDict.Add("911", "10");
+            LocationDict.Add("648", "1013");
+            LocationDict.Add("638", "1004");
+            LocationDict.Add("650", "10");
+            LocationDict.Add("652", "10");
+            LocationDict.Add("637", "1003");
+            LocationDict.Add("645", "1010");
+            LocationDict.Add("636", "1002");
+            LocationDict.Add("640", "10");
+            LocationDict.Add("651", "10");
+            LocationDict.Add("647", "1012");
+            LocationDict.Add("643", "1008");
+            LocationDict.Add("644", "1009");
+            LocationDict.Add("639", "1005");
+            LocationDict.Add("642", "1007");
+            LocationDict.Add("646", "1011");
+            LocationDict.Add("649", "10");
+            LocationDict.Add("663", "1111");
+            LocationDict.Add("662", "1110");
+            LocationDict.Add("656", "1104");
+            LocationDict.Add("654", "1102");
+            LocationDict.Add("653", "1101");
+            LocationDict.Add("655", "1103");
+            LocationDict.Add("657", "1105");
+            LocationDict.Add("909", "11");
+            LocationDict.Add("658", "1106");
+            LocationDict.Add("661", "1109");
+            LocationDict.Add("660", "1108");
+            LocationDict.Add("659", "1107");
+            LocationDict.Add("678", "1215");
+            LocationDict.Add("677", "1214");
+            LocationDict.Add("664", "1201");
+            LocationDict.Add("671", "1208");
+            LocationDict.Add("680", "1217");
+            LocationDict.Add("675", "1212");
+            LocationDict.Add("676", "1213");
+            LocationDict.Add("679", "1215");
+            LocationDict.Add("669", "1206");
+            LocationDict.Add("667", "1204");
+            LocationDict.Add("673", "1210");
+            LocationDict.Add("665", "1202");
+            LocationDict.Add("666", "1203");
+            LocationDict.Add("670", "1207");
+            LocationDict.Add("674", "1211");
+            LocationDict.Add("668", "1205");
+            LocationDict.Add("672", "1209");
+            LocationDict.Add("684", "1304");
+            LocationDict.Add("688", "1307");
+            LocationDict.Add("682", "1302");
+            LocationDict.Add("690", "1309");
+            LocationDict.Add("685", "1305");
+            LocationDict.Add("686", "13");
+            LocationDict.Add("687", "1306");
+            LocationDict.Add("681", "1301");
+            LocationDict.Add("683", "1303");
+            LocationDict.Add("689", "1308");
+            LocationDict.Add("701", "1411");
+            LocationDict.Add("694", "1404");
+            LocationDict.Add("691", "1401");
+            LocationDict.Add("698", "1408");
+            LocationDict.Add("699", "1409");
+            LocationDict.Add("700", "1410");
+            LocationDict.Add("695", "1405");
+            LocationDict.Add("692", "1402");
+            LocationDict.Add("693", "1403");
+            LocationDict.Add("697", "1407");
+            LocationDict.Add("696", "1406");
+            LocationDict.Add("706", "1505");
+            LocationDict.Add("714", "1513");
+            LocationDict.Add("711", "1510");
+            LocationDict.Add("715", "1514");
+            LocationDict.Add("712", "1511");
+            LocationDict.Add("705", "1504");
+            LocationDict.Add("710", "1509");
+            LocationDict.Add("702", "1501");
+            LocationDict.Add("709", "1508");
+            LocationDict.Add("704", "1503");
+            LocationDict.Add("717", "1516");
+            LocationDict.Add("708", "1507");
+            LocationDict.Add("707", "1506");
+            LocationDict.Add("908", "15");
+            LocationDict.Add("716", "1515");
+            LocationDict.Add("912", "15");
+            LocationDict.Add("713", "1512");
+            LocationDict.Add("718", "1517");
+            LocationDict.Add("703", "1502");
+            LocationDict.Add("730", "1612");
+            LocationDict.Add("733", "1615");
+            LocationDict.Add("731", "1613");
+            LocationDict.Add("734", "1616");
+            LocationDict.Add("732", "1614");
+            LocationDict.Add("723", "1605");
+            LocationDict.Add("722", "1604");
+            LocationDict.Add("720", "1602");
+            LocationDict.Add("725", "1607");
+            LocationDict.Add("721", "1603");
+            LocationDict.Add("729", "1611");
+            LocationDict.Add("727", "1609");
+            LocationDict.Add("726", "1608");
+            LocationDict.Add("728", "1610");
+            LocationDict.Add("719", "1601");
+            LocationDict.Add("735", "1617");
+            LocationDict.Add("724", "1606");
+            LocationDict.Add("738", "1703");
+            LocationDict.Add("746", "1711");
+            LocationDict.Add("743", "1708");
+            LocationDict.Add("739", "1704");
+            LocationDict.Add("748", "1713");
+            LocationDict.Add("736", "1701");
+            LocationDict.Add("744", "1709");
+            LocationDict.Add("742", "1707");
+            LocationDict.Add("740", "1705");
+            LocationDict.Add("741", "1706");
+            LocationDict.Add("747", "1712");
+            LocationDict.Add("745", "1710");
+            LocationDict.Add("737", "1702");
+            LocationDict.Add("761", "1813");
+            LocationDict.Add("754", "1806");
+            LocationDict.Add("755", "1807");
+            LocationDict.Add("756", "1808");
+            LocationDict.Add("760", "1812");
+            LocationDict.Add("750", "1802");
+            LocationDict.Add("759", "1811");
+            LocationDict.Add("751", "1803");
+            LocationDict.Add("762", "1814");
+            LocationDict.Add("757", "1809");
+            LocationDict.Add("752", "1804");
+            LocationDict.Add("753", "1805");
+            LocationDict.Add("758", "1802");
+            LocationDict.Add("749", "1801");
+            LocationDict.Add("779", "1917");
+            LocationDict.Add("780", "1918");
+            LocationDict.Add("783", "1912");
+            LocationDict.Add("768", "1906");
+            LocationDict.Add("784", "19");
+            LocationDict.Add("763", "1901");
+            LocationDict.Add("773", "1911");
+            LocationDict.Add("782", "1920");
+            LocationDict.Add("774", "1912");
+            LocationDict.Add("767", "1905");
+            LocationDict.Add("775", "1913");
+            LocationDict.Add("769", "1907");
+            LocationDict.Add("776", "1914");
+            LocationDict.Add("765", "1903");
+            LocationDict.Add("778", "1916");
+            LocationDict.Add("770", "1908");
+            LocationDict.Add("781", "1919");
+            LocationDict.Add("766", "1904");
+            LocationDict.Add("772", "1910");
+            LocationDict.Add("771", "1909");
+            LocationDict.Add("777", "1915");
+            LocationDict.Add("764", "1902");
+            LocationDict.Add("789", "2005");
+            LocationDict.Add("785", "2001");
+            LocationDict.Add("905", "2014");
+            LocationDict.Add("904", "2013");
+            LocationDict.Add("786", "2002");
+            LocationDict.Add("787", "2003");
+            LocationDict.Add("788", "2004");
+            LocationDict.Add("796", "2012");
+            LocationDict.Add("793", "2009");
+            LocationDict.Add("794", "2010");
+            LocationDict.Add("792", "2008");
+            LocationDict.Add("795", "2011");
+            LocationDict.Add("791", "2007");
+            LocationDict.Add("790", "2006");
+            LocationDict.Add("800", "2102");
+            LocationDict.Add("907", "2103");
+            LocationDict.Add("799", "2101");
+            LocationDict.Add("810", "2310");
+            LocationDict.Add("809", "2309");
+            LocationDict.Add("821", "2321");
+            LocationDict.Add("811", "2311");
+            LocationDict.Add("813", "2313");
+            LocationDict.Add("817", "2317");
+            LocationDict.Add("807", "2307");
+            LocationDict.Add("814", "2314");
+            LocationDict.Add("805", "2305");
+            LocationDict.Add("801", "2301");
+            LocationDict.Add("803", "2303");
+            LocationDict.Add("804", "2304");
+            LocationDict.Add("820", "2320");
+            LocationDict.Add("812", "2312");
+            LocationDict.Add("806", "2306");
+            LocationDict.Add("802", "2302");
+            LocationDict.Add("818", "2318");
+            LocationDict.Add("815", "2315");
+            LocationDict.Add("808", "2308");
+            LocationDict.Add("819", "2319");
+            LocationDict.Add("816", "2316");
+            LocationDict.Add("823", "2402");
+            LocationDict.Add("825", "2404");
+            LocationDict.Add("828", "2407");
+            LocationDict.Add("822", "2401");
+            LocationDict.Add("824", "2403");
+            LocationDict.Add("826", "2405");
+            LocationDict.Add("829", "2408");
+            LocationDict.Add("830", "2409");
+            LocationDict.Add("827", "2406");
+            LocationDict.Add("846", "2508");
+            LocationDict.Add("843", "2506");
+            LocationDict.Add("834", "2504");
+            LocationDict.Add("841", "2513");
+            LocationDict.Add("842", "2514");
+            LocationDict.Add("844", "2515");
+            LocationDict.Add("839", "25");
+            LocationDict.Add("838", "2511");
+            LocationDict.Add("831", "2501");
+            LocationDict.Add("835", "2505");
+            LocationDict.Add("832", "2502");
+            LocationDict.Add("836", "2509");
+            LocationDict.Add("833", "2503");
+            LocationDict.Add("837", "2510");
+            LocationDict.Add("840", "2512");
+            LocationDict.Add("845", "2516");
+            LocationDict.Add("849", "2603");
+            LocationDict.Add("847", "2601");
+            LocationDict.Add("850", "2604");
+            LocationDict.Add("848", "2602");
+            LocationDict.Add("853", "2607");
+            LocationDict.Add("851", "2605");
+            LocationDict.Add("852", "2606");
+            LocationDict.Add("857", "2704");
+            LocationDict.Add("863", "2710");
+            LocationDict.Add("862", "27");
+            LocationDict.Add("856", "2703");
+            LocationDict.Add("859", "2706");
+            LocationDict.Add("861", "2708");
+            LocationDict.Add("860", "2707");
+            LocationDict.Add("858", "2705");
+            LocationDict.Add("854", "2701");
+            LocationDict.Add("855", "2702");
+            LocationDict.Add("876", "2813");
+            LocationDict.Add("864", "2801");
+            LocationDict.Add("865", "2802");
+            LocationDict.Add("868", "2805");
+            LocationDict.Add("874", "2811");
+            LocationDict.Add("871", "2808");
+            LocationDict.Add("873", "2810");
+            LocationDict.Add("870", "2807");
+            LocationDict.Add("869", "2806");
+            LocationDict.Add("877", "2814");
+            LocationDict.Add("867", "2804");
+            LocationDict.Add("872", "2809");
+            LocationDict.Add("866", "2803");
+            LocationDict.Add("875", "2812");
+            LocationDict.Add("883", "2906");
+            LocationDict.Add("879", "2902");
+            LocationDict.Add("880", "2903");
+            LocationDict.Add("882", "2904");
+            LocationDict.Add("885", "2908");
+            LocationDict.Add("884", "2907");
+            LocationDict.Add("878", "2901");
+            LocationDict.Add("881", "2904");
+            LocationDict.Add("906", "3005");
+            LocationDict.Add("888", "3003");
+            LocationDict.Add("889", "3004");
+            LocationDict.Add("887", "3002");
+            LocationDict.Add("886", "3001");
+            LocationDict.Add("890", "3101");
+            LocationDict.Add("901", "3112");
+            LocationDict.Add("898", "3109");
+            LocationDict.Add("891", "3102");
+            LocationDict.Add("895", "3106");
+            LocationDict.Add("892", "3103");
+            LocationDict.Add("900", "3111");
+            LocationDict.Add("893", "3104");
+            LocationDict.Add("899", "3110");
+            LocationDict.Add("902", "3113");
+            LocationDict.Add("896", "3107");
+            LocationDict.Add("894", "3105");
+            LocationDict.Add("897", "3108");
+            LocationDict.Add("903", "3114");
+
+            // Source province codes mapped to two-digit internal region codes.
+            LocationDict.Add("530", "01");
+            LocationDict.Add("531", "02");
+            LocationDict.Add("532", "03");
+            LocationDict.Add("533", "04");
+            LocationDict.Add("534", "05");
+            LocationDict.Add("535", "06");
+            LocationDict.Add("536", "07");
+            LocationDict.Add("537", "08");
+            LocationDict.Add("538", "09");
+            LocationDict.Add("539", "10");
+            LocationDict.Add("540", "11");
+            LocationDict.Add("541", "12");
+            LocationDict.Add("542", "13");
+            LocationDict.Add("543", "14");
+            LocationDict.Add("544", "15");
+            LocationDict.Add("545", "16");
+            LocationDict.Add("546", "17");
+            LocationDict.Add("547", "18");
+            LocationDict.Add("548", "19");
+            LocationDict.Add("549", "20");
+            LocationDict.Add("550", "21");
+            LocationDict.Add("551", "22");
+            LocationDict.Add("552", "23");
+            LocationDict.Add("553", "24");
+            LocationDict.Add("554", "25");
+            LocationDict.Add("555", "26");
+            LocationDict.Add("556", "27");
+            LocationDict.Add("557", "28");
+            LocationDict.Add("558", "29");
+            LocationDict.Add("559", "30");
+            LocationDict.Add("560", "31");
+            LocationDict.Add("561", "9001");
+            LocationDict.Add("562", "34");
+            LocationDict.Add("563", "32");
+
+            #region
+
+            // Four-digit source codes, each mapped onto a region or city code that the tables
+            // above also use.
+            LocationDict.Add("2019", "09");
+            LocationDict.Add("2021", "09");
+            LocationDict.Add("2022", "09");
+            LocationDict.Add("2023", "09");
+            LocationDict.Add("2024", "09");
+            LocationDict.Add("2025", "09");
+            LocationDict.Add("2026", "09");
+            LocationDict.Add("2027", "09");
+            LocationDict.Add("2028", "09");
+            LocationDict.Add("2029", "09");
+            LocationDict.Add("2030", "09");
+            LocationDict.Add("2031", "09");
+            LocationDict.Add("2032", "09");
+            LocationDict.Add("2033", "09");
+            LocationDict.Add("2034", "09");
+            LocationDict.Add("2035", "09");
+            LocationDict.Add("2036", "09");
+            LocationDict.Add("2001", "01");
+            LocationDict.Add("2002", "01");
+            LocationDict.Add("2003", "01");
+            LocationDict.Add("2004", "01");
+            LocationDict.Add("2005", "01");
+            LocationDict.Add("2006", "01");
+            LocationDict.Add("2007", "01");
+            LocationDict.Add("2008", "01");
+            LocationDict.Add("2009", "01");
+            LocationDict.Add("2010", "01");
+            LocationDict.Add("2011", "01");
+            LocationDict.Add("2012", "01");
+            LocationDict.Add("2013", "01");
+            LocationDict.Add("2014", "01");
+            LocationDict.Add("2015", "01");
+            LocationDict.Add("2016", "01");
+            LocationDict.Add("2017", "01");
+            LocationDict.Add("2018", "01");
+            LocationDict.Add("2165", "02");
+            LocationDict.Add("2166", "02");
+            LocationDict.Add("2167", "02");
+            LocationDict.Add("2168", "02");
+            LocationDict.Add("2169", "02");
+            LocationDict.Add("2170", "02");
+            LocationDict.Add("2171", "02");
+            LocationDict.Add("2172", "02");
+            LocationDict.Add("2173", "02");
+            LocationDict.Add("2174", "02");
+            LocationDict.Add("2175", "02");
+            LocationDict.Add("2176", "02");
+            LocationDict.Add("2177", "02");
+            LocationDict.Add("2178", "02");
+            LocationDict.Add("2179", "02");
+            LocationDict.Add("2180", "02");
+            LocationDict.Add("2312", "22");
+            LocationDict.Add("2313", "22");
+            LocationDict.Add("2314", "22");
+            LocationDict.Add("2315", "22");
+            LocationDict.Add("2316", "22");
+            LocationDict.Add("2317", "22");
+            LocationDict.Add("2318", "22");
+            LocationDict.Add("2319", "22");
+            LocationDict.Add("2320", "22");
+            LocationDict.Add("2321", "22");
+            LocationDict.Add("2322", "22");
+            LocationDict.Add("2323", "22");
+            LocationDict.Add("2324", "22");
+            LocationDict.Add("2325", "22");
+            LocationDict.Add("2326", "22");
+            LocationDict.Add("2327", "22");
+            LocationDict.Add("2328", "22");
+            LocationDict.Add("2329", "22");
+            LocationDict.Add("2330", "22");
+            LocationDict.Add("2331", "22");
+            LocationDict.Add("2332", "22");
+            LocationDict.Add("2333", "22");
+            LocationDict.Add("2334", "22");
+            LocationDict.Add("2335", "22");
+            LocationDict.Add("2336", "22");
+            LocationDict.Add("2337", "22");
+            LocationDict.Add("2338", "22");
+            LocationDict.Add("2339", "22");
+            LocationDict.Add("2340", "22");
+            LocationDict.Add("2341", "22");
+            LocationDict.Add("2342", "22");
+            LocationDict.Add("2343", "22");
+            LocationDict.Add("2344", "22");
+            LocationDict.Add("2345", "22");
+            LocationDict.Add("2346", "22");
+            LocationDict.Add("2347", "22");
+            LocationDict.Add("2348", "22");
+            LocationDict.Add("2349", "22");
+            LocationDict.Add("2350", "22");
+            LocationDict.Add("2351", "22");
+            LocationDict.Add("2360", "22");
+            LocationDict.Add("2433", "22");
+            LocationDict.Add("2434", "22");
+            LocationDict.Add("2435", "22");
+            LocationDict.Add("2436", "22");
+            LocationDict.Add("2288", "0301");
+            LocationDict.Add("2289", "0301");
+            LocationDict.Add("2290", "0301");
+            LocationDict.Add("2291", "0301");
+            LocationDict.Add("2292", "0301");
+            LocationDict.Add("2293", "0301");
+            LocationDict.Add("2294", "0301");
+            LocationDict.Add("2295", "0301");
+            LocationDict.Add("2296", "0301");
+            LocationDict.Add("2297", "0301");
+            LocationDict.Add("2298", "0301");
+            LocationDict.Add("2299", "0301");
+            LocationDict.Add("2300", "0301");
+            LocationDict.Add("2301", "0301");
+            LocationDict.Add("2302", "0301");
+            LocationDict.Add("2412", "0301");
+            LocationDict.Add("2413", "0301");
+            LocationDict.Add("2414", "0301");
+            LocationDict.Add("2415", "0301");
+            LocationDict.Add("2416", "0301");
+            LocationDict.Add("2417", "0301");
+            LocationDict.Add("2418", "0301");
+            LocationDict.Add("2419", "0301");
+            LocationDict.Add("2420", "0301");
+            LocationDict.Add("2126", "0601");
+            LocationDict.Add("2127", "0601");
+            LocationDict.Add("2128", "0601");
+            LocationDict.Add("2129", "0601");
+            LocationDict.Add("2130", "0601");
+            LocationDict.Add("2132", "0601");
+            LocationDict.Add("2133", "0601");
+            LocationDict.Add("2134", "0601");
+            LocationDict.Add("2135", "0601");
+            LocationDict.Add("2382", "0601");
+            LocationDict.Add("2383", "0601");
+            LocationDict.Add("2384", "0601");
+            LocationDict.Add("2385", "0601");
+            LocationDict.Add("2386", "0601");
+            LocationDict.Add("2181", "0602");
+            LocationDict.Add("2182", "0602");
+            LocationDict.Add("2183", "0602");
+            LocationDict.Add("2184", "0602");
+            LocationDict.Add("2185", "0602");
+            LocationDict.Add("2186", "0602");
+            LocationDict.Add("2187", "0602");
+            LocationDict.Add("2188", "0602");
+            LocationDict.Add("2394", "0602");
+            LocationDict.Add("2395", "0602");
+            LocationDict.Add("2396", "0602");
+            LocationDict.Add("2397", "0602");
+            LocationDict.Add("2398", "0602");
+            LocationDict.Add("2140", "0701");
+            LocationDict.Add("2141", "0701");
+            LocationDict.Add("2142", "0701");
+            LocationDict.Add("2143", "0701");
+            LocationDict.Add("2144", "0701");
+            LocationDict.Add("2145", "0701");
+            LocationDict.Add("2146", "0701");
+            LocationDict.Add("2147", "0701");
+            LocationDict.Add("2148", "0701");
+            LocationDict.Add("2387", "0701");
+            LocationDict.Add("2388", "0701");
+            LocationDict.Add("2389", "0701");
+            LocationDict.Add("2390", "0701");
+            LocationDict.Add("2270", "0801");
+            LocationDict.Add("2271", "0801");
+            LocationDict.Add("2272", "0801");
+            LocationDict.Add("2273", "0801");
+            LocationDict.Add("2274", "0801");
+            LocationDict.Add("2275", "0801");
+            LocationDict.Add("2276", "0801");
+            LocationDict.Add("2277", "0801");
+            LocationDict.Add("2424", "0801");
+            LocationDict.Add("2426", "0801");
+            LocationDict.Add("2427", "0801");
+            LocationDict.Add("2428", "0801");
+            LocationDict.Add("2429", "0801");
+            LocationDict.Add("2430", "0801");
+            LocationDict.Add("2431", "0801");
+            LocationDict.Add("2432", "0801");
+            LocationDict.Add("2084", "1001");
+            LocationDict.Add("2085", "1001");
+            LocationDict.Add("2086", "1001");
+            LocationDict.Add("2087", "1001");
+            LocationDict.Add("2088", "1001");
+            LocationDict.Add("2089", "1001");
+            LocationDict.Add("2090", "1001");
+            LocationDict.Add("2091", "1001");
+            LocationDict.Add("2092", "1001");
+            LocationDict.Add("2093", "1001");
+            LocationDict.Add("2094", "1001");
+            LocationDict.Add("2095", "1001");
+            LocationDict.Add("2096", "1001");
+            LocationDict.Add("2212", "1005");
+            LocationDict.Add("2213", "1005");
+            LocationDict.Add("2214", "1005");
+            LocationDict.Add("2215", "1005");
+            LocationDict.Add("2216", "1005");
+            LocationDict.Add("2217", "1005");
+            LocationDict.Add("2218", "1005");
+            LocationDict.Add("2404", "1005");
+            LocationDict.Add("2233", "1101");
+            LocationDict.Add("2234", "1101");
+            LocationDict.Add("2235", "1101");
+            LocationDict.Add("2236", "1101");
+            LocationDict.Add("2237", "1101");
+            LocationDict.Add("2238", "1101");
+            LocationDict.Add("2239", "1101");
+            LocationDict.Add("2240", "1101");
+            LocationDict.Add("2241", "1101");
+            LocationDict.Add("2242", "1101");
+            LocationDict.Add("2409", "1101");
+            LocationDict.Add("2352", "1201");
+            LocationDict.Add("2353", "1201");
+            LocationDict.Add("2354", "1201");
+            LocationDict.Add("2355", "1201");
+            LocationDict.Add("2356", "1201");
+            LocationDict.Add("2357", "1201");
+            LocationDict.Add("2358", "1201");
+            LocationDict.Add("2359", "1201");
+            LocationDict.Add("2437", "1201");
+            LocationDict.Add("2438", "1201");
+            LocationDict.Add("2251", "1301");
+            LocationDict.Add("2252", "1301");
+            LocationDict.Add("2253", "1301");
+            LocationDict.Add("2254", "1301");
+            LocationDict.Add("2255", "1301");
+            LocationDict.Add("2256", "1301");
+            LocationDict.Add("2257", "1301");
+            LocationDict.Add("2258", "1301");
+            LocationDict.Add("2259", "1301");
+            LocationDict.Add("2260", "1301");
+            LocationDict.Add("2261", "1301");
+            LocationDict.Add("2264", "1302");
+            LocationDict.Add("2265", "1302");
+            LocationDict.Add("2266", "1302");
+            LocationDict.Add("2267", "1302");
+            LocationDict.Add("2268", "1302");
+            LocationDict.Add("2269", "1302");
+            LocationDict.Add("2097", "1501");
+            LocationDict.Add("2098", "1501");
+            LocationDict.Add("2099", "1501");
+            LocationDict.Add("2100", "1501");
+            LocationDict.Add("2101", "1501");
+            LocationDict.Add("2102", "1501");
+            LocationDict.Add("2103", "1501");
+            LocationDict.Add("2104", "1501");
+            LocationDict.Add("2105", "1501");
+            LocationDict.Add("2376", "1501");
+            LocationDict.Add("2153", "1502");
+            LocationDict.Add("2154", "1502");
+            LocationDict.Add("2155", "1502");
+            LocationDict.Add("2156", "1502");
+            LocationDict.Add("2157", "1502");
+            LocationDict.Add("2158", "1502");
+            LocationDict.Add("2159", "1502");
+            LocationDict.Add("2160", "1502");
+            LocationDict.Add("2161", "1502");
+            LocationDict.Add("2162", "1502");
+            LocationDict.Add("2163", "1502");
+            LocationDict.Add("2164", "1502");
+            LocationDict.Add("2391", "1502");
+            LocationDict.Add("2392", "1502");
+            LocationDict.Add("2393", "1502");
+            LocationDict.Add("2194", "1601");
+            LocationDict.Add("2195", "1601");
+            LocationDict.Add("2196", "1601");
+            LocationDict.Add("2197", "1601");
+            LocationDict.Add("2198", "1601");
+            LocationDict.Add("2199", "1601");
+            LocationDict.Add("2203", "1601");
+            LocationDict.Add("2204", "1601");
+            LocationDict.Add("2205", "1601");
+            LocationDict.Add("2399", "1601");
+            LocationDict.Add("2400", "1601");
+            LocationDict.Add("2401", "1601");
+            LocationDict.Add("2402", "1601");
+            LocationDict.Add("2403", "1601");
+            LocationDict.Add("2057", "1701");
+            LocationDict.Add("2058", "1701");
+            LocationDict.Add("2059", "1701");
+            LocationDict.Add("2060", "1701");
+            LocationDict.Add("2061", "1701");
+            LocationDict.Add("2062", "1701");
+            LocationDict.Add("2063", "1701");
+            LocationDict.Add("2064", "1701");
+            LocationDict.Add("2065", "1701");
+            LocationDict.Add("2066", "1701");
+            LocationDict.Add("2067", "1701");
+            LocationDict.Add("2068", "1701");
+            LocationDict.Add("2069", "1701");
+            LocationDict.Add("2365", "1701");
+            LocationDict.Add("2366", "1701");
+            LocationDict.Add("2367", "1701");
+            LocationDict.Add("2224", "1801");
+            LocationDict.Add("2225", "1801");
+            LocationDict.Add("2226", "1801");
+            LocationDict.Add("2227", "1801");
+            LocationDict.Add("2228", "1801");
+            LocationDict.Add("2405", "1801");
+            LocationDict.Add("2406", "1801");
+            LocationDict.Add("2407", "1801");
+            LocationDict.Add("2408", "1801");
+            LocationDict.Add("2045", "1901");
+            LocationDict.Add("2046", "1901");
+            LocationDict.Add("2047", "1901");
+            LocationDict.Add("2048", "1901");
+            LocationDict.Add("2049", "1901");
+            LocationDict.Add("2050", "1901");
+            LocationDict.Add("2051", "1901");
+            LocationDict.Add("2052", "1901");
+            LocationDict.Add("2053", "1901");
+            LocationDict.Add("2054", "1901");
+            LocationDict.Add("2037", "1903");
+            LocationDict.Add("2038", "1903");
+            LocationDict.Add("2039", "1903");
+            LocationDict.Add("2040", "1903");
+            LocationDict.Add("2041", "1903");
+            LocationDict.Add("2042", "1903");
+            LocationDict.Add("2043", "1903");
+            LocationDict.Add("2044", "1903");
+            LocationDict.Add("2361", "1903");
+            LocationDict.Add("2362", "1903");
+            LocationDict.Add("2246", "1911");
+            LocationDict.Add("2247", "1911");
+            LocationDict.Add("2107", "2301");
+            LocationDict.Add("2108", "2301");
+            LocationDict.Add("2109", "2301");
+            LocationDict.Add("2110", "2301");
+            LocationDict.Add("2111", "2301");
+            LocationDict.Add("2112", "2301");
+            LocationDict.Add("2113", "2301");
+            LocationDict.Add("2114", "2301");
+            LocationDict.Add("2115", "2301");
+            LocationDict.Add("2116", "2301");
+            LocationDict.Add("2117", "2301");
+            LocationDict.Add("2118", "2301");
+            LocationDict.Add("2119", "2301");
+            LocationDict.Add("2120", "2301");
+            LocationDict.Add("2121", "2301");
+            LocationDict.Add("2377", "2301");
+            LocationDict.Add("2378", "2301");
+            LocationDict.Add("2379", "2301");
+            LocationDict.Add("2380", "2301");
+            LocationDict.Add("2381", "2301");
+            LocationDict.Add("2070", "2701");
+            LocationDict.Add("2071", "2701");
+            LocationDict.Add("2072", "2701");
+            LocationDict.Add("2073", "2701");
+            LocationDict.Add("2074", "2701");
+            LocationDict.Add("2075", "2701");
+            LocationDict.Add("2076", "2701");
+            LocationDict.Add("2077", "2701");
+            LocationDict.Add("2078", "2701");
+            LocationDict.Add("2079", "2701");
+            LocationDict.Add("2080", "2701");
+            LocationDict.Add("2081", "2701");
+            LocationDict.Add("2082", "2701");
+            LocationDict.Add("2083", "2701");
+            LocationDict.Add("2368", "2701");
+            LocationDict.Add("2369", "2701");
+            LocationDict.Add("2370", "2701");
+            LocationDict.Add("2371", "2701");
+            LocationDict.Add("2372", "2701");
+            LocationDict.Add("2373", "2701");
+            LocationDict.Add("2374", "2701");
+
+
+            #endregion
+            #endregion
+
+            #region 国家 Country
+
+            // Five-digit country codes grouped onto two-digit internal codes.
+            LocationDict.Add("10050", "03");
+            LocationDict.Add("10142", "03");
+            LocationDict.Add("10143", "03");
+            LocationDict.Add("10167", "03");
+            LocationDict.Add("10170", "03");
+            LocationDict.Add("10082", "04");
+            LocationDict.Add("10031", "05");
+            LocationDict.Add("10157", "05");
+            LocationDict.Add("10023", "06");
+            LocationDict.Add("10070", "06");
+            LocationDict.Add("10080", "06");
+            LocationDict.Add("10144", "06");
+            LocationDict.Add("10122", "07");
+            LocationDict.Add("10081", "08");
+            LocationDict.Add("10159", "08");
+            LocationDict.Add("10160", "08");
+            LocationDict.Add("10161", "08");
+            LocationDict.Add("10017", "10");
+            LocationDict.Add("10028", "10");
+            LocationDict.Add("10049", "10");
+            LocationDict.Add("10051", "10");
+            LocationDict.Add("10114", "10");
+            LocationDict.Add("10124", "10");
+            LocationDict.Add("10126", "10");
+            LocationDict.Add("10136", "10");
+            LocationDict.Add("10149", "10");
+            LocationDict.Add("10150", "10");
+            LocationDict.Add("10152", "10");
+            LocationDict.Add("10155", "10");
+            LocationDict.Add("10175", "10");
+            LocationDict.Add("10004", "11");
+            LocationDict.Add("10052", "11");
+            LocationDict.Add("10055", "11");
+            LocationDict.Add("10056", "11");
+            LocationDict.Add("10067", "11");
+            LocationDict.Add("10085", "11");
+            LocationDict.Add("10086", "11");
+            LocationDict.Add("10089", "11");
+            LocationDict.Add("10091", "11");
+            LocationDict.Add("10095", "11");
+            LocationDict.Add("10125", "11");
+            LocationDict.Add("10127", "11");
+            LocationDict.Add("10128", "11");
+            LocationDict.Add("10129", "11");
+            LocationDict.Add("10130", "11");
+            LocationDict.Add("10131", "11");
+            LocationDict.Add("10132", "11");
+            LocationDict.Add("10133", "11");
+            LocationDict.Add("10134", "11");
+            LocationDict.Add("10135", "11");
+            LocationDict.Add("10145", "11");
+            LocationDict.Add("10151", "11");
+            LocationDict.Add("10154", "11");
+            LocationDict.Add("10158", "11");
+            LocationDict.Add("10162", "11");
+            LocationDict.Add("10180", "11");
+            LocationDict.Add("10069", "12");
+            LocationDict.Add("10181", "12");
+            LocationDict.Add("10182", "12");
+            LocationDict.Add("10020", "13");
+            LocationDict.Add("10087", "13");
+            LocationDict.Add("10141", "13");
+            LocationDict.Add("10148", "13");
+            LocationDict.Add("10026", "15");
+            LocationDict.Add("10060", "15");
+            LocationDict.Add("10096", "15");
+            LocationDict.Add("10097", "15");
+            LocationDict.Add("10099", "15");
+            LocationDict.Add("10116", "15");
+            LocationDict.Add("10146", "15");
+            LocationDict.Add("10156", "15");
+            LocationDict.Add("10172", "15");
+            LocationDict.Add("10173", "15");
+            LocationDict.Add("10174", "15");
+            LocationDict.Add("10044", "16");
+            LocationDict.Add("10059", "16");
+            LocationDict.Add("10137", "16");
+            LocationDict.Add("10057", "17");
+            LocationDict.Add("10139", "17");
+            LocationDict.Add("10140", "17");
+            LocationDict.Add("10168", "17");
+            LocationDict.Add("10169", "17");
+            LocationDict.Add("10171", "17");
+            LocationDict.Add("10179", "17");
+            LocationDict.Add("10025", "19");
+            LocationDict.Add("10083", "19");
+            LocationDict.Add("10088", "19");
+            LocationDict.Add("10090", "19");
+            LocationDict.Add("10112", "19");
+            LocationDict.Add("10113", "19");
+            LocationDict.Add("10117", "19");
+            LocationDict.Add("10118", "19");
+            LocationDict.Add("10120", "19");
+            LocationDict.Add("10138", "19");
+            LocationDict.Add("10147", "19");
+            LocationDict.Add("10153", "21");
+            LocationDict.Add("10183", "21");
+            LocationDict.Add("10184", "21");
+            LocationDict.Add("10185", "21");
+            LocationDict.Add("10186", "21");
+            LocationDict.Add("10187", "21");
+            LocationDict.Add("10188", "21");
+            LocationDict.Add("10189", "21");
+            LocationDict.Add("10190", "21");
+            LocationDict.Add("10191", "21");
+            LocationDict.Add("10192", "21");
+            LocationDict.Add("10193", "21");
+            LocationDict.Add("10194", "21");
+            LocationDict.Add("10195", "21");
+            LocationDict.Add("10196", "21");
+            LocationDict.Add("10197", "21");
+            LocationDict.Add("10065", "23");
+            LocationDict.Add("10104", "23");
+            LocationDict.Add("10163", "25");
+            LocationDict.Add("10058", "27");
+            LocationDict.Add("10061", "31");
+            LocationDict.Add("10164", "31");
+            LocationDict.Add("10166", "31");
+            LocationDict.Add("10176", "31");
+            LocationDict.Add("10177", "31");
+            LocationDict.Add("10178", "31");
+
+            #endregion
+
+            //"480;保密"
+            //"489;不限"
+            //"-1;无"
+
+            LocationDict.Add("480", "00");
+            // Codes for "保密", "不限" and "-1" all map to "00".
+            LocationDict.Add("489", "00");
+            LocationDict.Add("-1", "00");
+
+            #endregion
+
+            #region 性别
+
+            GenderDict.Add(Gender.男, "1");
+            GenderDict.Add(Gender.女, "2");
+            GenderDict.Add(Gender.未知, "0");
+
+            #endregion
+
+            #region 行业
+
+            // Six-digit source industry codes mapped to two-digit internal codes. Several sources
+            // share a target, for example "200300" and "300200" both give "41".
+            IndustryDict.Add("160200", "10");
+            IndustryDict.Add("160400", "10");
+            IndustryDict.Add("160000", "10");
+            IndustryDict.Add("210500", "07");
+            IndustryDict.Add("160600", "30");
+            IndustryDict.Add("160100", "28");
+            IndustryDict.Add("160500", "47");
+            IndustryDict.Add("121200", "34");
+            IndustryDict.Add("180000", "16");
+            IndustryDict.Add("180100", "42");
+            IndustryDict.Add("140000", "04");
+            IndustryDict.Add("140100", "12");
+            IndustryDict.Add("140200", "31");
+            IndustryDict.Add("200302", "05");
+            IndustryDict.Add("210300", "20");
+            IndustryDict.Add("210600", "35");
+            IndustryDict.Add("200300", "41");
+            IndustryDict.Add("201100", "15");
+            IndustryDict.Add("201300", "13");
+            IndustryDict.Add("201400", "40");
+            IndustryDict.Add("170500", "19");
+            IndustryDict.Add("170000", "24");
+            IndustryDict.Add("120400", "17");
+            IndustryDict.Add("120200", "21");
+            IndustryDict.Add("120700", "01");
+            IndustryDict.Add("120800", "29");
+            IndustryDict.Add("129900", "09");
+            IndustryDict.Add("121100", "37");
+            IndustryDict.Add("121000", "26");
+            IndustryDict.Add("150000", "14");
+            IndustryDict.Add("121300", "39");
+            IndustryDict.Add("121400", "32");
+            IndustryDict.Add("121500", "33");
+            IndustryDict.Add("200600", "43");
+            IndustryDict.Add("200700", "36");
+            IndustryDict.Add("200800", "18");
+            IndustryDict.Add("120500", "27");
+            IndustryDict.Add("130000", "46");
+            IndustryDict.Add("130100", "22");
+            IndustryDict.Add("300000", "06");
+            IndustryDict.Add("120600", "25");
+            IndustryDict.Add("200100", "38");
+            IndustryDict.Add("201200", "08");
+            IndustryDict.Add("100000", "23");
+            IndustryDict.Add("100100", "48");
+            IndustryDict.Add("990000", "25");
+            IndustryDict.Add("300200", "41");
+            IndustryDict.Add("300100", "28");
+            IndustryDict.Add("300300", "44");
+
+            #endregion
+
+            #region 职业
+
+            // Three-digit source job categories mapped to four-digit internal occupation codes.
+            // Many sources collapse onto the same target.
+            OccupationDict.Add("006", "0111");
+            OccupationDict.Add("007", "0104");
+            OccupationDict.Add("008", "0111");
+            OccupationDict.Add("009", "0113");
+            OccupationDict.Add("010", "0115");
+            OccupationDict.Add("011", "0109");
+            OccupationDict.Add("012", "0112");
+            OccupationDict.Add("018", "0118");
+            OccupationDict.Add("451", "0106");
+            OccupationDict.Add("452", "0108");
+            OccupationDict.Add("000", "0110");
+            OccupationDict.Add("001", "0102");
+            OccupationDict.Add("002", "0102");
+            OccupationDict.Add("003", "0103");
+            OccupationDict.Add("004", "0111");
+            OccupationDict.Add("005", "0116");
+            OccupationDict.Add("453", "0112");
+            OccupationDict.Add("454", "0108");
+            OccupationDict.Add("455", "0108");
+            OccupationDict.Add("456", "0105");
+            OccupationDict.Add("457", "0116");
+            OccupationDict.Add("458", "0118");
+            OccupationDict.Add("548", "0102");
+            OccupationDict.Add("015", "0101");
+            OccupationDict.Add("459", "0102");
+            OccupationDict.Add("460", "0107");
+            OccupationDict.Add("461", "0106");
+            OccupationDict.Add("462", "0101");
+            OccupationDict.Add("463", "0118");
+            OccupationDict.Add("464", "0118");
+            OccupationDict.Add("257", "0901");
+            OccupationDict.Add("258", "0905");
+            OccupationDict.Add("260", "0907");
+            OccupationDict.Add("261", "0906");
+            OccupationDict.Add("262", "0908");
+            OccupationDict.Add("390", "0902");
+            OccupationDict.Add("391", "0904");
+            OccupationDict.Add("392", "0905");
+            OccupationDict.Add("549", "0906");
+            OccupationDict.Add("235", "2601");
+            OccupationDict.Add("236", "2601");
+            OccupationDict.Add("237", "2601");
+            OccupationDict.Add("238", "2601");
+            OccupationDict.Add("239", "2601");
+            OccupationDict.Add("240", "2601");
+            OccupationDict.Add("312", "2601");
+            OccupationDict.Add("550", "2601");
+            OccupationDict.Add("044", "0417");
+            OccupationDict.Add("045", "0432");
+            OccupationDict.Add("046", "0401");
+            OccupationDict.Add("047", "0404");
+            OccupationDict.Add("048", "0409");
+            OccupationDict.Add("050", "0406");
+            OccupationDict.Add("060", "0437");
+            OccupationDict.Add("079", "0413");
+            OccupationDict.Add("389", "0404");
+            OccupationDict.Add("551", "0435");
+            OccupationDict.Add("051", "0428");
+            OccupationDict.Add("052", "0423");
+            OccupationDict.Add("053", "0418");
+            OccupationDict.Add("054", "0429");
+            OccupationDict.Add("055", "0430");
+            OccupationDict.Add("056", "0411");
+            OccupationDict.Add("057", "0408");
+            OccupationDict.Add("059", "0433");
+            OccupationDict.Add("316", "0405");
+            OccupationDict.Add("317", "0402");
+            OccupationDict.Add("388", "0428");
+            OccupationDict.Add("400", "0436");
+            OccupationDict.Add("552", "0437");
+            OccupationDict.Add("553", "0429");
+            OccupationDict.Add("554", "0437");
+            OccupationDict.Add("555", "0402");
+            OccupationDict.Add("556", "0437");
+            OccupationDict.Add("043", "0431");
+            OccupationDict.Add("314", "0419");
+            OccupationDict.Add("387", "0407");
+            OccupationDict.Add("557", "0437");
+            OccupationDict.Add("087", "0603");
+            OccupationDict.Add("320", "0621");
+            OccupationDict.Add("321", "0606");
+            OccupationDict.Add("322", "0603");
+            OccupationDict.Add("323", "0624");
+            OccupationDict.Add("324", "0620");
+            OccupationDict.Add("325", "0620");
+            OccupationDict.Add("326", "0623");
+            OccupationDict.Add("327", "0629");
+            OccupationDict.Add("499", "0619");
+            OccupationDict.Add("500", "0610");
+            OccupationDict.Add("558", "0629");
+            OccupationDict.Add("033", "0601");
+            OccupationDict.Add("078", "0601");
+            OccupationDict.Add("081", "0607");
+            OccupationDict.Add("082", "0608");
+            OccupationDict.Add("083", "0627");
+            OccupationDict.Add("084", "0628");
+            OccupationDict.Add("085", "0605");
+            OccupationDict.Add("086", "2002");
+            OccupationDict.Add("089", "0629");
+            OccupationDict.Add("091", "0629");
+            OccupationDict.Add("094", "0629");
+            OccupationDict.Add("318", "0606");
+            OccupationDict.Add("319", "0616");
+            OccupationDict.Add("401", "0629");
+            OccupationDict.Add("402", "0629");
+            OccupationDict.Add("403", "0609");
+            OccupationDict.Add("404", "0615");
+            OccupationDict.Add("405", "0615");
+            OccupationDict.Add("406", "0602");
+            OccupationDict.Add("407", "0618");
+            OccupationDict.Add("408", "0626");
+            OccupationDict.Add("409", "0501");
+            OccupationDict.Add("410", "0612");
+            OccupationDict.Add("411", "0625");
+            OccupationDict.Add("528", "0610");
+            OccupationDict.Add("559", "0611");
+            OccupationDict.Add("560", "3108");
+            OccupationDict.Add("040", "0426");
+            OccupationDict.Add("041", "0424");
+            OccupationDict.Add("042", "0502");
+            OccupationDict.Add("049", "0422");
+            OccupationDict.Add("058", "0427");
+            OccupationDict.Add("313", "0425");
+            OccupationDict.Add("315", "0421");
+            OccupationDict.Add("398", "0414");
+            OccupationDict.Add("561", "0437");
+            OccupationDict.Add("096", "0704");
+            OccupationDict.Add("097", "0709");
+            OccupationDict.Add("098", "3206");
+            OccupationDict.Add("099", "0705");
+            OccupationDict.Add("100", "0708");
+            OccupationDict.Add("102", "0714");
+            OccupationDict.Add("103", "0715");
+            OccupationDict.Add("106", "0712");
+            OccupationDict.Add("107", "0718");
+            OccupationDict.Add("108", "0730");
+            OccupationDict.Add("289", "0705");
+            OccupationDict.Add("350", "0729");
+            OccupationDict.Add("383", "0722");
+            OccupationDict.Add("466", "0706");
+            OccupationDict.Add("467", "0730");
+            OccupationDict.Add("562", "0715");
+            OccupationDict.Add("563", "0707");
+            OccupationDict.Add("564", "0720");
+            OccupationDict.Add("565", "0730");
+            OccupationDict.Add("105", "0716");
+            OccupationDict.Add("351", "0702");
+            OccupationDict.Add("566", "0702");
+            OccupationDict.Add("567", "0703");
+            OccupationDict.Add("568", "0730");
+            OccupationDict.Add("095", "0724");
+            OccupationDict.Add("101", "0725");
+            OccupationDict.Add("352", "0727");
+            OccupationDict.Add("393", "0724");
+            OccupationDict.Add("465", "0725");
+            OccupationDict.Add("569", "0730");
+            OccupationDict.Add("200", "0305");
+            OccupationDict.Add("201", "0306");
+            OccupationDict.Add("202", "0301");
+            OccupationDict.Add("203", "0309");
+            OccupationDict.Add("204", "0310");
+            OccupationDict.Add("205", "0303");
+            OccupationDict.Add("206", "0307");
+            OccupationDict.Add("207", "0308");
+            OccupationDict.Add("208", "0302");
+            OccupationDict.Add("209", "0315");
+            OccupationDict.Add("210", "0316");
+            OccupationDict.Add("211", "0311");
+            OccupationDict.Add("212", "0313");
+            OccupationDict.Add("213", "0314");
+            OccupationDict.Add("214", "0304");
+            OccupationDict.Add("215", "0319");
+            OccupationDict.Add("399", "0318");
+            OccupationDict.Add("526", "0308");
+            OccupationDict.Add("527", "0311");
+            OccupationDict.Add("570", "0319");
+            OccupationDict.Add("192", "2506");
+            OccupationDict.Add("193", "2510");
+            OccupationDict.Add("194", "2508");
+            OccupationDict.Add("347", "2502");
+            OccupationDict.Add("571", "2512");
+            OccupationDict.Add("572", "2506");
+            OccupationDict.Add("573", "2518");
+            OccupationDict.Add("574", "2518");
+            OccupationDict.Add("187", "2503");
+            OccupationDict.Add("188", "2511");
+            OccupationDict.Add("189", "2504");
+            OccupationDict.Add("190", "2505");
+            OccupationDict.Add("191", "2506");
+            OccupationDict.Add("195", "2513");
+            OccupationDict.Add("198", "2501");
+            OccupationDict.Add("199", "2518");
+            OccupationDict.Add("346", "2504");
+            OccupationDict.Add("349", "2503");
+            OccupationDict.Add("468", "2501");
+            OccupationDict.Add("575", "2514");
+            OccupationDict.Add("576", "2511");
+            OccupationDict.Add("577", "2515");
+            OccupationDict.Add("578", "2507");
+            OccupationDict.Add("579", "2517");
+            OccupationDict.Add("580", "2516");
+            OccupationDict.Add("196", "3404");
+            OccupationDict.Add("197", "3402");
+            OccupationDict.Add("348", "3401");
+            OccupationDict.Add("535", "3404");
+            OccupationDict.Add("536", "3407");
+            OccupationDict.Add("537", "3404");
+            OccupationDict.Add("538", "3404");
+            OccupationDict.Add("539", "3406");
+            OccupationDict.Add("540", "3401");
+            OccupationDict.Add("541", "3405");
+            OccupationDict.Add("542", "3401");
+            OccupationDict.Add("543", "3403");
+            OccupationDict.Add("544", "3403");
+            OccupationDict.Add("545", "3402");
+            OccupationDict.Add("546", "3407");
+            OccupationDict.Add("470", "2014");
+            OccupationDict.Add("471", "2014");
+            OccupationDict.Add("472", "2014");
+            OccupationDict.Add("473", "2014");
+            OccupationDict.Add("474", "2014");
+            OccupationDict.Add("475", "2014");
+            OccupationDict.Add("476", "2014");
+            OccupationDict.Add("478", "2014");
+            OccupationDict.Add("480", "2014");
+            OccupationDict.Add("485", "2014");
+            OccupationDict.Add("469", "2014");
+            OccupationDict.Add("477", "2014");
+            OccupationDict.Add("479", "2014");
+            OccupationDict.Add("481", "2014");
+            OccupationDict.Add("482", "2014");
+            OccupationDict.Add("483", "2014");
+            OccupationDict.Add("484", "2014");
+            OccupationDict.Add("581", "2014");
+            OccupationDict.Add("582", "2014");
+            OccupationDict.Add("029", "2003");
+            OccupationDict.Add("090", "1910");
+            OccupationDict.Add("093", "2005");
+            OccupationDict.Add("332", "2003");
+            OccupationDict.Add("333", "2003");
+            OccupationDict.Add("334", "2006");
+            OccupationDict.Add("335", "2022");
+            OccupationDict.Add("583", "2021");
+            OccupationDict.Add("584", "3108");
+            OccupationDict.Add("585", "1917");
+            OccupationDict.Add("586", "3108");
+            OccupationDict.Add("587", "3108");
+            OccupationDict.Add("588", "2004");
+            OccupationDict.Add("589", "2017");
+            OccupationDict.Add("590", "2007");
+            OccupationDict.Add("591", "2009");
+            OccupationDict.Add("061", "1902");
+            OccupationDict.Add("062", "3108");
+            OccupationDict.Add("063", "3108");
+            OccupationDict.Add("064", "1915");
+            OccupationDict.Add("065", "1914");
+            OccupationDict.Add("066", "1912");
+            OccupationDict.Add("067", "1913");
+            OccupationDict.Add("068", "3108");
+            OccupationDict.Add("069", "1901");
+            OccupationDict.Add("070", "1904");
+            OccupationDict.Add("072", "1908");
+            OccupationDict.Add("073", "1909");
+            OccupationDict.Add("074", "1918");
+            OccupationDict.Add("075", "1919");
+            OccupationDict.Add("077", "1921");
+            OccupationDict.Add("486", "2007");
+            OccupationDict.Add("487", "1908");
+            OccupationDict.Add("592", "2018");
+            OccupationDict.Add("593", "3108");
+            OccupationDict.Add("245", "2017");
+            OccupationDict.Add("246", "2618");
+            OccupationDict.Add("248", "3309");
+            OccupationDict.Add("489", "2608");
+            OccupationDict.Add("594", "0908");
+            OccupationDict.Add("595", "0908");
+            OccupationDict.Add("155", "2414");
+            OccupationDict.Add("516", "2414");
+            OccupationDict.Add("517", "2414");
+            OccupationDict.Add("518", "2414");
+            OccupationDict.Add("519", "2414");
+            OccupationDict.Add("520", "2414");
+            OccupationDict.Add("521", "2414");
+            OccupationDict.Add("522", "2413");
+            OccupationDict.Add("523", "2414");
+            OccupationDict.Add("524", "2414");
+            OccupationDict.Add("525", "2414");
+            OccupationDict.Add("596", "2907");
+            OccupationDict.Add("241", "2617");
+            OccupationDict.Add("242", "2613");
+            OccupationDict.Add("243", "2605");
+            OccupationDict.Add("244", "2614");
+            OccupationDict.Add("247", "2610");
+            OccupationDict.Add("353", "2606");
+            OccupationDict.Add("394", "2609");
+            OccupationDict.Add("488", "2619");
+            OccupationDict.Add("490", "2615");
+            OccupationDict.Add("491", "2622");
+            OccupationDict.Add("597", "2617");
+            OccupationDict.Add("598", "2622");
+            OccupationDict.Add("336", "1803");
+            OccupationDict.Add("337", "1805");
+            OccupationDict.Add("338", "1807");
+            OccupationDict.Add("339", "1801");
+            OccupationDict.Add("340", "1806");
+            OccupationDict.Add("341", "1802");
+            OccupationDict.Add("342", "1808");
+            OccupationDict.Add("343", "1811");
+            OccupationDict.Add("344", "1807");
+            OccupationDict.Add("345", "1812");
+            OccupationDict.Add("599", "1805");
+            OccupationDict.Add("249", "3201");
+            OccupationDict.Add("250", "3201");
+            OccupationDict.Add("251", "3201");
+            OccupationDict.Add("252", "3201");
+            OccupationDict.Add("253", "3201");
+            OccupationDict.Add("254", "3201");
+            OccupationDict.Add("330", "3201");
+            OccupationDict.Add("331", "3201");
+            OccupationDict.Add("384", "3201");
+            OccupationDict.Add("529", "3201");
+            OccupationDict.Add("158", "2218");
+            OccupationDict.Add("159", "2217");
+            OccupationDict.Add("160", "2214");
+            OccupationDict.Add("161", "2201");
+            OccupationDict.Add("166", "2220");
+            OccupationDict.Add("167", "2202");
+            OccupationDict.Add("168", "2202");
+            OccupationDict.Add("170", "2205");
+            OccupationDict.Add("171", "2214");
+            OccupationDict.Add("172", "2206");
+            OccupationDict.Add("174", "2220");
+            OccupationDict.Add("311", "2217");
+            OccupationDict.Add("600", "2219");
+            OccupationDict.Add("601", "2217");
+            OccupationDict.Add("602", "2214");
+            OccupationDict.Add("603", "2205");
+            OccupationDict.Add("604", "2205");
+            OccupationDict.Add("605", "2201");
+            OccupationDict.Add("162", "2215");
+            OccupationDict.Add("163", "2216");
+            OccupationDict.Add("164", "2215");
+            OccupationDict.Add("165", "2216");
+            OccupationDict.Add("606", "2216");
+            OccupationDict.Add("607", "2220");
+            OccupationDict.Add("149", "2406");
+            OccupationDict.Add("150", "2403");
+            OccupationDict.Add("151", "2410");
+            OccupationDict.Add("153", "2412");
+            OccupationDict.Add("156", "2411");
+            OccupationDict.Add("157", "2415");
+            OccupationDict.Add("184", "2402");
+            OccupationDict.Add("364", "2401");
+            OccupationDict.Add("365", "2404");
+            OccupationDict.Add("366", "2405");
+            OccupationDict.Add("532", "2411");
+            OccupationDict.Add("533", "2415");
+            OccupationDict.Add("608", "2402");
+            OccupationDict.Add("506", "2217");
+            OccupationDict.Add("507", "2214");
+            OccupationDict.Add("508", "0108");
+            OccupationDict.Add("509", "2202");
+            OccupationDict.Add("510", "2201");
+            OccupationDict.Add("511", "2208");
+            OccupationDict.Add("512", "2402");
+            OccupationDict.Add("513", "2215");
+            OccupationDict.Add("514", "2220");
+            OccupationDict.Add("515", "2220");
+            OccupationDict.Add("609", "2220");
+            OccupationDict.Add("610", "2208");
+            OccupationDict.Add("611", "2117");
+            OccupationDict.Add("152", "2110");
+            OccupationDict.Add("175", "2111");
+            OccupationDict.Add("176", "2102");
+            OccupationDict.Add("177", "2115");
+            OccupationDict.Add("178", "2117");
+            OccupationDict.Add("179", "2112");
+            OccupationDict.Add("180", "2109");
+            OccupationDict.Add("181", "2104");
+            OccupationDict.Add("182", "2114");
+            OccupationDict.Add("183", "2106");
+            OccupationDict.Add("185", "2113");
+            OccupationDict.Add("186", "2118");
+            OccupationDict.Add("367", "2103");
+            OccupationDict.Add("395", "2107");
+            OccupationDict.Add("612", "2101");
+            OccupationDict.Add("613", "2118");
+            OccupationDict.Add("292", "3001");
+            OccupationDict.Add("293", "3003");
+            OccupationDict.Add("294", "3006");
+            OccupationDict.Add("295", "3002");
+            OccupationDict.Add("296", "0115");
+            OccupationDict.Add("297", "3012");
+            OccupationDict.Add("378", "0117");
+            OccupationDict.Add("495", "3001");
+            OccupationDict.Add("496", "3008");
+            OccupationDict.Add("023", "3012");
+            OccupationDict.Add("111", "3007");
+            OccupationDict.Add("112", "3007");
+            OccupationDict.Add("113", "3012");
+            OccupationDict.Add("371", "3003");
+            OccupationDict.Add("396", "3003");
+            OccupationDict.Add("502", "3003");
+            OccupationDict.Add("503", "3001");
+            OccupationDict.Add("504", "3002");
+            OccupationDict.Add("505", "3009");
+            OccupationDict.Add("614", "3009");
+            OccupationDict.Add("266", "3012");
+            OccupationDict.Add("267", "3012");
+            OccupationDict.Add("379", "3012");
+            OccupationDict.Add("380", "3012");
+            OccupationDict.Add("615", "3012");
+            OccupationDict.Add("616", "3012");
+            OccupationDict.Add("284", "3105");
+            OccupationDict.Add("285", "3105");
+            OccupationDict.Add("286", "3105");
+            OccupationDict.Add("290", "3105");
+            OccupationDict.Add("291", "3105");
+            OccupationDict.Add("372", "3105");
+            OccupationDict.Add("534", "3105");
+            OccupationDict.Add("617", "3105");
+            OccupationDict.Add("136", "1001");
+            OccupationDict.Add("137", "1004");
+            OccupationDict.Add("138", "1003");
+            OccupationDict.Add("139", "1005");
+            OccupationDict.Add("140", "1012");
+            OccupationDict.Add("141", "1008");
+            OccupationDict.Add("142", "1002");
+            OccupationDict.Add("143", "1006");
+            OccupationDict.Add("144", "1007");
+            OccupationDict.Add("148", "1013");
+            OccupationDict.Add("120", "0215");
+            OccupationDict.Add("121", "0201");
+            OccupationDict.Add("122", "0202");
+            OccupationDict.Add("123", "0203");
+            OccupationDict.Add("124", "0204");
+            OccupationDict.Add("125", "0205");
+            OccupationDict.Add("126", "0206");
+            OccupationDict.Add("127", "0208");
+            OccupationDict.Add("128", "0216");
+            OccupationDict.Add("130", "0217");
+            OccupationDict.Add("618", "0201");
+            OccupationDict.Add("619", "0210");
+            OccupationDict.Add("620", "0213");
+            OccupationDict.Add("114", "3302");
+            OccupationDict.Add("115", "3303");
+            OccupationDict.Add("116", "3304");
+            OccupationDict.Add("117", "3305");
+            OccupationDict.Add("119", "3308");
+            OccupationDict.Add("328", "3301");
+            OccupationDict.Add("329", "3309");
+            OccupationDict.Add("497", "3306");
+            OccupationDict.Add("498", "3307");
+            OccupationDict.Add("621", "3302");
+            OccupationDict.Add("622", "3304");
+            OccupationDict.Add("216", "1405");
+            OccupationDict.Add("217", "1406");
+            OccupationDict.Add("218", "1403");
+            OccupationDict.Add("219", "1401");
+            OccupationDict.Add("220", "1401");
+            OccupationDict.Add("221", "1408");
+            OccupationDict.Add("222", "1408");
+            OccupationDict.Add("623", "1408");
+            OccupationDict.Add("131", "1204");
+            OccupationDict.Add("132", "1201");
+            OccupationDict.Add("134", "1209");
+            OccupationDict.Add("135", "1208");
+            OccupationDict.Add("358", "1203");
+            OccupationDict.Add("359", "1206");
+            OccupationDict.Add("360", "1207");
+            OccupationDict.Add("361", "1202");
+            OccupationDict.Add("501", "1208");
+            OccupationDict.Add("624", "1201");
+            OccupationDict.Add("625", "1203");
+            OccupationDict.Add("626", "1203");
+            OccupationDict.Add("627", "1203");
+            OccupationDict.Add("628", "1203");
+            OccupationDict.Add("223", "1103");
+            OccupationDict.Add("224", "1102");
+            OccupationDict.Add("225", "1104");
+            OccupationDict.Add("226", "1105");
+            OccupationDict.Add("227", "1106");
+            OccupationDict.Add("363", "1101");
+            OccupationDict.Add("629", "1104");
+            OccupationDict.Add("268", "2701");
+            OccupationDict.Add("269", "2702");
+            OccupationDict.Add("270", "2704");
+            OccupationDict.Add("271", "2703");
+            OccupationDict.Add("272", "2705");
+            OccupationDict.Add("273", "2707");
+            OccupationDict.Add("274", "2709");
+            OccupationDict.Add("630", "2706");
+            OccupationDict.Add("631", "2709");
+            OccupationDict.Add("632", "2709");
+            OccupationDict.Add("633", "2708");
+            OccupationDict.Add("016", "2902");
+            OccupationDict.Add("017", "2906");
+            OccupationDict.Add("173", "2906");
+            OccupationDict.Add("354", "2901");
+            OccupationDict.Add("355", "2905");
+            OccupationDict.Add("356", "2907");
+            OccupationDict.Add("357", "2907");
+            OccupationDict.Add("492", "2904");
+            OccupationDict.Add("493", "2907");
+            OccupationDict.Add("494", "2907");
+            OccupationDict.Add("634", "2903");
+            OccupationDict.Add("635", "2907");
+            OccupationDict.Add("275", "2805");
+            OccupationDict.Add("276", "2803");
+            OccupationDict.Add("277", "2801");
+            OccupationDict.Add("279", "2810");
+            OccupationDict.Add("280", "2814");
+            OccupationDict.Add("281", "2808");
+            OccupationDict.Add("282", "2817");
+            OccupationDict.Add("283", "2819");
+            OccupationDict.Add("368", "2802");
+            OccupationDict.Add("369", "2805");
+            OccupationDict.Add("370", "2809");
+            OccupationDict.Add("530", "2806");
+            OccupationDict.Add("531", "2806");
+            OccupationDict.Add("636", "2810");
+            OccupationDict.Add("637", "2801");
+            OccupationDict.Add("638", "2819");
+            OccupationDict.Add("234", "2819");
+            OccupationDict.Add("376", "1313");
+            OccupationDict.Add("377", "1308");
+            OccupationDict.Add("639", "1308");
+            OccupationDict.Add("640", "1319");
+            OccupationDict.Add("641", "1311");
+            OccupationDict.Add("228", "1310");
+            OccupationDict.Add("229", "1303");
+            OccupationDict.Add("230", "1314");
+            OccupationDict.Add("232", "1310");
+            OccupationDict.Add("233", "1309");
+            OccupationDict.Add("373", "1304");
+            OccupationDict.Add("374", "1305");
+            OccupationDict.Add("375", "1311");
+            OccupationDict.Add("397", "1306");
+            OccupationDict.Add("642", "1303");
+            OccupationDict.Add("643", "1303");
+            OccupationDict.Add("644", "1303");
+            OccupationDict.Add("645", "1303");
+            OccupationDict.Add("646", "1303");
+            OccupationDict.Add("647", "1303");
+            OccupationDict.Add("648", "1303");
+            OccupationDict.Add("649", "1317");
+            OccupationDict.Add("650", "1319");
+            OccupationDict.Add("104", "3308");
+            OccupationDict.Add("308", "3308");
+            OccupationDict.Add("309", "3308");
+            OccupationDict.Add("310", "3308");
+            OccupationDict.Add("651", "3308");
+            OccupationDict.Add("652", "3308");
+            OccupationDict.Add("255", "1601");
+            OccupationDict.Add("305", "1601");
+            OccupationDict.Add("306", "1601");
+            OccupationDict.Add("362", "1601");
+            OccupationDict.Add("382", "1601");
+            OccupationDict.Add("385", "1601");
+            OccupationDict.Add("386", "1601");
+            OccupationDict.Add("653", "1601");
+            OccupationDict.Add("263", "3107");
+            OccupationDict.Add("264", "3107");
+            OccupationDict.Add("654", "3107");
+            OccupationDict.Add("655", "3107");
+            OccupationDict.Add("656", "3107");
+            OccupationDict.Add("657", "3107");
+            OccupationDict.Add("298", "1504");
+            OccupationDict.Add("299", "1504");
+            OccupationDict.Add("301", "1504");
+            OccupationDict.Add("302", "1504");
+            OccupationDict.Add("381", "1504");
+            OccupationDict.Add("658", "1504");
+            OccupationDict.Add("300", "1504");
+            OccupationDict.Add("303", "1504");
+            OccupationDict.Add("659", "1504");
+
+            #endregion
+
+            #region 语种
+
+            LanguageDict.Add(Telnono.Model.LanguageCategory.英语, Jalnenex.HeadHunter.Model.LanguageCategory.English);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.日语, Jalnenex.HeadHunter.Model.LanguageCategory.Japanese);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.法语, Jalnenex.HeadHunter.Model.LanguageCategory.French);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.德语, Jalnenex.HeadHunter.Model.LanguageCategory.German);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.韩语, Jalnenex.HeadHunter.Model.LanguageCategory.Korean);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.俄语, Jalnenex.HeadHunter.Model.LanguageCategory.Russian);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.西班牙语, Jalnenex.HeadHunter.Model.LanguageCategory.Spanish);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.阿拉伯语, Jalnenex.HeadHunter.Model.LanguageCategory.Arabic);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.意大利语, Jalnenex.HeadHunter.Model.LanguageCategory.Italian);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.葡萄牙语, Jalnenex.HeadHunter.Model.LanguageCategory.Portuguese);
+
+            #endregion
+
+            #region 语言熟练度
+
+            // 了解 and 一般 both map to Basic.
+            LanguageProficiencyDict.Add(LanguageLevel.了解, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
+            LanguageProficiencyDict.Add(LanguageLevel.一般, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
+            LanguageProficiencyDict.Add(LanguageLevel.良好, Jalnenex.HeadHunter.Model.LanguageProficiency.Proficient);
+            LanguageProficiencyDict.Add(LanguageLevel.流利, Jalnenex.HeadHunter.Model.LanguageProficiency.Expert);
+
+            #endregion
+
+            #region mba
+
+            // MBA status codes. Degrees that are not listed get "0" where this table is used.
+            MBADict.Add(Degree.MBA, "2");
+            MBADict.Add(Degree.EMBA, "1");
+
+            #endregion
+
+            #region 求职状态
+
+            // Only 离职随时到岗 and 在职考虑更好机会 carry a status. Every other availability value maps to
+            // Undefined.
+            WorkStatusDict.Add(Daogang.未知, ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Daogang.离职随时到岗, ResumeWorkStatus.Lizhi);
+            WorkStatusDict.Add(Daogang.在职考虑更好机会, ResumeWorkStatus.Zaizhi);
+            WorkStatusDict.Add(Daogang.二周内到岗, ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Daogang.一个月内到岗, ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Daogang.两个月内到岗, ResumeWorkStatus.Undefined);
+
+            #endregion
+        }
+
+        #endregion Static Constructor
+
+        #region Public Methods
+
+        /// <summary>
+        /// 从文件加载简历
+        /// </summary>
+        public void LoadResume(string filename, Encoding enc)
+        {
+            parser.Load(filename, enc);
+            // sourceResume is replaced only on a valid parse. After a failed load it still holds
+            // the previously loaded resume, while IsValid reports the failure.
+            if (parser.IsValid)
+            {
+                sourceResume = parser.GetResume();
+            }
+        }
+
+        /// <summary>
+        /// 加载简历文件
+        /// </summary>
+        public void LoadResume(string content)
+        {
+            // Same rule as the file overload: a failed parse leaves sourceResume unchanged.
+            parser.Load(content);
+            if (parser.IsValid)
+            {
+                sourceResume = parser.GetResume();
+            }
+        }
+
+        /// <summary>
+        /// 获取解析是否成功
+        /// </summary>
+        public bool IsValid
+        {
+            get
+            {
+                return parser.IsValid;
+            }
+        }
+
+        /// <summary>
+        /// 获取简历信息
+        /// </summary>
+        /// <returns></returns>
+        public ResumeInfo GetResume()
+        {
+            // Returns null when nothing was loaded or the last parse was invalid, so callers
+            // should check IsValid or null first.
+            if (sourceResume == null)
+                return null;
+
+            ResumeInfo resume = new ResumeInfo();
+            Model.Resume targetResume = resume.Resume;
+
+            // LastUpdatedTime is copied from CreatedTime so that both hold the same instant.
+            targetResume.CreatedTime = DateTime.Now;
+            targetResume.LastUpdatedTime = targetResume.CreatedTime;
+            targetResume.IsCompleted = false;
+            // Fixed source identifier for resumes from this converter.
+            targetResume.Source = 15;
+            // A null resume code becomes an empty string. The code is cut to 50 characters to fit
+            // the target field.
+            targetResume.ResumeSourceCode = GetStringByLengthLimit((sourceResume.ResumeCode ?? string.Empty), 50);
+
+            // An unknown desired-salary code falls back to SalaryRange.Default instead of
+            // throwing.
+            SalaryRange salaryRange = ConvertToDesiredSalary();
+            targetResume.DesiredSalaryFrom = salaryRange.From;
+            targetResume.DesiredSalaryTo = salaryRange.To;
+            targetResume.YearsExperience = ConvertToYearsExperiences();
+            targetResume.Statements = GetStatements();
+
+            targetResume.AnnualSalary = ConvertAnnualSalary();
+            targetResume.Birthdate = ConvertBirthdate();
+
+            targetResume.DesiredIndustries = ConvertDesiredIndustries();
+            targetResume.DesiredLocations = ConvertDesiredLocations();
+            targetResume.DesiredOccupations = ConvertDesiredOccupations();
+
+            targetResume.Educations = ConvertEducations();
+            targetResume.EducationLevelId = ConvertEducationLevelId();
+            targetResume.Email = ConvertEmail();
+            targetResume.Experiences = ConvertExperiences();
+
+            // Called after Experiences is assigned, so it works on the converted work history.
+            // Moving it above ConvertExperiences would make it run against an empty or stale list.
+            targetResume.ResetUpdateExp();
+
+            targetResume.GenderId = ConvertGenderId();
+            targetResume.Languages = ConvertLanguages();
+            targetResume.LiveLocationId = ConvertLiveLocationId();
+            targetResume.MobileNumber = ConvertMobileNumber();
+            targetResume.Name = ConvertName();
+            targetResume.PhotoAccessCode = ConvertPhotoAccessCode();
+
+            targetResume.WorkStatusId = ConvertWorkStatusId();
+
+            targetResume.ResumeProjectExperiences = ConvertResumeProjectExperiences();
+
+            //导出来的简历没有在职期间的职位和行业信息
+            if (targetResume.IsRecentExpEmpty && sourceResume.ResumeName != String.Empty)
+            {
+                foreach (var industry in sourceResume.DesiredIndustries)
+                {
+                    if (IndustryDict.ContainsKey(industry))
+                    {
+                        targetResume.RecentIndustry = IndustryDict[industry];
+                    }
+                }
+
+                foreach (var jobCategory in sourceResume.DesiredJobTypes)
+                {
+                    if (OccupationDict.ContainsKey(jobCategory))
+                    {
+                        targetResume.RecentOccupation = OccupationDict[jobCategory];
+                    }
+                }
+            }
+            // Runs last so the completeness check sees every field set above, including the recent
+            // industry and occupation filled in just before.
+            resume.Resume.UpdateCompleted();
+
+            return resume;
+        }
+
+        /// <summary>
+        /// Converts project experiences, numbering them in source order. An empty source list
+        /// returns an empty collection.
+        /// </summary>
+        private ICollection<ResumeProjectExperience> ConvertResumeProjectExperiences()
+        {
+            //如果没有对应的信息
+            if (!sourceResume.ProjectExperienceses.Any())
+                return new Collection<ResumeProjectExperience>();
+
+            DateTime recordTime = DateTime.Now;
+            byte sortOrder = 1;
+
+            if (sourceResume.ProjectExperienceses != null && sourceResume.ProjectExperienceses.Any())
+            {
+                return sourceResume.ProjectExperienceses.Select(s =>
+                {
+                    // Each project gets a sort order starting at 1, in source order. The counter
+                    // is a byte captured by the lambda, and ToList runs the projection exactly
+                    // once, so the numbers are not handed out again on a later enumeration.
+                    ResumeProjectExperience projectExperience = new ResumeProjectExperience
+                    {
+                        DateFrom = new DateTime(s.DateRange.DateFromYear, s.DateRange.DateFromMonth, 1),
+                        DateTo = (s.DateRange.IsCurrent == true) ? DateTime.MinValue : new DateTime(s.DateRange.DateToYear, s.DateRange.DateToMonth, 1),
+                        IsCurrent = s.DateRange.IsCurrent,
+                        JobTitle = "",
+                        ProjectName = MaxSubstring(s.ProjectName, 100),
+                        Duty = FormateDuty(s),
+                        Performance = String.Empty,
+                        RecordTime = recordTime,
+                        SortOrder = sortOrder++
+                    };
+
+                    return projectExperience;
+                }).ToList();
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Cuts a string to at most maxLength characters. Null, empty and whitespace-only input
+        /// comes back unchanged rather than as an empty string, so callers can still get null.
+        /// </summary>
+        private static string MaxSubstring(string source, int maxLength)
+        {
+            if (string.IsNullOrWhiteSpace(source) || source.Length <= maxLength)
+            {
+                return source;
+            }
+            return source.Substring(0, maxLength);
+        }
+
+        /// <summary>
+        /// Builds the duty text from the optional project sections. Each non-empty section becomes
+        /// a bracketed heading line followed by its text, in a fixed order: software, hardware,
+        /// tools, description, duty. If every section is empty, the result is an empty string.
+        /// </summary>
+        private string FormateDuty(Telnono.Model.ProjectExperience exp)
+        {
+            StringBuilder builder = new StringBuilder();
+
+            if (!string.IsNullOrEmpty(exp.SoftWareEnvironment))
+            {
+                builder.AppendLine("【软件环境】");
+                builder.AppendLine(exp.SoftWareEnvironment);
+            }
+
+            if (!string.IsNullOrEmpty(exp.HardWareEnvironment))
+            {
+                builder.AppendLine("【硬件环境】");
+                builder.AppendLine(exp.HardWareEnvironment);
+            }
+
+            if (!string.IsNullOrEmpty(exp.DevelopmentTool))
+            {
+                builder.AppendLine("【开发工具】");
+                builder.AppendLine(exp.DevelopmentTool);
+            }
+
+            if (!string.IsNullOrEmpty(exp.Description))
+            {
+                builder.AppendLine("【项目描述】");
+                builder.AppendLine(exp.Description);
+            }
+
+            if (!string.IsNullOrEmpty(exp.Duty))
+            {
+                builder.AppendLine("【项目职责】");
+                builder.AppendLine(exp.Duty);
+            }
+
+            return builder.ToString();
+        }
+
+        private string ConvertWorkStatusId()
+        {
+            // Every Daogang value used by the source must be a key in WorkStatusDict. The
+            // dictionary indexer throws KeyNotFoundException for any other value.
+            return WorkStatusDict[sourceResume.Daogang];
+        }
+
+        private short ConvertToYearsExperiences()
+        {
+            // Convert.ToInt16 throws OverflowException for values outside the short range.
+            return Convert.ToInt16(sourceResume.YearsExperiences);
+        }
+
+        private string GetStatements()
+        {
+            return sourceResume.Statements;
+        }
+
+        private string ConvertEmail()
+        {
+            // Trim is called before the null-tolerant length cut, so this needs a non-null Email.
+            // The result holds at most 200 characters.
+            return GetStringByLengthLimit(sourceResume.Email.Trim(), 200);
+        }
+
+        private string ConvertEducationLevelId()
+        {
+            // The highest degree must be one of the Degree values in DegreeDict, or the indexer
+            // throws.
+            return DegreeDict[sourceResume.GetHighestDegree()];
+        }
+
+        private SalaryRange ConvertToDesiredSalary()
+        {
+            if (!DesiredSalaryDict.ContainsKey(sourceResume.DesiredSalary)) return SalaryRange.Default;
+
+            return DesiredSalaryDict[sourceResume.DesiredSalary];
+        }
+
+        private DateTime ConvertBirthdate()
+        {
+            // The birthdate counts as unknown only when both year and month equal the Undefined
+            // marker, and MinValue is returned in that case. Any other value becomes the first day
+            // of that month.
+            if (sourceResume.Birthdate.Year == Birthdate.Undefined.Year
+                && sourceResume.Birthdate.Month == Birthdate.Undefined.Month)
+                return DateTime.MinValue;
+
+            return new DateTime(
+                    sourceResume.Birthdate.Year,
+                    sourceResume.Birthdate.Month,
+                    1);
+        }
+
+        private int ConvertAnnualSalary()
+        {
+            // Annual salary comes from the salary band of the last experience only. No experience,
+            // or a band code missing from AnnualSalaryDict, gives 0.
+            var lastExperience = sourceResume.GetLastExperience();
+
+            if (lastExperience == null || !AnnualSalaryDict.ContainsKey(lastExperience.Salary)) return 0;
+
+            return AnnualSalaryDict[lastExperience.Salary];
+        }
+
+        private string ConvertPhotoAccessCode()
+        {
+            return String.Empty;
+        }
+
+        private string ConvertName()
+        {
+            return GetStringByLengthLimit(sourceResume.Name, 50);
+        }
+
+        /// <summary>
+        /// Cuts input to at most max characters and passes null through unchanged. For example, a
+        /// 60-character name with max 50 keeps its first 50 characters.
+        /// </summary>
+        public static string GetStringByLengthLimit(string input, int max)
+        {
+            if (input != null && input.Length > max)
+            {
+                return input.Substring(0, max);
+            }
+            return input;
+
+        }
+
+        private string ConvertMobileNumber()
+        {
+            if (string.IsNullOrEmpty(sourceResume.MobilePhoneNumber))
+            {
+                return string.Empty;
+            }
+
+            // The pattern is not anchored. It takes the first run of a 1 followed by ten digits
+            // anywhere in the text, so separators, a country prefix or a second number around it
+            // are ignored. A string with no such run gives an empty string.
+            var matches = MobileNumberRegex.Matches(sourceResume.MobilePhoneNumber);
+            if (matches.Count == 0)
+                return string.Empty;
+            else
+            {
+                // Group 0 is the whole match: the eleven digits starting with 1.
+                return matches[0].Groups[0].Value;
+            }
+        }
+
+        private string ConvertLiveLocationId()
+        {
+            // Null or empty means no live location. Any other code must exist in LocationDict, or
+            // the indexer throws KeyNotFoundException.
+            if (string.IsNullOrEmpty(sourceResume.LiveLocation)) return Location.None;
+
+            return LocationDict[sourceResume.LiveLocation];
+        }
+
+        /// <summary>
+        /// Converts languages in source order. Unmatched languages are skipped and each language is
+        /// kept only once.
+        /// </summary>
+        private ICollection<ResumeLanguage> ConvertLanguages()
+        {
+            var list = new List<ResumeLanguage>();
+
+            Int32 index = 0;
+
+            foreach (var language in sourceResume.Languages)
+            {
+                // This category marks a language the source could not match. It is skipped before
+                // the lookups, because LanguageDict has no entry for it.
+                if (language.LanguageCategory == Telnono.Model.LanguageCategory.选择未遇到的语种) continue;
+
+                var lang = new ResumeLanguage
+                {
+                    LanguageId = LanguageDict[language.LanguageCategory],
+                    ProficiencyId = LanguageProficiencyDict[language.GetMaxLevel()],
+                    SortOrder = Convert.ToByte(++index)
+                };
+
+                // Only the first entry per language is kept, together with the proficiency of that
+                // first entry.
+                if (!list.Any(l => l.LanguageId == lang.LanguageId))
+                {
+                    list.Add(lang);
+                }
+            }
+
+            return list;
+        }
+
+        private string ConvertGenderId()
+        {
+            // The gender must be a key in GenderDict: 男, 女 or 未知.
+            return GenderDict[sourceResume.Gender];
+        }
+
+        /// <summary>
+        /// Converts the work history. Markup is stripped from the company, the description and the
+        /// job title, and SortOrder numbers the entries from 1.
+        /// </summary>
+        private ICollection<ResumeExperience> ConvertExperiences()
+        {
+            var experiences = new List<ResumeExperience>();
+            var sortOrder = 0;
+
+            foreach (var exp in sourceResume.Experiences)
+            {
+                // Matches opening span tags with any attributes. Closing tags are removed
+                // separately with a plain string Replace. Together they strip the highlight markup
+                // around search terms.
+                var r = new Regex("<span[^>]*>");
+
+                var experience = new ResumeExperience();
+
+                // A null company becomes an empty string before the markup is stripped. The result
+                // is limited to 200 characters.
+                string cleanCompanyName = exp.Company != null ? r.Replace(exp.Company, "").Replace("</span>", "") : string.Empty;
+                experience.Company = GetStringByLengthLimit(cleanCompanyName, 200);
+                experience.DateFrom = new DateTime(exp.DateRange.DateFromYear, exp.DateRange.DateFromMonth, 1);
+
+                experience.IsCurrent = exp.DateRange.IsCurrent;
+
+                // DateTo is set only for finished jobs. For a current job it keeps the default of
+                // ResumeExperience.
+                if (exp.DateRange.IsCurrent == false)
+                {
+                    experience.IsCurrent = exp.DateRange.IsCurrent;
+                    experience.DateTo = new DateTime(exp.DateRange.DateToYear, exp.DateRange.DateToMonth, 1);
+                }
+
+                experience.Description = r.Replace(exp.Description, "").Replace("</span>", "");
+
+                // An empty industry code maps to Industry.None. Any other code must be a key in
+                // IndustryDict, or the indexer throws.
+                if (exp.Industry == "") experience.IndustryId = Industry.None;
+                else
+                {
+                    experience.IndustryId = IndustryDict[exp.Industry];
+                }
+
+                string cleanJobTitle = r.Replace(exp.JobTitle, "").Replace("</span>", "");
+                experience.JobTitle = GetStringByLengthLimit(cleanJobTitle, 100);
+
+                // Unknown job categories fall back to OccupationDataDefinition.None rather than
+                // throwing.
+                if (OccupationDict.ContainsKey(exp.JobCategory))
+                {
+                    experience.OccupationId = OccupationDict[exp.JobCategory];
+                }
+                else
+                {
+                    experience.OccupationId = OccupationDataDefinition.None;
+                }
+
+                // Sort order starts at 1 and follows the source order. The cast to byte wraps
+                // after 255 entries.
+                experience.SortOrder = (byte)(++sortOrder);
+
+                experiences.Add(experience);
+            }
+            return experiences;
+        }
+
+        /// <summary>
+        /// Converts each education in source order and numbers it from 1.
+        /// </summary>
+        private ICollection<ResumeEducation> ConvertEducations()
+        {
+            var educations = new List<ResumeEducation>();
+            var sortOrder = 0;
+
+            foreach (var sourceEducation in sourceResume.Educations)
+            {
+                var education = new ResumeEducation
+                {
+                    DateFrom = new DateTime(sourceEducation.DateRange.DateFromYear, sourceEducation.DateRange.DateFromMonth, 1),
+                    IsCurrent = sourceEducation.DateRange.IsCurrent,
+                };
+
+                // As with experiences, only a finished education gets a DateTo.
+                if (sourceEducation.DateRange.IsCurrent == false)
+                {
+                    education.IsCurrent = sourceEducation.DateRange.IsCurrent;
+                    education.DateTo = new DateTime(sourceEducation.DateRange.DateToYear, sourceEducation.DateRange.DateToMonth, 1);
+                }
+
+                education.EducationLevel = new EducationLevelInfo
+                {
+                    EducationLevel = DegreeDict[sourceEducation.Degree],
+                };
+
+                // Degrees other than MBA and EMBA get MBA status "0". MBA gives "2" and EMBA gives
+                // "1".
+                if (!MBADict.ContainsKey(sourceEducation.Degree))
+                {
+                    education.EducationLevel.MBAStatus = "0";
+                }
+                else
+                {
+                    education.EducationLevel.MBAStatus = MBADict[sourceEducation.Degree];
+                }
+                // School and study field are cut to 200 characters each. Null passes through
+                // unchanged.
+                education.Institution = GetStringByLengthLimit(sourceEducation.School, 200);
+
+                education.StudyField = GetStringByLengthLimit(sourceEducation.StudyField, 200);
+
+                education.SortOrder = (byte)(++sortOrder);
+
+                educations.Add(education);
+            }
+
+            return educations;
+        }
+
+        private ICollection<ResumeDesiredOccupation> ConvertDesiredOccupations()
+        {
+            var dos = new List<ResumeDesiredOccupation>();
+            var sortOrder = 0;
+
+            foreach (var jobCategory in sourceResume.DesiredJobTypes)
+            {
+                // Only job categories of at most three characters are looked up. The keys in
+                // OccupationDict are all three characters long, so longer codes never match and
+                // are skipped.
+                if (jobCategory.Length <= 3 && OccupationDict.ContainsKey(jobCategory))
+                {
+                    string find = OccupationDict[jobCategory];
+
+                    // Several source categories share one internal code, for example "001" and
+                    // "002" both map to "0102". Only the first is kept, and SortOrder numbers the
+                    // kept entries from 1 without gaps.
+                    if (!dos.Any(e => e.OccupationId == find))
+                    {
+                        var desiredOcc = new ResumeDesiredOccupation
+                        {
+                            OccupationId = find,
+                            SortOrder = (byte)(++sortOrder)
+                        };
+
+                        dos.Add(desiredOcc);
+                    }
+                }
+            }
+
+            return dos;
+        }
+
+        private ICollection<ResumeDesiredLocation> ConvertDesiredLocations()
+        {
+            // Keeps the first occurrence of each internal location code, in source order.
+            var locations = new List<ResumeDesiredLocation>();
+
+            var sortOrder = 0;
+            // This query is lazy. Each desired location is added to the list before the next item
+            // is tested, so the Any check sees the earlier picks and drops repeated internal
+            // codes. It also means sortOrder only rises for kept items: source codes mapping to
+            // "01", "01", "02" give two entries with SortOrder 1 and 2. Codes missing from
+            // LocationDict are skipped quietly.
+            foreach (var location in (from item in sourceResume.DesiredLocations where LocationDict.ContainsKey(item) select LocationDict[item]).Where(find => !locations.Any(e => e.LocationId == find)).Select(find => new ResumeDesiredLocation { LocationId = find, SortOrder = (byte)++sortOrder }))
+            {
+                locations.Add(location);
+            }
+
+            return locations;
+        }
+
+        private ICollection<ResumeDesiredIndustry> ConvertDesiredIndustries()
+        {
+            var industries = new List<ResumeDesiredIndustry>();
+            var sortOrder = 0;
+
+            foreach (var industry in sourceResume.DesiredIndustries)
+            {
+                // Source industry codes missing from IndustryDict are skipped here rather than
+                // raising an error.
+                if (IndustryDict.ContainsKey(industry))
+                {
+                    var find = IndustryDict[industry];
+
+                    // Repeated internal industry codes are kept once. For example, "160200",
+                    // "160400" and "160000" all map to "10", so a resume listing all three gets
+                    // one desired industry with SortOrder 1.
+                    if (!industries.Any(e => e.IndustryId == find))
+                    {
+                        var desiredIndustry = new ResumeDesiredIndustry
+                        {
+                            IndustryId = find,
+                            SortOrder = (byte)(++sortOrder)
+                        };
+
+                        industries.Add(desiredIndustry);
+                    }
+                }
+            }
+
+            return industries;
+        }
+
+        #endregion Public Methods
+
+        #region Private Fields
+
+        /// <summary>
+        /// Each converter instance owns one parser. Loads reuse it, and IsValid always reflects the
+        /// most recent load.
+        /// </summary>
+        private readonly HtmlResumeParser2 parser = new HtmlResumeParser2();
+        private Telnono.Model.Resume sourceResume;
+
+        #endregion Private Fields
+    }
+}

@@ -1,0 +1,2712 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using HtmlAgilityPack;
+using Telnono.Model;
+using System.Text.RegularExpressions;
+using Telnono.Common;
+using System.Xml.Serialization;
+using System.IO;
+
+namespace Telnono.HtmlResume.RalnoRex
+{
+
+    [Obsolete("html结构更新2019-11-22 jdoe")]
+    public class HtmlResumeParser
+    {
+        private HtmlNode summaryNode;
+        private HtmlNode previewAllNodes;
+        private HtmlNode experienceContentNode;
+        private HtmlNode educationContentNode;
+        private HtmlNode languageContentNode;
+        private String resumeCode = String.Empty;
+        private static DataInfoHelper LocationHelper ;
+        private static DataInfoHelper JobTypeHelper ;
+        private static Regex ResumeCodeRegex2 = new Regex("^[A-Za-z0-9]{23}$", RegexOptions.Compiled);
+        private static Regex ResumeCodeRegex = new Regex(@"^ID:.*?$", RegexOptions.Compiled);
+        private static Regex MobileNumberRegex = new Regex(@"^(1[0-9][0-9]|14[5|7]|15[0|1|2|3|5|6|7|8|9]|18[0|1|2|3|5|6|7|8|9])\d{8}$", RegexOptions.Compiled);
+        private static Regex eMailRegex = new Regex(@"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$", RegexOptions.Compiled);
+        private static Regex AgeBirthdateRegex = new Regex(@"(?:\d+岁)\((\d+)-(\d+)\)$", RegexOptions.Compiled);
+        private static Regex YearsExperiencesRegex = new Regex(@"^(\d+)年工作经验$", RegexOptions.Compiled);
+        private static Regex LabelContentRegex = new Regex(@"现居住([\u4e00-\u9fa5]*)", RegexOptions.Compiled);
+        private static Regex HaiwaiRegex = new Regex(@"有海外工作/学习经验", RegexOptions.Compiled);
+        private static Regex ExperienceSectionRegex = new Regex(@"<p.*?(?=<p>|$)", RegexOptions.Compiled | RegexOptions.Singleline);
+        private static Regex ExpH2Regex = new Regex(@"\d{4}\/\d{1,2}\-(?:\d{4}\/\d{1,2}|(?:至今))", RegexOptions.Compiled);
+        private static Regex UpdateDateRegex = new Regex(@"(((?:19|20)\d\d)-(0?[1-9]|1[0-2])-(0?[1-9]|[12][0-9]|3[01]))", RegexOptions.Compiled);
+        private static Dictionary<string, Gender> GenderDictionary = new Dictionary<string, Gender>();
+        private static Dictionary<string, Degree> DegreeLevelDictionary = new Dictionary<string, Degree>();
+        private static Dictionary<string, MaitalStatus> MaritalDictionary = new Dictionary<string, MaitalStatus>();
+        private static Dictionary<string, PersonalIdType> PersonIdTypeDictionary = new Dictionary<string, PersonalIdType>();
+        private static Dictionary<string, PoliticalStatus> PoliticalStatusDictionary = new Dictionary<string, PoliticalStatus>();
+        private static Dictionary<string, string> DesiredSalaryDictionary = new Dictionary<string, string>();
+        private static Dictionary<string, string> ExpSalaryDictionary = new Dictionary<string, string>();
+        private static Dictionary<string, Daogang> DaogangDictionary = new Dictionary<string, Daogang>();
+        private static Dictionary<string, WorkType> WorkTypeDictionary = new Dictionary<string, WorkType>();
+        private static Dictionary<string, string> IndustryDictionary = new Dictionary<string, string>();
+        private static Dictionary<string, string> CompanyNatureDictionary = new Dictionary<string, string>();
+        private static Dictionary<string, string> CompanyScaleDictionary = new Dictionary<string, string>();
+        private static Dictionary<string, LanguageCategory> LanguageDictionary = new Dictionary<string, LanguageCategory>();
+        private static Dictionary<string, LanguageLevel> LanguageLevelDictionary = new Dictionary<string, LanguageLevel>();
+        #region Dictionaries
+        static HtmlResumeParser()
+        {
+            #region Summary Dictionaries
+            GenderDictionary.Add("男", Gender.Male);
+            GenderDictionary.Add("女", Gender.Female);
+
+            DegreeLevelDictionary.Add("初中", Degree.Middle);
+            DegreeLevelDictionary.Add("中技", Degree.Technical);
+            DegreeLevelDictionary.Add("高中", Degree.High);
+            DegreeLevelDictionary.Add("中专", Degree.Secondary);
+            DegreeLevelDictionary.Add("大专", Degree.Associate);
+            DegreeLevelDictionary.Add("本科", Degree.Bachelor);
+            DegreeLevelDictionary.Add("硕士", Degree.Master);
+            DegreeLevelDictionary.Add("MBA", Degree.MBA);
+            DegreeLevelDictionary.Add("EMBA", Degree.EMBA);
+            DegreeLevelDictionary.Add("博士", Degree.Doctor);
+            DegreeLevelDictionary.Add("其他", Degree.Others);
+
+            MaritalDictionary.Add("未婚", MaitalStatus.Single);
+            MaritalDictionary.Add("已婚", MaitalStatus.Married);
+            MaritalDictionary.Add("离异", MaitalStatus.Divorce);
+            MaritalDictionary.Add("保密", MaitalStatus.Private);
+
+            PersonIdTypeDictionary.Add("身份证", PersonalIdType.Id);
+            PersonIdTypeDictionary.Add("护照", PersonalIdType.Passport);
+            PersonIdTypeDictionary.Add("军官证", PersonalIdType.MilitaryId);
+            PersonIdTypeDictionary.Add("其他", PersonalIdType.Others);
+            PersonIdTypeDictionary.Add("香港身份证", PersonalIdType.HKId);
+            PersonIdTypeDictionary.Add("澳门身份证", PersonalIdType.MacauId);
+            PersonIdTypeDictionary.Add("港澳通行证", PersonalIdType.HKPass);
+            PersonIdTypeDictionary.Add("台胞证", PersonalIdType.TaiWanId);
+
+            // The key carries a trailing space. Trimmed summary fragments look up these entries by
+            // exact text, so the space matters.
+            PoliticalStatusDictionary.Add("中共党员(含预备党员) ", PoliticalStatus.CommunistParty);
+            PoliticalStatusDictionary.Add("团员", PoliticalStatus.ChinaLeaders);
+            PoliticalStatusDictionary.Add("群众", PoliticalStatus.Civilians);
+            PoliticalStatusDictionary.Add("民主党派", PoliticalStatus.DemocraticParty);
+            PoliticalStatusDictionary.Add("无党派人士", PoliticalStatus.NoPartyMember);
+            // This key also keeps its trailing space, for the same exact-match reason as the entry
+            // above.
+            PoliticalStatusDictionary.Add("无可奉告 ", PoliticalStatus.NoComment);
+
+            // Each value packs the lower and upper bounds of the range as two five-digit,
+            // zero-padded numbers. For example, "2001-4000元/月" becomes "02001" + "04000" =
+            // "0200104000". Open-ended or negotiable entries use zero for the missing bound.
+            DesiredSalaryDictionary.Add("1000元/月以下", "0000001000");
+            DesiredSalaryDictionary.Add("1000-2000元/月", "0100002000");
+            DesiredSalaryDictionary.Add("2001-4000元/月", "0200104000");
+            DesiredSalaryDictionary.Add("4001-6000元/月", "0400106000");
+            DesiredSalaryDictionary.Add("6001-8000元/月", "0600108000");
+            DesiredSalaryDictionary.Add("8001-10000元/月", "0800110000");
+            DesiredSalaryDictionary.Add("10001-15000元/月", "1000115000");
+            DesiredSalaryDictionary.Add("15000-25000元/月", "1500125000");
+            DesiredSalaryDictionary.Add("25000-35000元/月", "2500199999");
+            DesiredSalaryDictionary.Add("35000-50000元/月", "3500150000");
+            DesiredSalaryDictionary.Add("50000-70000元/月", "5000170000");
+            // This range and the next do not follow the two-five-digit layout, because their
+            // bounds are six digits long. Code that splits the value at a fixed position has to
+            // allow for that.
+            DesiredSalaryDictionary.Add("70000-100000元/月", "70001100000");
+            DesiredSalaryDictionary.Add("100000元/月以上", "100001150000");
+            DesiredSalaryDictionary.Add("面议", "0000000000");
+
+            DaogangDictionary.Add("我目前处于离职状态，可立即上岗（到岗时间一个月内）", Daogang.Inmonth);
+            DaogangDictionary.Add("我目前处于离职状态，可立即上岗", Daogang.Inmonth);
+            DaogangDictionary.Add("我目前在职，正考虑换个新环境（如有合适的工作机会，到岗时间一个月左右）", Daogang.Aboutmonth);
+            DaogangDictionary.Add("我目前在职，正考虑换个新环境", Daogang.Aboutmonth);
+            DaogangDictionary.Add("目前暂无跳槽打算", Daogang.NoPlan);
+            DaogangDictionary.Add("我对现有工作还算满意，如有更好的工作机会，我也可以考虑。（到岗时间另议）", Daogang.Negotiable);
+            DaogangDictionary.Add("我对现有工作还算满意，如有更好的工作机会，我也可以考虑。", Daogang.Negotiable);
+            DaogangDictionary.Add("应届毕业生", Daogang.Recentlygraduated);
+            // An empty arrival-time text maps explicitly to Unknown, so a missing value still has
+            // a defined result.
+            DaogangDictionary.Add("", Daogang.Unknown);
+
+
+            WorkTypeDictionary.Add("全职", WorkType.FullTime);
+            WorkTypeDictionary.Add("兼职", WorkType.PartTime);
+            WorkTypeDictionary.Add("兼职/临时", WorkType.PartTime);
+            WorkTypeDictionary.Add("实习", WorkType.Internship);
+
+            IndustryDictionary.Add("互联网/电子商务", "210500");
+            IndustryDictionary.Add("计算机软件", "160400");
+            IndustryDictionary.Add("IT服务（系统/数据/维护）/多领域经营", "160000");
+            IndustryDictionary.Add("电子技术/半导体/集成电路", "160500");
+            IndustryDictionary.Add("计算机硬件及网络设备", "160200");
+            IndustryDictionary.Add("通信/电信/网络设备", "300100");
+            IndustryDictionary.Add("通信/电信运营、增值服务", "160100");
+            IndustryDictionary.Add("网络游戏", "160600");
+            IndustryDictionary.Add("金融/银行/投资/基金/证券/期货", "180000");
+            IndustryDictionary.Add("保险", "180100");
+            IndustryDictionary.Add("房地产/建筑/建材/工程", "140000");
+            IndustryDictionary.Add("家居/室内设计/装饰装潢", "140100");
+            IndustryDictionary.Add("物业管理/商业中心", "140200");
+            IndustryDictionary.Add("专业服务(咨询/财会/法律等)", "200300");
+            IndustryDictionary.Add("广告/会展/公关/市场推广", "200302");
+            IndustryDictionary.Add("中介服务", "201400");
+            IndustryDictionary.Add("检验/检测/认证", "201300");
+            IndustryDictionary.Add("会计/审计", "300200");
+            IndustryDictionary.Add("外包服务", "300300");
+            IndustryDictionary.Add("印刷/包装/造纸", "210600");
+            IndustryDictionary.Add("快速消费品（食品/饮料/烟酒/日化）", "120400");
+            IndustryDictionary.Add("耐用消费品（服装服饰/纺织/皮革/家具/家电）", "120200");
+            IndustryDictionary.Add("贸易/进出口", "170500");
+            IndustryDictionary.Add("零售/批发", "170000");
+            IndustryDictionary.Add("礼品/玩具/工艺美术/收藏品/奢侈品", "120800");
+            IndustryDictionary.Add("汽车/摩托车（制造/维护/配件/销售/服务/租赁）", "121000");
+            IndustryDictionary.Add("大型设备/机电设备/重工业", "129900");
+            IndustryDictionary.Add("加工制造（原料加工/模具）", "121100");
+            IndustryDictionary.Add("仪器仪表及工业自动化", "121200");
+            IndustryDictionary.Add("环保", "201200");
+            IndustryDictionary.Add("办公用品及设备", "120700");
+            IndustryDictionary.Add("航空/航天研究与制造", "300000");
+            IndustryDictionary.Add("交通/运输/物流", "150000");
+            IndustryDictionary.Add("医药/生物工程", "121300");
+            IndustryDictionary.Add("医疗/护理/美容/保健/卫生服务", "121400");
+            IndustryDictionary.Add("医疗设备/器械", "121500");
+            IndustryDictionary.Add("教育/培训/院校", "201100");
+            IndustryDictionary.Add("酒店/餐饮", "200600");
+            IndustryDictionary.Add("旅游/度假", "200800");
+            IndustryDictionary.Add("媒体/出版/影视/文化传播", "210300");
+            IndustryDictionary.Add("娱乐/体育/休闲", "200700");
+            IndustryDictionary.Add("石油/石化/化工", "120500");
+            IndustryDictionary.Add("能源/矿产/采掘/冶炼", "130000");
+            IndustryDictionary.Add("电气/电力/水利", "130100");
+            IndustryDictionary.Add("学术/科研", "120600");
+            IndustryDictionary.Add("政府/公共事业/非盈利机构", "200100");
+            IndustryDictionary.Add("农/林/牧/渔", "100000");
+            IndustryDictionary.Add("跨领域经营", "100100");
+            IndustryDictionary.Add("其它", "990000");
+            IndustryDictionary.Add("其他", "990000");
+
+
+
+
+            #endregion
+            #region HelperClass
+            // Each entry is (code, parent code, name), and a parent code of "0" marks a top-level
+            // node. The same code can appear under several names, such as "福建省" and "福建", so both
+            // spellings resolve to one place. A name like "和平区" can likewise appear under
+            // different parents.
+            LocationHelper = new DataInfoHelper(new DataInfo[]{
+                new DataInfo("481","0","阿根廷"),
+new DataInfo("482","0","澳大利亚"),
+new DataInfo("483","0","奥地利"),
+new DataInfo("484","0","白俄罗斯"),
+new DataInfo("485","0","比利时"),
+new DataInfo("486","0","巴西"),
+new DataInfo("487","0","保加利亚"),
+new DataInfo("488","0","加拿大"),
+new DataInfo("490","0","塞浦路斯"),
+new DataInfo("491","0","捷克"),
+new DataInfo("492","0","丹麦"),
+new DataInfo("493","0","埃及"),
+new DataInfo("494","0","芬兰"),
+new DataInfo("495","0","法国"),
+new DataInfo("496","0","德国"),
+new DataInfo("497","0","希腊"),
+new DataInfo("498","0","匈牙利"),
+new DataInfo("499","0","冰岛"),
+new DataInfo("500","0","印度"),
+new DataInfo("501","0","印度尼西亚"),
+new DataInfo("502","0","爱尔兰"),
+new DataInfo("503","0","以色列"),
+new DataInfo("504","0","意大利"),
+new DataInfo("505","0","日本"),
+new DataInfo("506","0","韩国"),
+new DataInfo("507","0","科威特"),
+new DataInfo("508","0","马来西亚"),
+new DataInfo("509","0","荷兰"),
+new DataInfo("510","0","新西兰"),
+new DataInfo("511","0","挪威"),
+new DataInfo("512","0","其他"),
+new DataInfo("513","0","巴基斯坦"),
+new DataInfo("514","0","波兰"),
+new DataInfo("515","0","葡萄牙"),
+new DataInfo("516","0","俄罗斯联邦"),
+new DataInfo("517","0","沙特阿拉伯"),
+new DataInfo("518","0","新加坡"),
+new DataInfo("519","0","南非"),
+new DataInfo("520","0","西班牙"),
+new DataInfo("521","0","瑞典"),
+new DataInfo("522","0","瑞士"),
+new DataInfo("523","0","泰国"),
+new DataInfo("524","0","土耳其"),
+new DataInfo("525","0","乌克兰"),
+new DataInfo("526","0","阿联酋"),
+new DataInfo("527","0","英国"),
+new DataInfo("528","0","美国"),
+new DataInfo("529","0","越南"),
+new DataInfo("913","0","安哥拉"),
+new DataInfo("914","0","加纳"),
+new DataInfo("915","0","尼日利亚"),
+new DataInfo("916","0","坦桑尼亚"),
+new DataInfo("917","0","乌干达"),
+new DataInfo("918","0","阿尔及利亚"),
+new DataInfo("919","0","塞内加尔"),
+new DataInfo("532","489","河北"),
+new DataInfo("533","489","山西"),
+new DataInfo("534","489","内蒙"),
+new DataInfo("534","489","内蒙古"),
+new DataInfo("535","489","辽宁"),
+new DataInfo("536","489","吉林"),
+new DataInfo("537","489","黑龙江"),
+new DataInfo("539","489","江苏"),
+new DataInfo("540","489","浙江"),
+new DataInfo("541","489","安徽"),
+new DataInfo("542","489","福建省"),
+new DataInfo("542","489","福建"),
+new DataInfo("543","489","江西省"),
+new DataInfo("543","489","江西"),
+new DataInfo("544","489","山东"),
+new DataInfo("545","489","河南省"),
+new DataInfo("545","489","河南"),
+new DataInfo("546","489","湖北"),
+new DataInfo("547","489","湖南省"),
+new DataInfo("547","489","湖南"),
+new DataInfo("548","489","广东"),
+new DataInfo("549","489","广西"),
+new DataInfo("550","489","海南省"),
+new DataInfo("550","489","海南"),
+new DataInfo("551","489","重庆"),
+new DataInfo("552","489","四川"),
+new DataInfo("553","489","贵州省"),
+new DataInfo("553","489","贵州"),
+new DataInfo("554","489","云南省"),
+new DataInfo("554","489","云南"),
+new DataInfo("555","489","西藏自治区"),
+new DataInfo("555","489","西藏"),
+new DataInfo("556","489","陕西"),
+new DataInfo("557","489","甘肃省"),
+new DataInfo("557","489","甘肃"),
+new DataInfo("558","489","青海省"),
+new DataInfo("558","489","青海"),
+new DataInfo("559","489","宁夏回族自治区"),
+new DataInfo("559","489","宁夏"),
+new DataInfo("560","489","新疆维吾尔自治区"),
+new DataInfo("560","489","新疆"),
+new DataInfo("561","489","香港特别行政区"),
+new DataInfo("561","489","香港"),
+new DataInfo("562","489","澳门特别行政区"),
+new DataInfo("562","489","澳门"),
+new DataInfo("563","489","台湾省"),
+new DataInfo("563","489","台湾"),
+new DataInfo("10050","532","燕郊开发区"),
+new DataInfo("10142","532","固安"),
+new DataInfo("10143","532","遵化"),
+new DataInfo("10167","532","香河"),
+new DataInfo("10170","532","三河"),
+new DataInfo("910","533","永济市"),
+new DataInfo("10082","533","和顺"),
+new DataInfo("10031","534","乌审旗"),
+new DataInfo("10157","534","满洲里"),
+new DataInfo("10023","535","兴城"),
+new DataInfo("10070","535","海城"),
+new DataInfo("10080","535","昌图"),
+new DataInfo("10144","535","开原"),
+new DataInfo("10122","536","公主岭"),
+new DataInfo("628","537","伊春"),
+new DataInfo("629","537","佳木斯"),
+new DataInfo("630","537","七台河"),
+new DataInfo("631","537","牡丹江"),
+new DataInfo("632","537","黑河"),
+new DataInfo("633","537","绥化"),
+new DataInfo("634","537","大兴安岭"),
+new DataInfo("10081","537","安达"),
+new DataInfo("10159","537","双城"),
+new DataInfo("10160","537","尚志"),
+new DataInfo("10161","537","绥芬河"),
+new DataInfo("911","539","太仓市"),
+new DataInfo("10017","539","吴江"),
+new DataInfo("10028","539","句容"),
+new DataInfo("10049","539","宜兴"),
+new DataInfo("10051","539","如皋"),
+new DataInfo("10114","539","丹阳"),
+new DataInfo("10124","539","扬中"),
+new DataInfo("10126","539","高邮"),
+new DataInfo("10136","539","启东"),
+new DataInfo("10149","539","泰兴"),
+new DataInfo("10150","539","溧阳"),
+new DataInfo("10152","539","盱眙"),
+new DataInfo("10155","539","通州"),
+new DataInfo("10175","539","金湖"),
+new DataInfo("909","540","玉环县"),
+new DataInfo("10004","540","义乌"),
+new DataInfo("10052","540","平湖"),
+new DataInfo("10055","540","永康"),
+new DataInfo("10056","540","东阳"),
+new DataInfo("10067","540","嘉善"),
+new DataInfo("10085","540","余姚"),
+new DataInfo("10086","540","慈溪"),
+new DataInfo("10089","540","乐清"),
+new DataInfo("10091","540","永嘉"),
+new DataInfo("10095","540","萧山"),
+new DataInfo("10125","540","临安"),
+new DataInfo("10127","540","桐乡"),
+new DataInfo("10128","540","瑞安"),
+new DataInfo("10129","540","温岭"),
+new DataInfo("10130","540","上虞"),
+new DataInfo("10131","540","诸暨"),
+new DataInfo("10132","540","富阳"),
+new DataInfo("10133","540","海宁"),
+new DataInfo("10134","540","宁海"),
+new DataInfo("10135","540","桐庐"),
+new DataInfo("10145","540","三门"),
+new DataInfo("10151","540","德清"),
+new DataInfo("10154","540","象山"),
+new DataInfo("10158","540","方家山"),
+new DataInfo("10162","540","淳安"),
+new DataInfo("10180","540","龙泉"),
+new DataInfo("10069","541","凤阳"),
+new DataInfo("10181","541","广德"),
+new DataInfo("10182","541","宿松"),
+new DataInfo("681","542","福州"),
+new DataInfo("682","542","厦门"),
+new DataInfo("683","542","莆田"),
+new DataInfo("684","542","三明"),
+new DataInfo("685","542","泉州"),
+new DataInfo("686","542","泉港区"),
+new DataInfo("687","542","漳州"),
+new DataInfo("688","542","南平"),
+new DataInfo("689","542","龙岩"),
+new DataInfo("690","542","宁德"),
+new DataInfo("10020","542","福安"),
+new DataInfo("10087","542","长乐"),
+new DataInfo("10141","542","福清"),
+new DataInfo("10148","542","晋江"),
+new DataInfo("691","543","南昌"),
+new DataInfo("692","543","景德镇"),
+new DataInfo("693","543","萍乡"),
+new DataInfo("694","543","九江"),
+new DataInfo("695","543","新余"),
+new DataInfo("696","543","鹰潭"),
+new DataInfo("697","543","赣州"),
+new DataInfo("698","543","吉安"),
+new DataInfo("699","543","宜春"),
+new DataInfo("700","543","抚州"),
+new DataInfo("701","543","上饶"),
+new DataInfo("908","544","章丘"),
+new DataInfo("912","544","荣成"),
+new DataInfo("10026","544","黄岛"),
+new DataInfo("10060","544","乳山"),
+new DataInfo("10096","544","城阳"),
+new DataInfo("10097","544","即墨"),
+new DataInfo("10099","544","肥城"),
+new DataInfo("10116","544","兖州"),
+new DataInfo("10146","544","海阳"),
+new DataInfo("10156","544","胶州"),
+new DataInfo("10172","544","胶南"),
+new DataInfo("10173","544","平度"),
+new DataInfo("10174","544","莱西"),
+new DataInfo("719","545","郑州"),
+new DataInfo("720","545","开封"),
+new DataInfo("721","545","洛阳"),
+new DataInfo("722","545","平顶山"),
+new DataInfo("723","545","安阳"),
+new DataInfo("724","545","鹤壁"),
+new DataInfo("725","545","新乡"),
+new DataInfo("726","545","焦作"),
+new DataInfo("727","545","濮阳"),
+new DataInfo("728","545","许昌"),
+new DataInfo("729","545","漯河"),
+new DataInfo("730","545","三门峡"),
+new DataInfo("731","545","南阳"),
+new DataInfo("732","545","商丘"),
+new DataInfo("733","545","信阳"),
+new DataInfo("734","545","周口"),
+new DataInfo("735","545","驻马店"),
+new DataInfo("10044","545","济源"),
+new DataInfo("10059","545","西平"),
+new DataInfo("10137","545","长葛"),
+new DataInfo("10057","546","公安"),
+new DataInfo("10139","546","武穴"),
+new DataInfo("10140","546","天门"),
+new DataInfo("10168","546","仙桃"),
+new DataInfo("10169","546","潜江"),
+new DataInfo("10171","546","宜城"),
+new DataInfo("10179","546","神农架"),
+new DataInfo("749","547","长沙"),
+new DataInfo("750","547","株洲"),
+new DataInfo("751","547","湘潭"),
+new DataInfo("752","547","衡阳"),
+new DataInfo("753","547","邵阳"),
+new DataInfo("754","547","岳阳"),
+new DataInfo("755","547","常德"),
+new DataInfo("756","547","张家界"),
+new DataInfo("757","547","益阳"),
+new DataInfo("758","547","郴州"),
+new DataInfo("759","547","永州"),
+new DataInfo("760","547","怀化"),
+new DataInfo("761","547","娄底"),
+new DataInfo("762","547","湘西土家族苗族自治州"),
+new DataInfo("10025","548","顺德"),
+new DataInfo("10083","548","番禺"),
+new DataInfo("10088","548","增城"),
+new DataInfo("10090","548","花都"),
+new DataInfo("10112","548","台山"),
+new DataInfo("10113","548","普宁"),
+new DataInfo("10117","548","南沙开发区"),
+new DataInfo("10118","548","开平"),
+new DataInfo("10120","548","龙川"),
+new DataInfo("10138","548","鹤山"),
+new DataInfo("10147","548","从化"),
+new DataInfo("799","550","海口"),
+new DataInfo("800","550","三亚"),
+new DataInfo("907","550","洋浦市/洋浦经济开发区"),
+new DataInfo("10153","550","琼海"),
+new DataInfo("10183","550","儋州"),
+new DataInfo("10184","550","五指山"),
+new DataInfo("10185","550","文昌"),
+new DataInfo("10186","550","万宁"),
+new DataInfo("10187","550","东方"),
+new DataInfo("10188","550","定安"),
+new DataInfo("10189","550","屯昌"),
+new DataInfo("10190","550","澄迈"),
+new DataInfo("10191","550","临高"),
+new DataInfo("10192","550","琼中黎族苗族自治县"),
+new DataInfo("10193","550","保亭黎族苗族自治县"),
+new DataInfo("10194","550","白沙黎族自治县"),
+new DataInfo("10195","550","昌江黎族自治县"),
+new DataInfo("10196","550","乐东黎族自治县"),
+new DataInfo("10197","550","陵水黎族自治县"),
+new DataInfo("10065","552","峨嵋"),
+new DataInfo("10104","552","西昌"),
+new DataInfo("822","553","贵阳"),
+new DataInfo("823","553","六盘水"),
+new DataInfo("824","553","遵义"),
+new DataInfo("825","553","安顺"),
+new DataInfo("826","553","铜仁"),
+new DataInfo("827","553","黔西南布依族苗族自治州"),
+new DataInfo("828","553","毕节"),
+new DataInfo("829","553","黔东南苗族侗族自治州"),
+new DataInfo("830","553","黔南布依族苗族自治州"),
+new DataInfo("831","554","昆明"),
+new DataInfo("832","554","曲靖"),
+new DataInfo("833","554","玉溪"),
+new DataInfo("834","554","保山"),
+new DataInfo("835","554","昭通"),
+new DataInfo("836","554","楚雄彝族自治州"),
+new DataInfo("837","554","红河哈尼族彝族自治州"),
+new DataInfo("838","554","文山壮族苗族自治州"),
+new DataInfo("839","554","思茅"),
+new DataInfo("840","554","西双版纳傣族自治州"),
+new DataInfo("841","554","大理白族自治州"),
+new DataInfo("842","554","德宏傣族景颇族自治州"),
+new DataInfo("843","554","丽江"),
+new DataInfo("844","554","怒江傈僳族自治州"),
+new DataInfo("845","554","迪庆藏族自治州"),
+new DataInfo("846","554","临沧"),
+new DataInfo("10163","554","普洱"),
+new DataInfo("847","555","拉萨"),
+new DataInfo("848","555","昌都"),
+new DataInfo("849","555","山南"),
+new DataInfo("850","555","日喀则"),
+new DataInfo("851","555","那曲"),
+new DataInfo("852","555","阿里"),
+new DataInfo("853","555","林芝"),
+new DataInfo("10058","556","兴平"),
+new DataInfo("864","557","兰州"),
+new DataInfo("865","557","嘉峪关"),
+new DataInfo("866","557","金昌"),
+new DataInfo("867","557","白银"),
+new DataInfo("868","557","天水"),
+new DataInfo("869","557","武威"),
+new DataInfo("870","557","张掖"),
+new DataInfo("871","557","平凉"),
+new DataInfo("872","557","酒泉"),
+new DataInfo("873","557","庆阳"),
+new DataInfo("874","557","定西"),
+new DataInfo("875","557","陇南"),
+new DataInfo("876","557","临夏回族自治州"),
+new DataInfo("877","557","甘南藏族自治州"),
+new DataInfo("878","558","西宁"),
+new DataInfo("879","558","海东"),
+new DataInfo("880","558","海北藏族自治州"),
+new DataInfo("881","558","黄南藏族自治州"),
+new DataInfo("882","558","海南藏族自治州"),
+new DataInfo("883","558","果洛藏族自治州"),
+new DataInfo("884","558","玉树藏族自治州"),
+new DataInfo("885","558","海西蒙古族藏族自治州"),
+new DataInfo("886","559","银川"),
+new DataInfo("887","559","石嘴山"),
+new DataInfo("888","559","吴忠"),
+new DataInfo("889","559","固原"),
+new DataInfo("906","559","中卫"),
+new DataInfo("890","560","乌鲁木齐"),
+new DataInfo("891","560","克拉玛依"),
+new DataInfo("892","560","吐鲁番"),
+new DataInfo("893","560","哈密"),
+new DataInfo("894","560","昌吉回族自治州"),
+new DataInfo("895","560","博尔塔拉蒙古自治州"),
+new DataInfo("896","560","巴音郭楞蒙古自治州"),
+new DataInfo("897","560","阿克苏"),
+new DataInfo("898","560","克孜勒苏柯尔克孜自治州"),
+new DataInfo("899","560","喀什"),
+new DataInfo("900","560","和田"),
+new DataInfo("901","560","伊犁哈萨克自治州"),
+new DataInfo("902","560","塔城"),
+new DataInfo("903","560","阿勒泰"),
+new DataInfo("10061","560","石河子"),
+new DataInfo("10164","560","奎屯市"),
+new DataInfo("10166","560","乌苏"),
+new DataInfo("10176","560","阿拉尔"),
+new DataInfo("10177","560","图木舒克"),
+new DataInfo("10178","560","五家渠"),
+new DataInfo("480","0","国外"),
+new DataInfo("489","0","全国"),
+new DataInfo("530","489","北京"),
+new DataInfo("531","489","天津"),
+new DataInfo("532","489","河北省"),
+new DataInfo("533","489","山西省"),
+new DataInfo("534","489","内蒙古自治区"),
+new DataInfo("535","489","辽宁省"),
+new DataInfo("536","489","吉林省"),
+new DataInfo("537","489","黑龙江省"),
+new DataInfo("538","489","上海"),
+new DataInfo("539","489","江苏省"),
+new DataInfo("540","489","浙江省"),
+new DataInfo("541","489","安徽省"),
+new DataInfo("544","489","山东省"),
+new DataInfo("546","489","湖北省"),
+new DataInfo("548","489","广东省"),
+new DataInfo("549","489","广西壮族自治区"),
+new DataInfo("552","489","四川省"),
+new DataInfo("556","489","陕西省"),
+new DataInfo("2001","530","东城区"),
+new DataInfo("2002","530","西城区"),
+new DataInfo("2003","530","崇文区"),
+new DataInfo("2004","530","宣武区"),
+new DataInfo("2005","530","海淀区"),
+new DataInfo("2006","530","朝阳区"),
+new DataInfo("2007","530","丰台区"),
+new DataInfo("2008","530","石景山区"),
+new DataInfo("2009","530","通州区"),
+new DataInfo("2010","530","顺义区"),
+new DataInfo("2011","530","房山区"),
+new DataInfo("2012","530","大兴区"),
+new DataInfo("2013","530","昌平区"),
+new DataInfo("2014","530","怀柔区"),
+new DataInfo("2015","530","平谷区"),
+new DataInfo("2016","530","门头沟区"),
+new DataInfo("2017","530","密云县"),
+new DataInfo("2018","530","延庆县"),
+new DataInfo("2165","531","和平区"),
+new DataInfo("2166","531","河东区"),
+new DataInfo("2167","531","河西区"),
+new DataInfo("2168","531","南开区"),
+new DataInfo("2169","531","河北区"),
+new DataInfo("2170","531","红桥区"),
+new DataInfo("2171","531","滨海新区"),
+new DataInfo("2172","531","东丽区"),
+new DataInfo("2173","531","西青区"),
+new DataInfo("2174","531","津南区"),
+new DataInfo("2175","531","北辰区"),
+new DataInfo("2176","531","武清区"),
+new DataInfo("2177","531","宝坻区"),
+new DataInfo("2178","531","静海县"),
+new DataInfo("2179","531","宁河县"),
+new DataInfo("2180","531","蓟县"),
+new DataInfo("565","532","石家庄"),
+new DataInfo("566","532","唐山"),
+new DataInfo("567","532","秦皇岛"),
+new DataInfo("568","532","邯郸"),
+new DataInfo("569","532","邢台"),
+new DataInfo("570","532","保定"),
+new DataInfo("571","532","张家口"),
+new DataInfo("572","532","承德"),
+new DataInfo("573","532","沧州"),
+new DataInfo("574","532","廊坊"),
+new DataInfo("575","532","衡水"),
+new DataInfo("576","533","太原"),
+new DataInfo("577","533","大同"),
+new DataInfo("578","533","阳泉"),
+new DataInfo("579","533","长治"),
+new DataInfo("580","533","晋城"),
+new DataInfo("581","533","朔州"),
+new DataInfo("582","533","晋中"),
+new DataInfo("583","533","运城"),
+new DataInfo("584","533","忻州"),
+new DataInfo("585","533","临汾"),
+new DataInfo("586","533","吕梁"),
+new DataInfo("587","534","呼和浩特"),
+new DataInfo("588","534","包头"),
+new DataInfo("589","534","乌海"),
+new DataInfo("590","534","赤峰"),
+new DataInfo("591","534","通辽"),
+new DataInfo("592","534","鄂尔多斯"),
+new DataInfo("593","534","呼伦贝尔"),
+new DataInfo("594","534","兴安盟"),
+new DataInfo("595","534","锡林郭勒盟"),
+new DataInfo("596","534","乌兰察布"),
+new DataInfo("597","534","巴彦淖尔"),
+new DataInfo("598","534","阿拉善盟"),
+new DataInfo("599","535","沈阳"),
+new DataInfo("600","535","大连"),
+new DataInfo("601","535","鞍山"),
+new DataInfo("602","535","抚顺"),
+new DataInfo("603","535","本溪"),
+new DataInfo("604","535","丹东"),
+new DataInfo("605","535","锦州"),
+new DataInfo("606","535","营口"),
+new DataInfo("607","535","阜新"),
+new DataInfo("608","535","辽阳"),
+new DataInfo("609","535","盘锦"),
+new DataInfo("610","535","铁岭"),
+new DataInfo("611","535","朝阳"),
+new DataInfo("612","535","葫芦岛"),
+new DataInfo("613","536","长春"),
+new DataInfo("614","536","吉林"),
+new DataInfo("614","536","吉林市"),
+new DataInfo("615","536","四平"),
+new DataInfo("616","536","辽源"),
+new DataInfo("617","536","通化"),
+new DataInfo("618","536","白山"),
+new DataInfo("619","536","松原"),
+new DataInfo("620","536","白城"),
+new DataInfo("621","536","延边朝鲜族自治州"),
+new DataInfo("622","537","哈尔滨"),
+new DataInfo("623","537","齐齐哈尔"),
+new DataInfo("624","537","鸡西"),
+new DataInfo("625","537","鹤岗"),
+new DataInfo("626","537","双鸭山"),
+new DataInfo("627","537","大庆"),
+new DataInfo("2019","538","黄浦区"),
+new DataInfo("2021","538","徐汇区"),
+new DataInfo("2022","538","长宁区"),
+new DataInfo("2023","538","静安区"),
+new DataInfo("2024","538","普陀区"),
+new DataInfo("2025","538","闸北区"),
+new DataInfo("2026","538","虹口区"),
+new DataInfo("2027","538","杨浦区"),
+new DataInfo("2028","538","闵行区"),
+new DataInfo("2029","538","宝山区"),
+new DataInfo("2030","538","嘉定区"),
+new DataInfo("2031","538","浦东新区"),
+new DataInfo("2032","538","金山区"),
+new DataInfo("2033","538","松江区"),
+new DataInfo("2034","538","青浦区"),
+new DataInfo("2035","538","奉贤区"),
+new DataInfo("2036","538","崇明县"),
+new DataInfo("635","539","南京"),
+new DataInfo("636","539","无锡"),
+new DataInfo("637","539","徐州"),
+new DataInfo("638","539","常州"),
+new DataInfo("639","539","苏州"),
+new DataInfo("640","539","昆山"),
+new DataInfo("641","539","南通"),
+new DataInfo("642","539","连云港"),
+new DataInfo("643","539","淮安"),
+new DataInfo("644","539","盐城"),
+new DataInfo("645","539","扬州"),
+new DataInfo("646","539","镇江"),
+new DataInfo("647","539","泰州"),
+new DataInfo("648","539","宿迁"),
+new DataInfo("649","539","靖江"),
+new DataInfo("650","539","常熟"),
+new DataInfo("651","539","江阴"),
+new DataInfo("652","539","张家港"),
+new DataInfo("653","540","杭州"),
+new DataInfo("654","540","宁波"),
+new DataInfo("655","540","温州"),
+new DataInfo("656","540","嘉兴"),
+new DataInfo("657","540","湖州"),
+new DataInfo("658","540","绍兴"),
+new DataInfo("659","540","金华"),
+new DataInfo("660","540","衢州"),
+new DataInfo("661","540","舟山"),
+new DataInfo("662","540","台州"),
+new DataInfo("663","540","丽水"),
+new DataInfo("664","541","合肥"),
+new DataInfo("665","541","芜湖"),
+new DataInfo("666","541","蚌埠"),
+new DataInfo("667","541","淮南"),
+new DataInfo("668","541","马鞍山"),
+new DataInfo("669","541","淮北"),
+new DataInfo("670","541","铜陵"),
+new DataInfo("671","541","安庆"),
+new DataInfo("672","541","黄山"),
+new DataInfo("673","541","滁州"),
+new DataInfo("674","541","阜阳"),
+new DataInfo("675","541","宿州"),
+new DataInfo("676","541","巢湖"),
+new DataInfo("677","541","六安"),
+new DataInfo("678","541","亳州"),
+new DataInfo("679","541","池州"),
+new DataInfo("680","541","宣城"),
+new DataInfo("702","544","济南"),
+new DataInfo("703","544","青岛"),
+new DataInfo("704","544","淄博"),
+new DataInfo("705","544","枣庄"),
+new DataInfo("706","544","东营"),
+new DataInfo("707","544","烟台"),
+new DataInfo("708","544","潍坊"),
+new DataInfo("709","544","济宁"),
+new DataInfo("710","544","泰安"),
+new DataInfo("711","544","威海"),
+new DataInfo("712","544","日照"),
+new DataInfo("713","544","莱芜"),
+new DataInfo("714","544","临沂"),
+new DataInfo("715","544","德州"),
+new DataInfo("716","544","聊城"),
+new DataInfo("717","544","滨州"),
+new DataInfo("718","544","菏泽"),
+new DataInfo("736","546","武汉"),
+new DataInfo("737","546","黄石"),
+new DataInfo("738","546","十堰"),
+new DataInfo("739","546","宜昌"),
+new DataInfo("740","546","襄阳"),
+new DataInfo("741","546","鄂州"),
+new DataInfo("742","546","荆门"),
+new DataInfo("743","546","孝感"),
+new DataInfo("744","546","荆州"),
+new DataInfo("745","546","黄冈"),
+new DataInfo("746","546","咸宁"),
+new DataInfo("747","546","随州"),
+new DataInfo("748","546","恩施土家族苗族自治州"),
+new DataInfo("763","548","广州"),
+new DataInfo("764","548","韶关"),
+new DataInfo("765","548","深圳"),
+new DataInfo("766","548","珠海"),
+new DataInfo("767","548","汕头"),
+new DataInfo("768","548","佛山"),
+new DataInfo("769","548","江门"),
+new DataInfo("770","548","湛江"),
+new DataInfo("771","548","茂名"),
+new DataInfo("772","548","肇庆"),
+new DataInfo("773","548","惠州"),
+new DataInfo("774","548","梅州"),
+new DataInfo("775","548","汕尾"),
+new DataInfo("776","548","河源"),
+new DataInfo("777","548","阳江"),
+new DataInfo("778","548","清远"),
+new DataInfo("779","548","东莞"),
+new DataInfo("780","548","中山"),
+new DataInfo("781","548","潮州"),
+new DataInfo("782","548","揭阳"),
+new DataInfo("783","548","云浮"),
+new DataInfo("784","548","南海区"),
+new DataInfo("785","549","南宁"),
+new DataInfo("786","549","柳州"),
+new DataInfo("787","549","桂林"),
+new DataInfo("788","549","梧州"),
+new DataInfo("789","549","北海"),
+new DataInfo("790","549","防城港"),
+new DataInfo("791","549","钦州"),
+new DataInfo("792","549","贵港"),
+new DataInfo("793","549","玉林"),
+new DataInfo("794","549","百色"),
+new DataInfo("795","549","贺州"),
+new DataInfo("796","549","河池"),
+new DataInfo("904","549","来宾"),
+new DataInfo("905","549","崇左"),
+new DataInfo("2312","551","渝中区"),
+new DataInfo("2313","551","江北区"),
+new DataInfo("2314","551","南岸区"),
+new DataInfo("2315","551","沙坪坝区"),
+new DataInfo("2316","551","九龙坡区"),
+new DataInfo("2317","551","大渡口区"),
+new DataInfo("2318","551","渝北区"),
+new DataInfo("2319","551","巴南区"),
+new DataInfo("2320","551","北碚区"),
+new DataInfo("2321","551","万州区"),
+new DataInfo("2322","551","黔江区"),
+new DataInfo("2323","551","永川区"),
+new DataInfo("2324","551","涪陵区"),
+new DataInfo("2325","551","长寿区"),
+new DataInfo("2326","551","江津区"),
+new DataInfo("2327","551","合川区"),
+new DataInfo("2328","551","双桥区"),
+new DataInfo("2329","551","万盛区"),
+new DataInfo("2330","551","南川区"),
+new DataInfo("2331","551","荣昌县"),
+new DataInfo("2332","551","大足县"),
+new DataInfo("2333","551","壁山县"),
+new DataInfo("2334","551","铜梁县"),
+new DataInfo("2335","551","潼南县"),
+new DataInfo("2336","551","綦江县"),
+new DataInfo("2337","551","忠县"),
+new DataInfo("2338","551","开县"),
+new DataInfo("2339","551","云阳县"),
+new DataInfo("2340","551","梁平县"),
+new DataInfo("2341","551","垫江县"),
+new DataInfo("2342","551","丰都县"),
+new DataInfo("2343","551","奉节县"),
+new DataInfo("2344","551","巫山县"),
+new DataInfo("2345","551","巫溪县"),
+new DataInfo("2346","551","城口县"),
+new DataInfo("2347","551","武隆县"),
+new DataInfo("2348","551","石柱县"),
+new DataInfo("2349","551","秀山县"),
+new DataInfo("2350","551","酉阳县"),
+new DataInfo("2351","551","彭水县"),
+new DataInfo("2360","551","北部新区"),
+new DataInfo("2433","551","石柱土家族自治县"),
+new DataInfo("2434","551","秀山土家族苗族自治县"),
+new DataInfo("2435","551","酉阳土家族苗族自治县"),
+new DataInfo("2436","551","彭水苗族土家族自治县"),
+new DataInfo("801","552","成都"),
+new DataInfo("802","552","自贡"),
+new DataInfo("803","552","攀枝花"),
+new DataInfo("804","552","泸州"),
+new DataInfo("805","552","德阳"),
+new DataInfo("806","552","绵阳"),
+new DataInfo("807","552","广元"),
+new DataInfo("808","552","遂宁"),
+new DataInfo("809","552","内江"),
+new DataInfo("810","552","乐山"),
+new DataInfo("811","552","南充"),
+new DataInfo("812","552","眉山"),
+new DataInfo("813","552","宜宾"),
+new DataInfo("814","552","广安"),
+new DataInfo("815","552","达州"),
+new DataInfo("816","552","雅安"),
+new DataInfo("817","552","巴中"),
+new DataInfo("818","552","资阳"),
+new DataInfo("819","552","阿坝藏族羌族自治州"),
+new DataInfo("820","552","甘孜藏族自治州"),
+new DataInfo("821","552","凉山彝族自治州"),
+new DataInfo("854","556","西安"),
+new DataInfo("855","556","铜川"),
+new DataInfo("856","556","宝鸡"),
+new DataInfo("857","556","咸阳"),
+new DataInfo("858","556","渭南"),
+new DataInfo("859","556","延安"),
+new DataInfo("860","556","汉中"),
+new DataInfo("861","556","榆林"),
+new DataInfo("862","556","安康"),
+new DataInfo("863","556","商洛"),
+new DataInfo("2288","565","长安区"),
+new DataInfo("2289","565","桥东区"),
+new DataInfo("2290","565","桥西区"),
+new DataInfo("2291","565","新华区"),
+new DataInfo("2292","565","裕华区"),
+new DataInfo("2293","565","东开发区"),
+new DataInfo("2294","565","井陉矿区"),
+new DataInfo("2295","565","辛集市"),
+new DataInfo("2296","565","藁城市"),
+new DataInfo("2297","565","晋州市"),
+new DataInfo("2298","565","新乐市"),
+new DataInfo("2299","565","鹿泉市"),
+new DataInfo("2300","565","正定县"),
+new DataInfo("2301","565","平山县"),
+new DataInfo("2302","565","元氏县"),
+new DataInfo("2412","565","栾城县"),
+new DataInfo("2413","565","行唐县"),
+new DataInfo("2414","565","灵寿县"),
+new DataInfo("2415","565","深泽县"),
+new DataInfo("2416","565","无极县"),
+new DataInfo("2417","565","赵县"),
+new DataInfo("2418","565","高邑县"),
+new DataInfo("2419","565","赞皇县"),
+new DataInfo("2420","565","井陉县"),
+new DataInfo("2126","599","和平区"),
+new DataInfo("2127","599","沈河区"),
+new DataInfo("2128","599","皇姑区"),
+new DataInfo("2129","599","大东区"),
+new DataInfo("2130","599","铁西区"),
+new DataInfo("2132","599","东陵区"),
+new DataInfo("2133","599","于洪区"),
+new DataInfo("2134","599","沈北新区"),
+new DataInfo("2135","599","苏家屯区"),
+new DataInfo("2382","599","棋盘山开发区"),
+new DataInfo("2383","599","新民市"),
+new DataInfo("2384","599","辽中县"),
+new DataInfo("2385","599","康平县"),
+new DataInfo("2386","599","法库县"),
+new DataInfo("2181","600","西岗区"),
+new DataInfo("2182","600","中山区"),
+new DataInfo("2183","600","沙河口区"),
+new DataInfo("2184","600","甘井子区"),
+new DataInfo("2185","600","高新园区"),
+new DataInfo("2186","600","开发区"),
+new DataInfo("2187","600","旅顺口区"),
+new DataInfo("2188","600","金州区"),
+new DataInfo("2394","600","普兰店市"),
+new DataInfo("2395","600","瓦房店市"),
+new DataInfo("2396","600","庄河市"),
+new DataInfo("2397","600","长海县"),
+new DataInfo("2398","600","长兴岛"),
+new DataInfo("2140","613","南关区"),
+new DataInfo("2141","613","宽城区"),
+new DataInfo("2142","613","朝阳区"),
+new DataInfo("2143","613","二道区"),
+new DataInfo("2144","613","绿园区"),
+new DataInfo("2145","613","高新开发区"),
+new DataInfo("2146","613","经济开发区"),
+new DataInfo("2147","613","汽车产业开发区"),
+new DataInfo("2148","613","双阳区"),
+new DataInfo("2387","613","榆树市"),
+new DataInfo("2388","613","九台市"),
+new DataInfo("2389","613","德惠市"),
+new DataInfo("2390","613","农安县"),
+new DataInfo("2270","622","南岗区"),
+new DataInfo("2271","622","道里区"),
+new DataInfo("2272","622","道外区"),
+new DataInfo("2273","622","香坊区"),
+new DataInfo("2274","622","松北区"),
+new DataInfo("2275","622","平房区"),
+new DataInfo("2276","622","呼兰区"),
+new DataInfo("2277","622","阿城区"),
+new DataInfo("2424","622","五常市"),
+new DataInfo("2426","622","方正县"),
+new DataInfo("2427","622","依兰县"),
+new DataInfo("2428","622","宾　县"),
+new DataInfo("2429","622","巴彦县"),
+new DataInfo("2430","622","木兰县"),
+new DataInfo("2431","622","通河县"),
+new DataInfo("2432","622","延寿县"),
+new DataInfo("2084","635","玄武区"),
+new DataInfo("2085","635","白下区"),
+new DataInfo("2086","635","秦淮区"),
+new DataInfo("2087","635","建邺区"),
+new DataInfo("2088","635","鼓楼区"),
+new DataInfo("2089","635","下关区"),
+new DataInfo("2090","635","浦口区"),
+new DataInfo("2091","635","六合区"),
+new DataInfo("2092","635","栖霞区"),
+new DataInfo("2093","635","雨花台区"),
+new DataInfo("2094","635","江宁区"),
+new DataInfo("2095","635","溧水县"),
+new DataInfo("2096","635","高淳县"),
+new DataInfo("2212","639","金阊区"),
+new DataInfo("2213","639","沧浪区"),
+new DataInfo("2214","639","平江区"),
+new DataInfo("2215","639","虎丘区"),
+new DataInfo("2216","639","吴中区"),
+new DataInfo("2217","639","相城区"),
+new DataInfo("2218","639","工业园区"),
+new DataInfo("2404","639","高新区"),
+new DataInfo("2233","653","上城区"),
+new DataInfo("2234","653","下城区"),
+new DataInfo("2235","653","江干区"),
+new DataInfo("2236","653","拱墅区"),
+new DataInfo("2237","653","西湖区"),
+new DataInfo("2238","653","滨江区"),
+new DataInfo("2239","653","萧山区"),
+new DataInfo("2240","653","余杭区"),
+new DataInfo("2241","653","桐庐县"),
+new DataInfo("2242","653","淳安县"),
+new DataInfo("2409","653","建德市"),
+new DataInfo("2352","664","庐阳区"),
+new DataInfo("2353","664","瑶海区"),
+new DataInfo("2354","664","蜀山区"),
+new DataInfo("2355","664","包河区"),
+new DataInfo("2356","664","经济技术开发区"),
+new DataInfo("2357","664","滨湖新区"),
+new DataInfo("2358","664","新站综合开发试验区"),
+new DataInfo("2359","664","高新区"),
+new DataInfo("2437","664","政务文化新区"),
+new DataInfo("2438","664","北城新区"),
+new DataInfo("2251","681","鼓楼区"),
+new DataInfo("2252","681","台江区"),
+new DataInfo("2253","681","仓山区"),
+new DataInfo("2254","681","马尾区"),
+new DataInfo("2255","681","晋安区"),
+new DataInfo("2256","681","闽侯县"),
+new DataInfo("2257","681","罗源县"),
+new DataInfo("2258","681","连江县"),
+new DataInfo("2259","681","永泰县"),
+new DataInfo("2260","681","闽清县"),
+new DataInfo("2261","681","平潭县"),
+new DataInfo("2264","682","思明区"),
+new DataInfo("2265","682","湖里区"),
+new DataInfo("2266","682","集美区"),
+new DataInfo("2267","682","海沧区"),
+new DataInfo("2268","682","同安区"),
+new DataInfo("2269","682","翔安区"),
+new DataInfo("2097","702","市中区"),
+new DataInfo("2098","702","历下区"),
+new DataInfo("2099","702","天桥区"),
+new DataInfo("2100","702","槐荫区"),
+new DataInfo("2101","702","历城区"),
+new DataInfo("2102","702","长清区"),
+new DataInfo("2103","702","平阴县"),
+new DataInfo("2104","702","济阳县"),
+new DataInfo("2105","702","商河县"),
+new DataInfo("2376","702","高新区"),
+new DataInfo("2153","703","市南区"),
+new DataInfo("2154","703","市北区"),
+new DataInfo("2155","703","四方区"),
+new DataInfo("2156","703","李沧区"),
+new DataInfo("2157","703","黄岛区"),
+new DataInfo("2158","703","崂山区"),
+new DataInfo("2159","703","城阳区"),
+new DataInfo("2160","703","胶州市"),
+new DataInfo("2161","703","即墨市"),
+new DataInfo("2162","703","平度市"),
+new DataInfo("2163","703","胶南市"),
+new DataInfo("2164","703","莱西市"),
+new DataInfo("2391","703","保税区"),
+new DataInfo("2392","703","青岛经济技术开发区"),
+new DataInfo("2393","703","青岛高新技术产业开发区"),
+new DataInfo("2194","719","中原区"),
+new DataInfo("2195","719","二七区"),
+new DataInfo("2196","719","管城区"),
+new DataInfo("2197","719","金水区"),
+new DataInfo("2198","719","惠济区"),
+new DataInfo("2199","719","郑东新区"),
+new DataInfo("2203","719","经开区"),
+new DataInfo("2204","719","高新区"),
+new DataInfo("2205","719","上街区"),
+new DataInfo("2399","719","新郑市"),
+new DataInfo("2400","719","登封市"),
+new DataInfo("2401","719","新密市"),
+new DataInfo("2402","719","荥阳市"),
+new DataInfo("2403","719","中牟县"),
+new DataInfo("2057","736","江岸区"),
+new DataInfo("2058","736","江汉区"),
+new DataInfo("2059","736","硚口区"),
+new DataInfo("2060","736","汉阳区"),
+new DataInfo("2061","736","武昌区"),
+new DataInfo("2062","736","青山区"),
+new DataInfo("2063","736","洪山区"),
+new DataInfo("2064","736","蔡甸区"),
+new DataInfo("2065","736","东西湖区"),
+new DataInfo("2066","736","汉南区"),
+new DataInfo("2067","736","江夏区"),
+new DataInfo("2068","736","黄陂区"),
+new DataInfo("2069","736","新洲区"),
+new DataInfo("2365","736","武汉经济技术开发区"),
+new DataInfo("2366","736","东湖新技术开发区"),
+new DataInfo("2367","736","武汉吴家山经济技术开发区"),
+new DataInfo("2224","749","芙蓉区"),
+new DataInfo("2225","749","天心区"),
+new DataInfo("2226","749","岳麓区"),
+new DataInfo("2227","749","开福区"),
+new DataInfo("2228","749","雨花区"),
+new DataInfo("2405","749","望城区"),
+new DataInfo("2406","749","长沙县"),
+new DataInfo("2407","749","宁乡县"),
+new DataInfo("2408","749","浏阳市"),
+new DataInfo("2045","763","越秀区"),
+new DataInfo("2046","763","海珠区"),
+new DataInfo("2047","763","荔湾区"),
+new DataInfo("2048","763","天河区"),
+new DataInfo("2049","763","白云区"),
+new DataInfo("2050","763","黄埔区"),
+new DataInfo("2051","763","番禺区"),
+new DataInfo("2052","763","花都区"),
+new DataInfo("2053","763","萝岗区"),
+new DataInfo("2054","763","南沙区"),
+new DataInfo("2037","765","福田区"),
+new DataInfo("2038","765","罗湖区"),
+new DataInfo("2039","765","南山区"),
+new DataInfo("2040","765","盐田区"),
+new DataInfo("2041","765","宝安区"),
+new DataInfo("2042","765","龙岗区"),
+new DataInfo("2043","765","坪山新区"),
+new DataInfo("2044","765","光明新区"),
+new DataInfo("2361","765","龙华新区"),
+new DataInfo("2362","765","大鹏新区"),
+new DataInfo("2246","773","惠城区"),
+new DataInfo("2247","773","惠阳区"),
+new DataInfo("2107","801","青羊区"),
+new DataInfo("2108","801","锦江区"),
+new DataInfo("2109","801","金牛区"),
+new DataInfo("2110","801","武侯区"),
+new DataInfo("2111","801","成华区"),
+new DataInfo("2112","801","龙泉驿区"),
+new DataInfo("2113","801","青白江区"),
+new DataInfo("2114","801","新都区"),
+new DataInfo("2115","801","温江区"),
+new DataInfo("2116","801","双流县"),
+new DataInfo("2117","801","郫县"),
+new DataInfo("2118","801","金堂县"),
+new DataInfo("2119","801","大邑县"),
+new DataInfo("2120","801","蒲江县"),
+new DataInfo("2121","801","新津县"),
+new DataInfo("2377","801","邛崃市"),
+new DataInfo("2378","801","崇州市"),
+new DataInfo("2379","801","彭州市"),
+new DataInfo("2380","801","都江堰市"),
+new DataInfo("2381","801","高新区"),
+new DataInfo("2070","854","新城区"),
+new DataInfo("2071","854","碑林区"),
+new DataInfo("2072","854","莲湖区"),
+new DataInfo("2073","854","雁塔区"),
+new DataInfo("2074","854","未央区"),
+new DataInfo("2075","854","灞桥区"),
+new DataInfo("2076","854","长安区"),
+new DataInfo("2077","854","阎良区"),
+new DataInfo("2078","854","临潼区"),
+new DataInfo("2079","854","蓝田县"),
+new DataInfo("2080","854","周至县"),
+new DataInfo("2081","854","户县"),
+new DataInfo("2082","854","高陵县"),
+new DataInfo("2083","854","沣渭新区"),
+new DataInfo("2368","854","高新技术产业开发区"),
+new DataInfo("2369","854","经济技术开发区"),
+new DataInfo("2370","854","曲江新区"),
+new DataInfo("2371","854","浐灞生态区"),
+new DataInfo("2372","854","阎良国家航空高新技术产业基地"),
+new DataInfo("2373","854","西安国家民用航天产业基地"),
+new DataInfo("2374","854","国际港务区")
+            });
+            // Job categories use the same (code, parent, name) layout. Leaf names such as "其他"
+            // repeat under many parents, which is why GetOccupationsByText skips that text.
+            JobTypeHelper = new DataInfoHelper(new DataInfo[]{
+new DataInfo("4010200","0","销售业务"),
+new DataInfo("7001000","0","销售管理"),
+new DataInfo("7002000","0","销售支持/商务"),
+new DataInfo("4000000","0","客户服务/售前/售后/技术支持"),
+new DataInfo("4083000","0","采购/贸易"),
+new DataInfo("160000","0","计算机软件/系统集成"),
+new DataInfo("160200","0","互联网/电子商务/网游"),
+new DataInfo("160300","0","计算机硬件"),
+new DataInfo("5001000","0","电信/通信技术开发及应用"),
+new DataInfo("160100","0","电子/电气/半导体/仪器仪表"),
+new DataInfo("160400","0","IT品管/技术支持及其他"),
+new DataInfo("140000","0","建筑装修/市政建设"),
+new DataInfo("141000","0","房地产开发/经纪/中介"),
+new DataInfo("142000","0","物业管理"),
+new DataInfo("2060000","0","财务/审计/税务"),
+new DataInfo("2071000","0","银行"),
+new DataInfo("2070000","0","金融/证券/期货/投资"),
+new DataInfo("7006000","0","保险"),
+new DataInfo("7003000","0","汽车/摩托车制造"),
+new DataInfo("7003100","0","汽车销售与服务"),
+new DataInfo("5003000","0","工程机械"),
+new DataInfo("121100","0","生产/加工/制造"),
+new DataInfo("4010300","0","交通运输服务"),
+new DataInfo("7005000","0","服装/纺织/食品饮料/皮革"),
+new DataInfo("4010400","0","物流/仓储"),
+new DataInfo("5004000","0","技工"),
+new DataInfo("2023405","0","质量管理/安全防护"),
+new DataInfo("4082000","0","市场/营销"),
+new DataInfo("4084000","0","公关/媒介"),
+new DataInfo("2100708","0","美术/设计/创意"),
+new DataInfo("7004000","0","广告/会展"),
+new DataInfo("2120000","0","传媒/影视/报刊/出版/印刷"),
+new DataInfo("121300","0","生物/制药/医疗器械"),
+new DataInfo("120500","0","化工"),
+new DataInfo("2023100","0","环境科学/环保"),
+new DataInfo("130000","0","能源/矿产/地质勘查"),
+new DataInfo("1050000","0","高级管理"),
+new DataInfo("5002000","0","人力资源"),
+new DataInfo("3010000","0","行政/后勤/文秘"),
+new DataInfo("2140000","0","咨询/顾问"),
+new DataInfo("2090000","0","教育/培训"),
+new DataInfo("2080000","0","律师/法务/合规"),
+new DataInfo("2120500","0","翻译（口译与笔译）"),
+new DataInfo("5005000","0","零售/百货/连锁/超市"),
+new DataInfo("4040000","0","酒店/餐饮/旅游/娱乐"),
+new DataInfo("2050000","0","保健/美容/美发/健身"),
+new DataInfo("2051000","0","医院/医疗/护理"),
+new DataInfo("6270000","0","保安/家政/普通劳动力"),
+new DataInfo("200100","0","公务员/事业单位/科研机构"),
+new DataInfo("100000","0","农/林/牧/渔业"),
+new DataInfo("5006000","0","毕业生/实习生/培训生"),
+new DataInfo("1","0","兼职/临时"),
+new DataInfo("2","0","其他"),
+new DataInfo("006","4010200","销售代表"),
+new DataInfo("008","4010200","客户代表"),
+new DataInfo("011","4010200","电话销售"),
+new DataInfo("009","4010200","销售工程师"),
+new DataInfo("007","4010200","渠道/分销专员"),
+new DataInfo("010","4010200","医药销售代表"),
+new DataInfo("012","4010200","经销商"),
+new DataInfo("451","4010200","网站推广"),
+new DataInfo("452","4010200","团购业务员"),
+new DataInfo("018","4010200","其他"),
+new DataInfo("000","7001000","销售总监"),
+new DataInfo("001","7001000","销售经理"),
+new DataInfo("002","7001000","销售主管"),
+new DataInfo("660","7001000","大客户销售经理"),
+new DataInfo("004","7001000","客户经理"),
+new DataInfo("548","7001000","客户主管"),
+new DataInfo("005","7001000","区域销售总监/经理"),
+new DataInfo("003","7001000","渠道/分销总监"),
+new DataInfo("453","7001000","渠道/分销经理/主管"),
+new DataInfo("454","7001000","业务拓展主管/经理"),
+new DataInfo("455","7001000","团购经理/主管"),
+new DataInfo("456","7001000","售前/售后管理"),
+new DataInfo("457","7001000","零售/百货/连锁管理"),
+new DataInfo("458","7001000","其他"),
+new DataInfo("459","7002000","销售行政经理/主管"),
+new DataInfo("015","7002000","销售行政专员/助理"),
+new DataInfo("661","7002000","销售运营助理/专员"),
+new DataInfo("662","7002000","销售运营经理/主管"),
+new DataInfo("461","7002000","商务经理/主管"),
+new DataInfo("460","7002000","商务专员/助理"),
+new DataInfo("463","7002000","销售培训讲师"),
+new DataInfo("462","7002000","业务分析"),
+new DataInfo("464","7002000","其他"),
+new DataInfo("391","4000000","客户服务总监"),
+new DataInfo("390","4000000","客户服务经理"),
+new DataInfo("549","4000000","客户服务主管"),
+new DataInfo("257","4000000","客户服务专员/助理"),
+new DataInfo("261","4000000","客户关系/投诉/协调人员"),
+new DataInfo("260","4000000","客户咨询热线/呼叫中心人员"),
+new DataInfo("258","4000000","售前/售后技术支持经理"),
+new DataInfo("392","4000000","售前/售后技术支持工程师"),
+new DataInfo("262","4000000","其他"),
+new DataInfo("235","4083000","采购总监/经理"),
+new DataInfo("550","4083000","采购主管"),
+new DataInfo("236","4083000","采购专员/助理"),
+new DataInfo("237","4083000","外贸/贸易专员/助理"),
+new DataInfo("312","4083000","外贸/贸易经理/主管"),
+new DataInfo("663","4083000","供应商开发"),
+new DataInfo("664","4083000","买手"),
+new DataInfo("238","4083000","业务跟单"),
+new DataInfo("239","4083000","报关员"),
+new DataInfo("240","4083000","其他"),
+new DataInfo("044","160000","高级软件工程师"),
+new DataInfo("045","160000","软件工程师"),
+new DataInfo("079","160000","研发工程师"),
+new DataInfo("665","160000","需求工程师"),
+new DataInfo("667","160000","系统架构设计师"),
+new DataInfo("666","160000","系统集成工程师"),
+new DataInfo("046","160000","系统工程师"),
+new DataInfo("668","160000","系统分析员"),
+new DataInfo("050","160000","软件测试"),
+new DataInfo("669","160000","软件UI设计师/工程师"),
+new DataInfo("047","160000","数据库开发工程师"),
+new DataInfo("389","160000","数据库管理员"),
+new DataInfo("048","160000","ERP技术/开发应用"),
+new DataInfo("551","160000","ERP实施顾问"),
+new DataInfo("060","160000","其他"),
+new DataInfo("052","160200","网站运营管理"),
+new DataInfo("670","160200","运营专员"),
+new DataInfo("056","160200","网站编辑"),
+new DataInfo("316","160200","产品经理/主管"),
+new DataInfo("675","160200","产品专员/助理"),
+new DataInfo("552","160200","电子商务/SEO"),
+new DataInfo("676","160200","电子商务经理/主管"),
+new DataInfo("677","160200","电子商务专员/助理"),
+new DataInfo("388","160200","网络管理员"),
+new DataInfo("055","160200","网络工程师"),
+new DataInfo("053","160200","互联网研发工程师"),
+new DataInfo("051","160200","系统管理员"),
+new DataInfo("400","160200","系统分析师/架构师"),
+new DataInfo("059","160200","网络与信息安全工程师"),
+new DataInfo("317","160200","语音/视频/图形开发工程师"),
+new DataInfo("054","160200","网页设计/制作/美工"),
+new DataInfo("553","160200","UI/UE设计师/顾问"),
+new DataInfo("554","160200","三维/3D设计/制作"),
+new DataInfo("555","160200","Flash设计/开发"),
+new DataInfo("057","160200","游戏设计/开发"),
+new DataInfo("671","160200","游戏策划师"),
+new DataInfo("672","160200","游戏界面设计师"),
+new DataInfo("673","160200","特效设计师"),
+new DataInfo("674","160200","视觉设计师"),
+new DataInfo("556","160200","其他"),
+new DataInfo("314","160300","高级硬件工程师"),
+new DataInfo("043","160300","硬件工程师"),
+new DataInfo("387","160300","硬件测试人员"),
+new DataInfo("678","160300","计算机硬件维护工程师"),
+new DataInfo("557","160300","其他"),
+new DataInfo("321","5001000","无线/射频通信工程师"),
+new DataInfo("087","5001000","电信/通信工程师"),
+new DataInfo("326","5001000","通信电源工程师"),
+new DataInfo("324","5001000","移动通信工程师"),
+new DataInfo("325","5001000","电信网络工程师"),
+new DataInfo("322","5001000","电信交换工程师"),
+new DataInfo("323","5001000","数据通信工程师"),
+new DataInfo("320","5001000","有线传输工程师"),
+new DataInfo("499","5001000","项目经理/主管"),
+new DataInfo("558","5001000","标准化工程师"),
+new DataInfo("500","5001000","研发工程师"),
+new DataInfo("679","5001000","手机软件开发工程师"),
+new DataInfo("680","5001000","通信技术工程师"),
+new DataInfo("327","5001000","其他"),
+new DataInfo("081","160100","半导体技术"),
+new DataInfo("528","160100","研发工程师"),
+new DataInfo("318","160100","无线电工程师"),
+new DataInfo("410","160100","测试/可靠性工程师"),
+new DataInfo("684","160100","射频工程师"),
+new DataInfo("685","160100","工艺工程师"),
+new DataInfo("686","160100","电子技术研发工程师"),
+new DataInfo("409","160100","项目管理/产品管理"),
+new DataInfo("091","160100","产品工艺/规划/制程工程师"),
+new DataInfo("559","160100","灯光/照明"),
+new DataInfo("408","160100","版图设计工程师"),
+new DataInfo("411","160100","激光/光电子技术"),
+new DataInfo("086","160100","仪器/仪表/计量"),
+new DataInfo("405","160100","IC验证工程师"),
+new DataInfo("404","160100","集成电路IC设计/应用工程师"),
+new DataInfo("085","160100","家用电器/数码产品研发"),
+new DataInfo("084","160100","FAE现场应用工程师"),
+new DataInfo("687","160100","嵌入式软件开发(Linux/单片机/DLC/DSP）"),
+new DataInfo("407","160100","嵌入式硬件/软件工程师"),
+new DataInfo("078","160100","电子/电气工程师"),
+new DataInfo("401","160100","设备工程师（调试/安装/维护）"),
+new DataInfo("403","160100","电子/电器维修"),
+new DataInfo("089","160100","电路工程师/技术员"),
+new DataInfo("319","160100","机电工程师"),
+new DataInfo("082","160100","电子元器件工程师"),
+new DataInfo("033","160100","自动化工程师"),
+new DataInfo("402","160100","音频/视频工程师/技术员"),
+new DataInfo("406","160100","模拟电路设计/应用工程师"),
+new DataInfo("560","160100","空调工程/设计"),
+new DataInfo("681","160100","变压器与磁电工程师"),
+new DataInfo("083","160100","电池/电源开发"),
+new DataInfo("682","160100","线路结构设计"),
+new DataInfo("683","160100","线路电气设计"),
+new DataInfo("467","160100","电气设计"),
+new DataInfo("808","160100","安防工程师（安全防范系统）"),
+new DataInfo("094","160100","其他"),
+new DataInfo("398","160400","首席技术官CTO/首席信息官CIO"),
+new DataInfo("313","160400","技术总监/经理"),
+new DataInfo("040","160400","信息技术经理/主管"),
+new DataInfo("041","160400","信息技术专员"),
+new DataInfo("058","160400","技术支持/维护经理"),
+new DataInfo("315","160400","技术支持/维护工程师"),
+new DataInfo("690","160400","技术文员/助理"),
+new DataInfo("688","160400","项目总监"),
+new DataInfo("042","160400","项目经理/主管"),
+new DataInfo("689","160400","项目执行/协调人员"),
+new DataInfo("049","160400","质量工程师"),
+new DataInfo("693","160400","品质经理"),
+new DataInfo("694","160400","系统测试"),
+new DataInfo("695","160400","软件测试"),
+new DataInfo("696","160400","硬件测试"),
+new DataInfo("697","160400","测试员"),
+new DataInfo("691","160400","计量工程师"),
+new DataInfo("692","160400","标准化工程师"),
+new DataInfo("698","160400","Helpdesk"),
+new DataInfo("699","160400","文档工程师"),
+new DataInfo("700","160400","网络优化师( 或SEO）"),
+new DataInfo("561","160400","其他"),
+new DataInfo("350","140000","高级建筑工程师/总工"),
+new DataInfo("096","140000","建筑师/土建工程师"),
+new DataInfo("106","140000","工程监理/质量工程师"),
+new DataInfo("099","140000","给排水工程/暖通/制冷工程"),
+new DataInfo("097","140000","结构工程师"),
+new DataInfo("102","140000","工程造价师/预结算经理"),
+new DataInfo("098","140000","项目管理/招投标"),
+new DataInfo("103","140000","城市规划与设计"),
+new DataInfo("701","140000","开发报建"),
+new DataInfo("702","140000","合同管理"),
+new DataInfo("704","140000","资料员"),
+new DataInfo("562","140000","市政工程师"),
+new DataInfo("100","140000","室内外装潢设计"),
+new DataInfo("703","140000","效果图设计师"),
+new DataInfo("563","140000","园艺/园林/景观设计"),
+new DataInfo("564","140000","幕墙工程师"),
+new DataInfo("289","140000","智能大厦/布线/弱电/安防"),
+new DataInfo("707","140000","岩土工程"),
+new DataInfo("383","140000","测绘/测量/制图"),
+new DataInfo("466","140000","铁路/道路/桥梁技术"),
+new DataInfo("565","140000","安全管理/安全员"),
+new DataInfo("706","140000","施工队长"),
+new DataInfo("107","140000","施工员"),
+new DataInfo("705","140000","现场管理人员"),
+new DataInfo("108","140000","其他"),
+new DataInfo("709","141000","房地产销售经理/主管"),
+new DataInfo("708","141000","房地产销售人员"),
+new DataInfo("710","141000","房地产项目/开发/策划经理"),
+new DataInfo("351","141000","房地产项目/开发/策划主管/专员"),
+new DataInfo("711","141000","房产项目配套工程师"),
+new DataInfo("566","141000","项目管理/招投标"),
+new DataInfo("105","141000","房地产中介/交易"),
+new DataInfo("567","141000","房地产评估"),
+new DataInfo("568","141000","其他"),
+new DataInfo("393","142000","物业经理/主管"),
+new DataInfo("095","142000","物业管理专员/助理"),
+new DataInfo("101","142000","物业招商/租赁/租售"),
+new DataInfo("352","142000","物业维修"),
+new DataInfo("712","142000","高级物业顾问/物业顾问"),
+new DataInfo("465","142000","招商经理/主管"),
+new DataInfo("569","142000","其他"),
+new DataInfo("399","2060000","首席财务官CFO"),
+new DataInfo("200","2060000","财务总监"),
+new DataInfo("201","2060000","财务经理"),
+new DataInfo("202","2060000","财务主管/总帐主管"),
+new DataInfo("203","2060000","财务分析经理/主管"),
+new DataInfo("714","2060000","财务顾问"),
+new DataInfo("211","2060000","成本经理/主管"),
+new DataInfo("206","2060000","会计经理/主管"),
+new DataInfo("526","2060000","会计师"),
+new DataInfo("207","2060000","会计"),
+new DataInfo("527","2060000","成本会计"),
+new DataInfo("713","2060000","会计文员"),
+new DataInfo("208","2060000","出纳员"),
+new DataInfo("212","2060000","审计经理/主管"),
+new DataInfo("213","2060000","审计专员/助理"),
+new DataInfo("570","2060000","资产/资金管理"),
+new DataInfo("715","2060000","资金专员"),
+new DataInfo("205","2060000","财务助理/会计助理"),
+new DataInfo("209","2060000","税务经理/主管"),
+new DataInfo("210","2060000","税务专员/助理"),
+new DataInfo("214","2060000","统计员"),
+new DataInfo("204","2060000","财务分析员"),
+new DataInfo("215","2060000","其他"),
+new DataInfo("716","2071000","行长/副行长"),
+new DataInfo("347","2071000","银行经理/主任"),
+new DataInfo("193","2071000","银行会计/柜员"),
+new DataInfo("571","2071000","信用卡/银行卡/电子银行业务推广"),
+new DataInfo("194","2071000","信贷管理/资信评估/分析"),
+new DataInfo("192","2071000","客户服务"),
+new DataInfo("572","2071000","公司业务"),
+new DataInfo("573","2071000","个人业务"),
+new DataInfo("717","2071000","外汇交易"),
+new DataInfo("718","2071000","高级客户经理/客户经理"),
+new DataInfo("719","2071000","综合业务经理/主管"),
+new DataInfo("720","2071000","综合业务专员/助理"),
+new DataInfo("721","2071000","大堂经理"),
+new DataInfo("722","2071000","进出口/信用证结算"),
+new DataInfo("723","2071000","清算人员"),
+new DataInfo("724","2071000","风险控制"),
+new DataInfo("725","2071000","信审核查"),
+new DataInfo("574","2071000","其他"),
+new DataInfo("349","2070000","证券总监/部门经理"),
+new DataInfo("187","2070000","证券/期货/外汇经纪人"),
+new DataInfo("575","2070000","证券分析/金融研究"),
+new DataInfo("191","2070000","客户经理/主管"),
+new DataInfo("188","2070000","投资/理财服务"),
+new DataInfo("576","2070000","投资银行业务"),
+new DataInfo("468","2070000","项目经理/主管"),
+new DataInfo("346","2070000","融资总监"),
+new DataInfo("809","2070000","融资经理/主管"),
+new DataInfo("810","2070000","融资专员/助理"),
+new DataInfo("577","2070000","股票/期货操盘手"),
+new DataInfo("190","2070000","风险管理/控制/稽查"),
+new DataInfo("578","2070000","基金管理"),
+new DataInfo("195","2070000","外汇交易/基金/国债经理人"),
+new DataInfo("579","2070000","资产评估"),
+new DataInfo("580","2070000","担保/拍卖/典当业务"),
+new DataInfo("198","2070000","储备经理人"),
+new DataInfo("199","2070000","其他"),
+new DataInfo("535","7006000","业务经理/主管"),
+new DataInfo("536","7006000","项目经理/主管"),
+new DataInfo("196","7006000","保险代理/经纪人/客户经理"),
+new DataInfo("537","7006000","保险顾问/财务规划师"),
+new DataInfo("540","7006000","保险产品开发/项目策划"),
+new DataInfo("543","7006000","保险培训师"),
+new DataInfo("545","7006000","契约管理"),
+new DataInfo("197","7006000","核保理赔"),
+new DataInfo("726","7006000","车险核保岗"),
+new DataInfo("538","7006000","受理"),
+new DataInfo("542","7006000","精算/投资/稽核/律师/法务/合规"),
+new DataInfo("348","7006000","保险精算师"),
+new DataInfo("541","7006000","客户服务/续期管理"),
+new DataInfo("539","7006000","保险内勤"),
+new DataInfo("544","7006000","储备经理人"),
+new DataInfo("546","7006000","其他"),
+new DataInfo("471","7003000","项目工程管理"),
+new DataInfo("470","7003000","设计工程师"),
+new DataInfo("473","7003000","研发工程师"),
+new DataInfo("474","7003000","发动机/底盘/总装工程师"),
+new DataInfo("475","7003000","机械工程师"),
+new DataInfo("476","7003000","电子工程师"),
+new DataInfo("478","7003000","安全性能工程师"),
+new DataInfo("472","7003000","装配工艺工程师"),
+new DataInfo("480","7003000","理赔专员/顾问"),
+new DataInfo("485","7003000","其他"),
+new DataInfo("469","7003100","销售/经纪人"),
+new DataInfo("482","7003100","汽车/摩托车修理"),
+new DataInfo("728","7003100","汽车修理人员"),
+new DataInfo("581","7003100","售后服务/客户服务"),
+new DataInfo("477","7003100","4S店管理"),
+new DataInfo("479","7003100","零配件销售"),
+new DataInfo("483","7003100","装饰美容"),
+new DataInfo("727","7003100","汽车质量管理"),
+new DataInfo("481","7003100","检验检测"),
+new DataInfo("484","7003100","二手车评估师"),
+new DataInfo("582","7003100","其他"),
+new DataInfo("332","5003000","工程机械经理"),
+new DataInfo("333","5003000","工程机械主管"),
+new DataInfo("729","5003000","工程/设备经理"),
+new DataInfo("583","5003000","工程/设备工程师"),
+new DataInfo("029","5003000","机械工程师"),
+new DataInfo("584","5003000","技术研发工程师"),
+new DataInfo("090","5003000","技术文档工程师"),
+new DataInfo("585","5003000","产品工艺/制程工程师"),
+new DataInfo("586","5003000","结构工程师"),
+new DataInfo("587","5003000","气动工程师"),
+new DataInfo("588","5003000","模具工程师"),
+new DataInfo("093","5003000","机械设计师"),
+new DataInfo("334","5003000","机械制图员"),
+new DataInfo("589","5003000","维修工程师"),
+new DataInfo("590","5003000","铸造/锻造工程师/技师"),
+new DataInfo("733","5003000","CNC工程师"),
+new DataInfo("591","5003000","CNC/数控工程师"),
+new DataInfo("074","5003000","工业工程师"),
+new DataInfo("593","5003000","材料工程师"),
+new DataInfo("732","5003000","机电工程师"),
+new DataInfo("734","5003000","飞机维修机械师"),
+new DataInfo("735","5003000","飞行器设计与制造"),
+new DataInfo("335","5003000","其他"),
+new DataInfo("061","121100","工厂厂长/副厂长"),
+new DataInfo("065","121100","生产总监/经理/车间主任"),
+new DataInfo("063","121100","项目经理/主管"),
+new DataInfo("066","121100","质量管理"),
+new DataInfo("064","121100","生产主管/督导/组长"),
+new DataInfo("075","121100","制造工程师"),
+new DataInfo("062","121100","项目工程师"),
+new DataInfo("073","121100","维修工程师"),
+new DataInfo("487","121100","生产计划"),
+new DataInfo("068","121100","设备管理"),
+new DataInfo("072","121100","产品开发/技术/工艺"),
+new DataInfo("067","121100","化验/检验"),
+new DataInfo("069","121100","仓库物料"),
+new DataInfo("070","121100","采购管理"),
+new DataInfo("592","121100","包装工程师"),
+new DataInfo("077","121100","其他"),
+new DataInfo("246","4010300","司机/驾驶员"),
+new DataInfo("245","4010300","航空/列车/船舶操作维修"),
+new DataInfo("489","4010300","航空/列车/船舶乘务"),
+new DataInfo("594","4010300","公交/地铁"),
+new DataInfo("595","4010300","飞机/列车/船舶设计与制造"),
+new DataInfo("736","4010300","地勤人员"),
+new DataInfo("737","4010300","空乘人员"),
+new DataInfo("248","4010300","其他"),
+new DataInfo("155","7005000","服装/店面/纺织设计"),
+new DataInfo("521","7005000","面料辅料开发/采购"),
+new DataInfo("522","7005000","服装打样/制版"),
+new DataInfo("738","7005000","电脑放码员"),
+new DataInfo("517","7005000","项目经理/主管"),
+new DataInfo("518","7005000","生产管理"),
+new DataInfo("739","7005000","服装/纺织/皮革工艺师"),
+new DataInfo("520","7005000","服装/纺织/皮革跟单"),
+new DataInfo("516","7005000","销售/市场推广"),
+new DataInfo("519","7005000","质量管理/验货员(QA/QC)"),
+new DataInfo("523","7005000","样衣工"),
+new DataInfo("524","7005000","裁床"),
+new DataInfo("596","7005000","食品/饮料研发检验"),
+new DataInfo("525","7005000","其他"),
+new DataInfo("241","4010400","物流总监/经理"),
+new DataInfo("597","4010400","物流主管"),
+new DataInfo("242","4010400","物流专员/助理"),
+new DataInfo("243","4010400","仓库经理/主管"),
+new DataInfo("244","4010400","仓库/物料管理员"),
+new DataInfo("488","4010400","供应链管理"),
+new DataInfo("740","4010400","货运代理"),
+new DataInfo("353","4010400","运输经理/主管"),
+new DataInfo("247","4010400","快递员/速递员"),
+new DataInfo("742","4010400","报关员"),
+new DataInfo("745","4010400","理货员"),
+new DataInfo("394","4010400","调度员"),
+new DataInfo("490","4010400","单证员"),
+new DataInfo("491","4010400","搬运工"),
+new DataInfo("741","4010400","集装箱业务"),
+new DataInfo("743","4010400","供应链经理"),
+new DataInfo("744","4010400","项目经理/主管"),
+new DataInfo("746","4010400","船务/空运陆运操作"),
+new DataInfo("598","4010400","其他"),
+new DataInfo("339","5004000","车床/磨床/铣床/冲床工"),
+new DataInfo("338","5004000","钳工/机修工/钣金工"),
+new DataInfo("337","5004000","电焊工/铆焊工"),
+new DataInfo("599","5004000","电工"),
+new DataInfo("336","5004000","汽车修理工/机修工"),
+new DataInfo("342","5004000","水工/木工/油漆工"),
+new DataInfo("343","5004000","模具工"),
+new DataInfo("344","5004000","普工/操作工"),
+new DataInfo("341","5004000","铲车/叉车工"),
+new DataInfo("340","5004000","空调工/电梯工/锅炉工"),
+new DataInfo("345","5004000","其他"),
+new DataInfo("249","2023405","质量管理/测试经理(QA/QC经理)"),
+new DataInfo("250","2023405","质量管理/测试主管(QA/QC主管)"),
+new DataInfo("252","2023405","质量检验员/测试员"),
+new DataInfo("251","2023405","质量管理/测试工程师(QA/QC工程师)"),
+new DataInfo("384","2023405","安全消防"),
+new DataInfo("253","2023405","认证/体系工程师/审核员"),
+new DataInfo("330","2023405","供应商/采购设备与材料质量管理"),
+new DataInfo("331","2023405","安全管理"),
+new DataInfo("807","2023405","环境/健康/安全经理/主管(EHS)"),
+new DataInfo("529","2023405","环境/健康/安全工程师(EHS)"),
+new DataInfo("254","2023405","其他"),
+new DataInfo("158","4082000","市场总监"),
+new DataInfo("159","4082000","市场营销经理"),
+new DataInfo("601","4082000","市场营销主管"),
+new DataInfo("160","4082000","市场营销专员/助理"),
+new DataInfo("311","4082000","市场拓展经理/主管"),
+new DataInfo("602","4082000","市场拓展专员/助理"),
+new DataInfo("600","4082000","市场经理"),
+new DataInfo("604","4082000","市场主管"),
+new DataInfo("171","4082000","市场专员/市场助理"),
+new DataInfo("168","4082000","产品/品牌经理"),
+new DataInfo("603","4082000","产品/品牌主管"),
+new DataInfo("170","4082000","产品/品牌专员/助理"),
+new DataInfo("167","4082000","市场调研与分析"),
+new DataInfo("161","4082000","市场策划/企划经理/主管"),
+new DataInfo("605","4082000","市场策划/企划专员/助理"),
+new DataInfo("747","4082000","选址拓展/新店开发"),
+new DataInfo("748","4082000","促销主管/督导"),
+new DataInfo("166","4082000","促销督导"),
+new DataInfo("174","4082000","其他"),
+new DataInfo("162","4084000","公关总监/经理"),
+new DataInfo("606","4084000","公关主管"),
+new DataInfo("163","4084000","公关专员/助理"),
+new DataInfo("164","4084000","媒介经理/主管"),
+new DataInfo("165","4084000","媒介专员/媒介购买"),
+new DataInfo("607","4084000","其他"),
+new DataInfo("172","4084000","会务专员"),
+new DataInfo("749","4084000","活动策划"),
+new DataInfo("153","2100708","创意指导/总监"),
+new DataInfo("184","2100708","美术编辑/美术设计"),
+new DataInfo("753","2100708","绘画"),
+new DataInfo("754","2100708","原画师"),
+new DataInfo("150","2100708","产品/包装设计"),
+new DataInfo("156","2100708","展示/装潢设计"),
+new DataInfo("149","2100708","平面设计"),
+new DataInfo("366","2100708","家具设计"),
+new DataInfo("751","2100708","家居用品设计"),
+new DataInfo("365","2100708","工艺品/珠宝设计"),
+new DataInfo("752","2100708","玩具设计"),
+new DataInfo("755","2100708","展览/展示/店面设计"),
+new DataInfo("532","2100708","店面/陈列/展览设计"),
+new DataInfo("151","2100708","多媒体/动画设计"),
+new DataInfo("533","2100708","印刷排版/制版"),
+new DataInfo("364","2100708","设计管理人员"),
+new DataInfo("750","2100708","工业/产品设计"),
+new DataInfo("608","2100708","CAD设计/制图"),
+new DataInfo("157","2100708","其他"),
+new DataInfo("756","7004000","广告创意总监"),
+new DataInfo("757","7004000","广告创意/设计经理"),
+new DataInfo("506","7004000","客户总监/经理"),
+new DataInfo("507","7004000","客户主管/专员"),
+new DataInfo("609","7004000","项目管理"),
+new DataInfo("508","7004000","业务拓展"),
+new DataInfo("513","7004000","媒介策划/管理"),
+new DataInfo("510","7004000","设计/创意管理"),
+new DataInfo("610","7004000","会展策划/设计"),
+new DataInfo("511","7004000","企业策划人员"),
+new DataInfo("509","7004000","文案策划"),
+new DataInfo("611","7004000","婚礼策划服务"),
+new DataInfo("512","7004000","美术指导"),
+new DataInfo("514","7004000","制作执行"),
+new DataInfo("758","7004000","活动策划"),
+new DataInfo("759","7004000","活动执行专员"),
+new DataInfo("515","7004000","其他"),
+new DataInfo("175","2120000","导演/编导/影视制作"),
+new DataInfo("367","2120000","总编/副总编/主编"),
+new DataInfo("180","2120000","艺术指导/舞美设计"),
+new DataInfo("179","2120000","摄影师/摄像师"),
+new DataInfo("185","2120000","后期制作/音效师"),
+new DataInfo("177","2120000","主持人/演员/模特/配音"),
+new DataInfo("762","2120000","作家/撰稿人"),
+new DataInfo("176","2120000","编辑/撰稿"),
+new DataInfo("761","2120000","电话采编"),
+new DataInfo("612","2120000","记者/采编"),
+new DataInfo("152","2120000","文案/策划"),
+new DataInfo("395","2120000","校对/录入"),
+new DataInfo("183","2120000","出版/发行"),
+new DataInfo("181","2120000","排版设计/完稿/美编"),
+new DataInfo("613","2120000","印刷操作"),
+new DataInfo("182","2120000","化妆师/造型师/服装/道具"),
+new DataInfo("178","2120000","经纪人/星探"),
+new DataInfo("760","2120000","放映员"),
+new DataInfo("186","2120000","其他"),
+new DataInfo("770","121300","医药销售经理/主管"),
+new DataInfo("296","121300","医药代表"),
+new DataInfo("773","121300","医疗器械销售"),
+new DataInfo("378","121300","医疗器械推广"),
+new DataInfo("766","121300","药品市场推广经理/主管"),
+new DataInfo("767","121300","药品市场推广主管/专员"),
+new DataInfo("295","121300","产品研发/注册"),
+new DataInfo("495","121300","项目经理/主管"),
+new DataInfo("294","121300","药品生产/质量管理"),
+new DataInfo("292","121300","生物工程/生物制药"),
+new DataInfo("496","121300","招商经理/主管"),
+new DataInfo("293","121300","临床研究/协调"),
+new DataInfo("763","121300","化学分析测试员"),
+new DataInfo("764","121300","医药技术研发管理人员"),
+new DataInfo("765","121300","临床数据分析员"),
+new DataInfo("768","121300","政府事务管理"),
+new DataInfo("769","121300","招投标管理"),
+new DataInfo("771","121300","医疗设备注册"),
+new DataInfo("772","121300","医疗设备生产/质量管理"),
+new DataInfo("774","121300","医疗器械维修人员"),
+new DataInfo("775","121300","学术主管"),
+new DataInfo("776","121300","药品研发/注册"),
+new DataInfo("297","121300","其他"),
+new DataInfo("023","120500","化工工程师"),
+new DataInfo("396","120500","化学分析"),
+new DataInfo("371","120500","化学制剂研发"),
+new DataInfo("111","120500","化学操作"),
+new DataInfo("112","120500","化学技术应用"),
+new DataInfo("502","120500","研发工程师"),
+new DataInfo("503","120500","项目经理/主管"),
+new DataInfo("614","120500","塑料工程师"),
+new DataInfo("504","120500","化学实验室技术员/研究员"),
+new DataInfo("505","120500","油漆/化工涂料"),
+new DataInfo("113","120500","其他"),
+new DataInfo("615","2023100","污水处理工程师"),
+new DataInfo("266","2023100","环境工程技术/园林景区"),
+new DataInfo("379","2023100","环境管理/保护"),
+new DataInfo("380","2023100","环保技术"),
+new DataInfo("616","2023100","EHS管理"),
+new DataInfo("267","2023100","其他"),
+new DataInfo("534","130000","项目经理/主管"),
+new DataInfo("284","130000","石油天然气技术人员"),
+new DataInfo("285","130000","空调/热能工程师"),
+new DataInfo("290","130000","核力/火力工程师"),
+new DataInfo("286","130000","电力工程师/技术员"),
+new DataInfo("372","130000","地质勘查/选矿/采矿"),
+new DataInfo("617","130000","水利/水电工程师"),
+new DataInfo("291","130000","其他"),
+new DataInfo("136","1050000","首席执行官CEO/总裁/总经理"),
+new DataInfo("138","1050000","首席运营官COO/运营总监"),
+new DataInfo("139","1050000","首席财务官CFO"),
+new DataInfo("137","1050000","首席技术官CTO/首席信息官CIO"),
+new DataInfo("140","1050000","副总裁/副总经理"),
+new DataInfo("142","1050000","总裁助理/总经理助理"),
+new DataInfo("144","1050000","总监/部门经理"),
+new DataInfo("777","1050000","部门经理"),
+new DataInfo("141","1050000","分公司经理/代表处首代"),
+new DataInfo("143","1050000","合伙人"),
+new DataInfo("148","1050000","其他"),
+new DataInfo("120","5002000","人力资源总监"),
+new DataInfo("121","5002000","人力资源经理"),
+new DataInfo("618","5002000","人力资源主管"),
+new DataInfo("122","5002000","人力资源专员/助理"),
+new DataInfo("125","5002000","培训经理/主管"),
+new DataInfo("126","5002000","培训专员/助理/培训师"),
+new DataInfo("124","5002000","招聘专员/助理"),
+new DataInfo("123","5002000","招聘经理/主管"),
+new DataInfo("127","5002000","薪酬福利管理"),
+new DataInfo("780","5002000","薪资福利专员/助理"),
+new DataInfo("619","5002000","绩效考核管理"),
+new DataInfo("778","5002000","绩效考核专员/助理"),
+new DataInfo("620","5002000","员工关系/企业文化/工会"),
+new DataInfo("128","5002000","猎头顾问/助理"),
+new DataInfo("779","5002000","人力资源信息系统专员"),
+new DataInfo("130","5002000","其他"),
+new DataInfo("328","3010000","行政总监"),
+new DataInfo("114","3010000","行政经理/办公室主任"),
+new DataInfo("621","3010000","行政主管"),
+new DataInfo("115","3010000","行政专员/助理"),
+new DataInfo("116","3010000","助理/秘书"),
+new DataInfo("117","3010000","前台/总机/接待"),
+new DataInfo("119","3010000","后勤人员"),
+new DataInfo("497","3010000","合同管理"),
+new DataInfo("498","3010000","电脑操作/打字/录入员"),
+new DataInfo("622","3010000","文员"),
+new DataInfo("329","3010000","其他"),
+new DataInfo("783","2140000","管理咨询项目经理"),
+new DataInfo("784","2140000","管理咨询高级顾问"),
+new DataInfo("216","2140000","咨询总监"),
+new DataInfo("217","2140000","咨询经理/主管"),
+new DataInfo("219","2140000","咨询顾问"),
+new DataInfo("220","2140000","专业顾问"),
+new DataInfo("781","2140000","猎头/人才中介"),
+new DataInfo("221","2140000","情报信息分析"),
+new DataInfo("218","2140000","培训师"),
+new DataInfo("623","2140000","市场调研"),
+new DataInfo("782","2140000","咨询员"),
+new DataInfo("222","2140000","其他"),
+new DataInfo("131","2090000","培训师/讲师"),
+new DataInfo("786","2090000","培训督导"),
+new DataInfo("788","2090000","培训助理"),
+new DataInfo("789","2090000","培训/课程顾问"),
+new DataInfo("787","2090000","培训策划"),
+new DataInfo("501","2090000","招生/课程顾问"),
+new DataInfo("624","2090000","校长"),
+new DataInfo("132","2090000","教学/教务管理人员"),
+new DataInfo("358","2090000","大学教师"),
+new DataInfo("625","2090000","高中教师"),
+new DataInfo("626","2090000","职业中专/技校教师"),
+new DataInfo("627","2090000","初中教师"),
+new DataInfo("628","2090000","小学教师"),
+new DataInfo("361","2090000","幼教"),
+new DataInfo("790","2090000","音乐/美术教师"),
+new DataInfo("791","2090000","理科老师"),
+new DataInfo("792","2090000","文科老师"),
+new DataInfo("793","2090000","外语老师"),
+new DataInfo("785","2090000","兼职教师"),
+new DataInfo("135","2090000","教育产品开发"),
+new DataInfo("359","2090000","家教"),
+new DataInfo("360","2090000","教练"),
+new DataInfo("134","2090000","其他"),
+new DataInfo("225","2080000","法务经理/主管"),
+new DataInfo("629","2080000","法务专员/助理"),
+new DataInfo("223","2080000","律师/律师助理"),
+new DataInfo("224","2080000","律师/法务/合规顾问"),
+new DataInfo("363","2080000","律师/法务/合规部经理/主任"),
+new DataInfo("226","2080000","产权/专利顾问/专业代理"),
+new DataInfo("227","2080000","其他"),
+new DataInfo("268","2120500","英语类"),
+new DataInfo("271","2120500","法语类"),
+new DataInfo("269","2120500","日语类"),
+new DataInfo("270","2120500","德语类"),
+new DataInfo("272","2120500","俄语类"),
+new DataInfo("273","2120500","韩语类"),
+new DataInfo("630","2120500","西班牙语翻译"),
+new DataInfo("631","2120500","意大利语翻译"),
+new DataInfo("632","2120500","葡萄牙语翻译"),
+new DataInfo("633","2120500","阿拉伯语翻译"),
+new DataInfo("274","2120500","其他语种类"),
+new DataInfo("494","5005000","奢侈品业务"),
+new DataInfo("016","5005000","店长/卖场经理/楼面管理"),
+new DataInfo("634","5005000","品类管理"),
+new DataInfo("355","5005000","理货员/陈列员"),
+new DataInfo("794","5005000","收银主管"),
+new DataInfo("354","5005000","收银员"),
+new DataInfo("017","5005000","店员/营业员/导购员"),
+new DataInfo("173","5005000","促销专员/导购"),
+new DataInfo("356","5005000","兼职店员"),
+new DataInfo("492","5005000","防损员/内保"),
+new DataInfo("493","5005000","招商经理/主管"),
+new DataInfo("635","5005000","食品加工/处理"),
+new DataInfo("357","5005000","其他"),
+new DataInfo("281","4040000","酒店管理"),
+new DataInfo("276","4040000","大堂经理/领班"),
+new DataInfo("795","4040000","楼面经理"),
+new DataInfo("797","4040000","楼面服务员"),
+new DataInfo("277","4040000","前厅接待/礼仪/迎宾"),
+new DataInfo("636","4040000","客房服务"),
+new DataInfo("796","4040000","预订员"),
+new DataInfo("798","4040000","行李员"),
+new DataInfo("368","4040000","娱乐或餐饮管理"),
+new DataInfo("799","4040000","旅游产品销售"),
+new DataInfo("530","4040000","旅游顾问"),
+new DataInfo("282","4040000","导游/票务"),
+new DataInfo("531","4040000","计划调度/旅游产品"),
+new DataInfo("800","4040000","签证专员"),
+new DataInfo("637","4040000","主持/司仪"),
+new DataInfo("279","4040000","服务员"),
+new DataInfo("275","4040000","厨师/面点师"),
+new DataInfo("801","4040000","厨工"),
+new DataInfo("369","4040000","调酒师/茶艺师"),
+new DataInfo("370","4040000","营养师"),
+new DataInfo("638","4040000","救生员"),
+new DataInfo("280","4040000","保安"),
+new DataInfo("283","4040000","其他"),
+new DataInfo("377","2050000","美发/发型师"),
+new DataInfo("376","2050000","健身/美体/舞蹈教练"),
+new DataInfo("639","2050000","整形/美容/美甲"),
+new DataInfo("640","2050000","化妆师"),
+new DataInfo("802","2050000","专柜彩妆顾问(BA)"),
+new DataInfo("641","2050000","按摩/足疗"),
+new DataInfo("803","2050000","店长"),
+new DataInfo("234","2050000","其他"),
+new DataInfo("230","2051000","医药代表"),
+new DataInfo("229","2051000","医生/医师"),
+new DataInfo("397","2051000","护士/护理人员"),
+new DataInfo("642","2051000","内科医生"),
+new DataInfo("643","2051000","外科医生"),
+new DataInfo("644","2051000","儿科医生"),
+new DataInfo("645","2051000","牙科医生"),
+new DataInfo("646","2051000","中医科医生"),
+new DataInfo("647","2051000","麻醉医生"),
+new DataInfo("373","2051000","心理医生"),
+new DataInfo("648","2051000","眼科医生/验光师"),
+new DataInfo("232","2051000","药库主任/药剂师"),
+new DataInfo("374","2051000","医药质检"),
+new DataInfo("228","2051000","医疗管理人员"),
+new DataInfo("649","2051000","营养师"),
+new DataInfo("233","2051000","宠物护理/兽医"),
+new DataInfo("375","2051000","针灸推拿"),
+new DataInfo("804","2051000","理疗师"),
+new DataInfo("650","2051000","其他"),
+new DataInfo("104","6270000","保安"),
+new DataInfo("805","6270000","保安经理"),
+new DataInfo("651","6270000","保洁"),
+new DataInfo("309","6270000","普工"),
+new DataInfo("806","6270000","搬运工"),
+new DataInfo("652","6270000","话务员"),
+new DataInfo("308","6270000","家政人员"),
+new DataInfo("310","6270000","其他"),
+new DataInfo("305","200100","公务员/事业单位"),
+new DataInfo("362","200100","科研管理人员"),
+new DataInfo("255","200100","科研人员"),
+new DataInfo("653","200100","人文/社会科学"),
+new DataInfo("382","200100","航空航天"),
+new DataInfo("386","200100","声光学技术·激光技术"),
+new DataInfo("385","200100","气象"),
+new DataInfo("306","200100","其他"),
+new DataInfo("263","100000","农/林/牧/渔"),
+new DataInfo("654","100000","饲料业务"),
+new DataInfo("655","100000","养殖人员"),
+new DataInfo("656","100000","农艺师"),
+new DataInfo("657","100000","畜牧师"),
+new DataInfo("264","100000","其他"),
+new DataInfo("658","5006000","志愿者"),
+new DataInfo("302","5006000","培训生"),
+new DataInfo("299","5006000","实习生"),
+new DataInfo("301","5006000","储备干部"),
+new DataInfo("298","5006000","毕业生"),
+new DataInfo("381","5006000","其他"),
+new DataInfo("659","1","兼职"),
+new DataInfo("300","1","临时"),
+new DataInfo("303","1","其他"),
+new DataInfo("304","2","其他")
+            });
+            #endregion
+            #region Salary Dictionaries
+            // This table mirrors DesiredSalaryDictionary, with the same packed lower-and-upper
+            // encoding. It differs only in mapping "保密" instead of "面议" to all zeros.
+            ExpSalaryDictionary.Add("1000元/月以下", "0000001000");
+            ExpSalaryDictionary.Add("1000-2000元/月", "0100002000");
+            ExpSalaryDictionary.Add("2001-4000元/月", "0200104000");
+            ExpSalaryDictionary.Add("4001-6000元/月", "0400106000");
+            ExpSalaryDictionary.Add("6001-8000元/月", "0600108000");
+            ExpSalaryDictionary.Add("8001-10000元/月", "0800110000");
+            ExpSalaryDictionary.Add("10001-15000元/月", "1000115000");
+            ExpSalaryDictionary.Add("15000-25000元/月", "1500125000");
+            ExpSalaryDictionary.Add("25000-35000元/月", "2500199999");
+            ExpSalaryDictionary.Add("35000-50000元/月", "3500150000");
+            ExpSalaryDictionary.Add("50000-70000元/月", "5000170000");
+            ExpSalaryDictionary.Add("70000-100000元/月", "70001100000");
+            ExpSalaryDictionary.Add("100000元/月以上", "100001150000");
+            ExpSalaryDictionary.Add("保密", "0000000000");
+            #endregion
+            #region Company Dictionaries
+            CompanyNatureDictionary.Add("国企", "1");
+            CompanyNatureDictionary.Add("外商独资", "2");
+            CompanyNatureDictionary.Add("代表处", "3");
+            CompanyNatureDictionary.Add("合资", "4");
+            CompanyNatureDictionary.Add("民营公司", "5");
+            CompanyNatureDictionary.Add("股份制企业", "8");
+            CompanyNatureDictionary.Add("上市公司", "9");
+            CompanyNatureDictionary.Add("国家机关", "6");
+            CompanyNatureDictionary.Add("事业单位", "10");
+            CompanyNatureDictionary.Add("其它", "7");
+            CompanyNatureDictionary.Add("其他", "7");
+            CompanyNatureDictionary.Add("银行", "11");
+            CompanyNatureDictionary.Add("医院", "12");
+            CompanyNatureDictionary.Add("学校/下级学院", "13");
+            CompanyNatureDictionary.Add("律师事务所", "14");
+            CompanyNatureDictionary.Add("社会团体", "15");
+            CompanyNatureDictionary.Add("港澳台公司", "16");
+            CompanyScaleDictionary.Add("20人以下", "1");
+            CompanyScaleDictionary.Add("20-99人", "2");
+            CompanyScaleDictionary.Add("100-499人", "3");
+            CompanyScaleDictionary.Add("500-999人", "4");
+            CompanyScaleDictionary.Add("1000-9999人", "5");
+            CompanyScaleDictionary.Add("10000人以上", "6");
+            #endregion
+            #region Language Dictionaries
+            LanguageDictionary.Add("英语", LanguageCategory.English);
+            LanguageDictionary.Add("日语", LanguageCategory.Japanese);
+            LanguageDictionary.Add("法语", LanguageCategory.French);
+            LanguageDictionary.Add("德语", LanguageCategory.German);
+            LanguageDictionary.Add("韩语", LanguageCategory.Korean);
+            LanguageDictionary.Add("俄语", LanguageCategory.Russian);
+            LanguageDictionary.Add("西班牙语", LanguageCategory.Spanish);
+            LanguageDictionary.Add("葡萄牙语", LanguageCategory.Portuguese);
+            LanguageDictionary.Add("阿拉伯语", LanguageCategory.Arabic);
+            LanguageDictionary.Add("意大利语", LanguageCategory.Italian);
+            LanguageDictionary.Add("其他", LanguageCategory.Other);
+            LanguageDictionary.Add("999", LanguageCategory.Other);
+            LanguageLevelDictionary.Add("一般", LanguageLevel.General);
+            LanguageLevelDictionary.Add("良好", LanguageLevel.Good);
+            LanguageLevelDictionary.Add("熟练", LanguageLevel.Skilled);
+            LanguageLevelDictionary.Add("精通", LanguageLevel.Expert);
+            #endregion
+
+        }
+        #endregion
+        /// <summary>
+        /// Test支持的HTML
+        /// </summary>
+        /// <param name="html"></param>
+        /// <returns></returns>
+        public static bool Test(String html)
+        {
+            // Validity is decided by loading the page and checking that the key nodes were found.
+            // No resume is built.
+            var parser = new HtmlResumeParser();
+            parser.Load(html);
+            return parser.IsValid;
+        }
+        public static bool Test(string file, Encoding encoding)
+        {
+            return Test(File.ReadAllText(file, encoding));
+        }
+        /// <summary>
+        /// Loads the specified html.
+        /// </summary>
+        /// <param name="html">The html.</param>
+        public void Load(String html)
+        {
+            // The code is reset so that a value from a previously loaded page cannot carry over to
+            // this one.
+            resumeCode = string.Empty;
+            HtmlDocument doc = new HtmlDocument();
+            doc.LoadHtml(html);
+            this.html = html;
+            UpdateNodes(doc.DocumentNode);
+        }
+
+        public void Load(string file, Encoding encoding)
+        {
+            var html = File.ReadAllText(file, encoding);
+            this.Load(html);
+        }
+
+        private void TryGetResumeCodeFromFilename(string file)
+        {
+            // The file name counts as a resume code only when it is exactly 23 letters or digits,
+            // with no extension.
+            var guessResumeCode = ResumeCodeRegex2.Match(Path.GetFileNameWithoutExtension(file));
+            if (guessResumeCode.Success)
+            {
+                resumeCode = guessResumeCode.Groups[0].Value;
+            }
+
+        }
+        private HtmlNode titleWrapper;
+        private HtmlNode resumeCodeWrapper;
+        private HtmlNode nameWrapper;
+        private HtmlNode updateTimeNode;
+        private string html;
+
+        private void UpdateNodes(HtmlNode documentNode)
+        {
+            titleWrapper = documentNode.SelectSingleNode(@"//*[@id=""dealapply""]/div/ul[2]/li[1]/span/a");
+            resumeCodeWrapper = documentNode.SelectSingleNode(@"//*[@id=""resume""]/div/table/tbody/tr/td/table[1]/tbody/tr/td[2]/table/tbody/tr[1]/td[2]");
+            nameWrapper = documentNode.SelectSingleNode(@"//*[@id=""resume""]/div/table/tbody/tr/td/table[1]/tbody/tr/td[2]/table/tbody/tr[1]/td[1]");
+            summaryNode = documentNode.SelectSingleNode(@"//*[@id=""resume""]/div/table/tbody/tr/td/table[1]");
+            updateTimeNode = documentNode.SelectSingleNode(@"//*[@id=""cardhtml""]/div[5]");
+
+            // SelectNodes returns null when nothing matches, so a page without this table path
+            // throws here before IsValid can be checked. Test and Load therefore rely on the page
+            // having at least the resume table structure.
+            foreach (var item in documentNode.SelectNodes(@"//*[@id=""resume""]/div/table/tbody/tr/td/table"))
+            {
+                // Each section table is recognised by the exact text of its first cell. Any extra
+                // whitespace or a changed heading leaves that section's field null, so the later
+                // code falls back to empty arrays. The exception is the intent section, whose
+                // absence makes IsValid false.
+                if (item.SelectSingleNode("child::tbody/tr/td").InnerText == "求职意向")
+                {
+                    previewAllNodes = item;
+                }
+                if (item.SelectSingleNode("child::tbody/tr/td").InnerText == "工作经验")
+                {
+                    experienceContentNode = item;
+                }
+                if (item.SelectSingleNode("child::tbody/tr/td").InnerText == "教育经历")
+                {
+                    educationContentNode = item;
+                }
+                // The skills heading is matched with Contains rather than equality, so any heading
+                // that merely includes this text also qualifies. If several tables match, the last
+                // one wins.
+                if (item.SelectSingleNode("child::tbody/tr/td").InnerText.Contains("技能特长"))
+                {
+                    languageContentNode = item;
+                }
+            }
+
+        }
+        /// <summary>
+        /// Gets the resume.
+        /// </summary>
+        /// <returns></returns>
+        public Resume GetResume()
+        {
+            // An unsupported page yields null rather than a partial record, so callers must check
+            // the result.
+            if (IsValid == false) return null;
+
+            var resume = new Resume();
+
+            // The resume name is always set to this fixed label. The page itself does not supply
+            // one.
+            resume.ResumeName = "简历名称";
+
+            // A missing node or a text without a yyyy-mm-dd date sets RecentUpdated to
+            // DateTime.MinValue instead of leaving it unset.
+            var rawDate = updateTimeNode == null ? String.Empty : updateTimeNode.InnerText;
+            DateTime updateDate;
+            if (DateTime.TryParse(UpdateDateRegex.Match(rawDate).Value, out updateDate))
+            {
+                resume.RecentUpdated = updateDate;
+            }
+            else
+            {
+                resume.RecentUpdated = DateTime.MinValue;
+            }
+
+            var rawResumeCode = resumeCodeWrapper.InnerText.Trim();
+            resume.ResumeCode = ResumeCodeRegex.Match(rawResumeCode).Groups[1].Value;
+
+            #region Personal Information
+            var rawName = nameWrapper.InnerText.Trim();
+
+            resume.Name = rawName;
+
+            var photoUrl = summaryNode.SelectSingleNode("tbody/tr/td[1]").SelectSingleNode("img").GetAttributeValue("src", string.Empty);
+            resume.PhotoUrl = photoUrl;
+
+            var personalInfo = summaryNode.SelectSingleNode("tbody/tr/td[2]/table/tbody/tr[2]");
+            var content = summaryNode.SelectSingleNode("tbody/tr/td[2]/table/tbody/tr[3]/td");
+
+            List<string> summaryInfo = new List<string>();
+            var items = personalInfo.SelectNodes("td");
+            for (int i = 0; i < items.Count; i++)
+            {
+                summaryInfo.Add(items[i].InnerText);
+            }
+
+            List<string> contentInfo = new List<string> { };
+            if (content != null)
+            {
+                // The contact and status line separates its fields with '|'. Each piece is trimmed
+                // so the exact-match dictionary lookups in SetSummary can succeed.
+                var splitedContent = content.InnerText.Split(new[] { '|' });
+                foreach (var item in splitedContent)
+                {
+                    contentInfo.Add(item.Trim());
+                }
+            }
+
+            // Union removes duplicates, so a value that appears both in the cells and in the
+            // pipe-separated line is classified only once. SetSummary then sorts each fragment
+            // into a field by what it looks like, not by where it appears.
+            SetSummary(resume, summaryInfo.Union(contentInfo).ToArray());
+            #endregion
+            #region Preview
+            var locationNode = previewAllNodes.SelectSingleNode("//tr/td[text()='地点：']");
+            List<string> locations = new List<string>();
+            if (locationNode != null)
+            {
+                var nodes = locationNode.NextSibling.SelectNodes("span");
+                if (nodes != null)
+                {
+                    for (int i = 0; i < nodes.Count; i++)
+                    {
+                        // Non-breaking space entities left in the text are removed so the names
+                        // match the location table exactly.
+                        locations.Add(nodes[i].InnerText.Replace("&nbsp;", ""));
+                    }
+                }
+            }
+            resume.DesiredLocations = GetLocationsByText(locations.ToArray());
+
+            var expectedSalaryNode = previewAllNodes.SelectSingleNode("//tr/td[text()='期望薪资：']");
+            var desiredSalaryText = string.Empty;
+            if (expectedSalaryNode != null)
+            {
+                desiredSalaryText = expectedSalaryNode.NextSibling.InnerText.Replace(" ", "");
+            }
+            // Negotiable, hidden or absent salaries are stored as an empty string rather than the
+            // all-zero code from the dictionary. Labels not found in the dictionary also end up
+            // empty.
+            if (desiredSalaryText == "面议" || desiredSalaryText == "不显示职位月薪范围" || string.IsNullOrEmpty(desiredSalaryText))
+            {
+                resume.DesiredSalary = string.Empty;
+            }
+            else
+            {
+                resume.DesiredSalary = DesiredSalaryDictionary.ContainsKey(desiredSalaryText) ? DesiredSalaryDictionary[desiredSalaryText] : string.Empty;
+            }
+
+            var workTypeNode = previewAllNodes.SelectSingleNode("//tr/td[text()='工作类型：']");
+            var desiredWorkType = string.Empty;
+            if (workTypeNode != null)
+            {
+                desiredWorkType = workTypeNode.NextSibling.InnerText;
+                resume.DesiredWorkType = GetDesiredWorkType(new[] { desiredWorkType });
+            }
+            var desiredJobTypeNode = previewAllNodes.SelectSingleNode("//tr/td[text()='行业：']");
+            List<string> desiredJobType = new List<string>();
+            if (desiredJobTypeNode != null)
+            {
+                // Both span children and loose text nodes are collected, because entries here can
+                // appear either way.
+                var nodes = desiredJobTypeNode.NextSibling.SelectNodes("span|text()");
+                if (nodes != null)
+                {
+                    for (int i = 0; i < nodes.Count; i++)
+                    {
+                        desiredJobType.Add(nodes[i].InnerText.Replace("&nbsp;", ""));
+                    }
+                }
+            }
+            resume.DesiredJobTypes = GetOccupationsByText(desiredJobType.ToArray());
+
+
+            var desiredInudstryNode = previewAllNodes.SelectSingleNode("//tr/td[text()='职能：']");
+            List<string> desiredIndustry = new List<string>();
+            if (desiredInudstryNode != null)
+            {
+                var nodes = desiredInudstryNode.NextSibling.SelectNodes("span");
+                if (nodes != null)
+                {
+                    for (int i = 0; i < nodes.Count; i++)
+                    {
+                        desiredIndustry.Add(nodes[i].InnerText.Replace("&nbsp;", ""));
+                    }
+                }
+            }
+            resume.DesiredIndustries = GetIndustriesByText(desiredIndustry.ToArray());
+
+            var statementNode = previewAllNodes.SelectSingleNode("//tr/td[text()='自我评价：']");
+            if (statementNode != null)
+            {
+                // The inner HTML is used so that "<br>" tags can become newlines. Any other markup
+                // stays in the statement.
+                resume.Statements = statementNode.NextSibling.InnerHtml.Replace("<br>", "\n");
+            }
+            else
+            {
+                resume.Statements = String.Empty;
+            }
+            #endregion
+            #region Experience
+            if (experienceContentNode != null)
+            {
+                var experiences = experienceContentNode.SelectNodes("child::tbody/tr/td/table/tbody/tr/td");
+                List<Experience> experienceData = new List<Experience> { };
+                if (experiences != null)
+                {
+                    for (int i = 0; i < experiences.Count; i++)
+                    {
+                        Experience experience = GetExperience(experiences[i].InnerHtml);
+                        experienceData.Add(experience);
+                    };
+                }
+
+                resume.Experiences = experienceData.ToArray();
+            }
+            else
+            {
+                resume.Experiences = new Experience[]{ };
+            }
+            #endregion
+            #region Education
+            if (educationContentNode != null)
+            {
+                var educations = educationContentNode.SelectNodes("child::tbody/tr/td/table/tbody/tr/td");
+                List<Education> educationData = new List<Education> { };
+                if (educations != null)
+                {
+                    for (int i = 0; i < educations.Count; i++)
+                    {
+                        Education education = GetEducation(educations[i].InnerHtml);
+                        educationData.Add(education);
+                    };
+                }
+
+                resume.Educations = educationData.ToArray();
+            }
+            else
+            {
+                resume.Educations = new Education[] { };
+            }
+            #endregion
+            #region Language
+            if (languageContentNode != null)
+            {
+                var langDataNode = languageContentNode.SelectNodes("//td[@class='skill']");
+                if (langDataNode != null)
+                {
+                    List<Language> langData = new List<Language> { };
+
+                    for (int i = 0; i < langDataNode.Count; i++)
+                    {
+                        Language language = GetLanguage(langDataNode[i].ParentNode.InnerHtml);
+                        // Rows whose language name is missing or not in LanguageDictionary keep
+                        // the Invalid category and are left out.
+                        if (language.LanguageCategory != LanguageCategory.Invalid)
+                        {
+                            langData.Add(language);
+                        }
+                    }
+                    resume.Languages = langData.ToArray();
+                }
+                else
+                {
+                    resume.Languages = new Language[] { };
+                }
+            }
+            else
+            {
+                resume.Languages = new Language[] { };
+            }
+            #endregion
+            return resume;
+        }
+        private static Language GetLanguage(String html)
+        {
+            var language = new Language();
+            var doc = new HtmlDocument();
+            doc.LoadHtml(html);
+            var langCategoryNode = doc.DocumentNode.SelectSingleNode("td[1]/strong[@class='txt3']");
+            var langLevelNode = doc.DocumentNode.SelectSingleNode("td[2]/span[@class='skbg']/span");
+            if (langCategoryNode != null && LanguageDictionary.ContainsKey(langCategoryNode.InnerText.Trim()))
+            {
+                language.LanguageCategory = LanguageDictionary[langCategoryNode.InnerText.Trim()];
+                if (langLevelNode != null)
+                {
+                    // The page shows a single level, so both the listening/speaking and
+                    // reading/writing levels take the same value.
+                    language.ListenSpeakLevel = LanguageLevelDictionary[langLevelNode.InnerText.Trim()];
+                    language.ReadWrtiteLevel = LanguageLevelDictionary[langLevelNode.InnerText.Trim()];
+                }
+
+
+            }
+            return language;
+        }
+        private static Education GetEducation(String html)
+        {
+            var doc = new HtmlDocument();
+            doc.LoadHtml(html);
+
+            var education = new Education();
+
+            var eduDateNode = doc.DocumentNode.SelectSingleNode("table/tbody/tr/td[1]");
+            // Undated blocks produce an empty Education, which the caller still adds to the list.
+            if (eduDateNode == null)
+            {
+                return new Education();
+            }
+            var eduDateText = eduDateNode.InnerText;
+            var dateRangeMatch = ExpH2Regex.Match(eduDateText);
+            if (!dateRangeMatch.Success)
+            {
+                return new Education();
+            }
+
+            // ExpH2Regex only matches "yyyy/m-yyyy/m" or "yyyy/m-至今", so splitting on '-' always
+            // gives exactly two parts. An ongoing entry ("至今") becomes an open range built from
+            // the start date alone.
+            var eduDateStrings = dateRangeMatch.Value.Split('-');
+
+            var startDateString = eduDateStrings[0];
+            var endDateString = eduDateStrings[1];
+            education.DateRange = endDateString == "至今" ? DateRange.FromString(startDateString, "/") : DateRange.FromString(startDateString, endDateString, "/");
+
+
+            var schoolNode = doc.DocumentNode.SelectSingleNode("table/tbody/tr[1]/td[2]/strong");
+            if (schoolNode != null)
+            {
+                education.School = schoolNode.InnerText.Trim();
+            }
+
+            var majorAndDegreeNode = doc.DocumentNode.SelectSingleNode("table/tbody/tr[2]/td");
+            if (majorAndDegreeNode != null)
+            {
+                // The line holds the degree, then '|', then the major. Without a '|', only the
+                // degree is read and the major stays unset.
+                var raw = majorAndDegreeNode.InnerText.Trim().Split(new[] { '|' });
+                if (raw.Length == 2)
+                {
+                    education.StudyField = raw[1];
+                }
+
+                var degree = Degree.Others;
+                DegreeLevelDictionary.TryGetValue(raw[0].Trim(), out degree);
+                education.Degree = degree;
+            }
+
+            return education;
+        }
+
+        /// <summary>
+        /// Gets the experience.
+        /// </summary>
+        /// <param name="html">The HTML.</param>
+        /// <returns></returns>
+        public static Experience GetExperience(String html)
+        {
+            var doc = new HtmlDocument();
+            doc.LoadHtml(html);
+            var experience = new Experience();
+
+            var dateNode = doc.DocumentNode.SelectSingleNode("table/tbody/tr/td[1]");
+
+            // A block without a date cell or a recognisable date range comes back as an empty
+            // Experience, and the caller still adds it. The list therefore keeps one entry per
+            // block.
+            if (dateNode == null)
+            {
+                return new Experience();
+            }
+            var dateText = dateNode.InnerText;
+            var dateRangeMatch = ExpH2Regex.Match(dateText);
+            if (!dateRangeMatch.Success)
+            {
+                return new Experience();
+            }
+            // This is the same two-part split as in GetEducation. Both halves come from a
+            // successful ExpH2Regex match.
+            var dates = dateRangeMatch.Value.Split('-');
+
+            var startDateString = dates[0];
+            var endDateString = dates[1];
+            experience.DateRange = endDateString == "至今" ? DateRange.FromString(startDateString, "/") : DateRange.FromString(startDateString, endDateString, "/");
+
+
+            var companyNode = doc.DocumentNode.SelectSingleNode("table/tbody/tr[2]/td/span[1]");
+            if (companyNode != null)
+            {
+                experience.Company = companyNode.InnerText.Trim();
+            }
+
+            var jobTitleNode = doc.DocumentNode.SelectSingleNode("table/tbody/tr[1]/td[2]/strong");
+            var departmentNode = doc.DocumentNode.SelectSingleNode("table/tbody/tr[1]/td[2]/span[2]");
+
+            string department = string.Empty;
+            string title = string.Empty;
+            string salaryText = string.Empty;
+            if (departmentNode != null)
+            {
+                department = departmentNode.InnerText.Trim();
+            }
+            if (jobTitleNode != null)
+            {
+                title = jobTitleNode.InnerText.Trim();
+            }
+
+            // The job title is matched against category names, and only the first match is kept. A
+            // title that matches no name leaves the category empty.
+            var occupations = JobTypeHelper.FindByText(title);
+            experience.JobCategory = occupations.Length == 0 ? string.Empty : occupations[0];
+            experience.Department = department;
+            experience.JobTitle = title;
+            experience.Salary = salaryText;
+
+            var industryText = string.Empty;
+            var natureText = string.Empty;
+            var scaleText = string.Empty;
+            var companyNode1 = doc.DocumentNode.SelectSingleNode("table/tbody/tr[3]/td");
+            if (companyNode1 != null)
+            {
+                // The segment count decides the layout. One part is industry only. Two parts are
+                // industry and scale. Three parts are industry, scale and then nature. Any other
+                // count leaves all three empty.
+                var splited = companyNode1.InnerText.Trim().Split(new[] { '|' });
+                if (splited.Length == 1)
+                {
+                    industryText = splited[0];
+                    natureText = string.Empty;
+                    scaleText = string.Empty;
+                }
+                else if (splited.Length == 2)
+                {
+                    industryText = splited[0];
+                    scaleText = splited[1];
+                    natureText = string.Empty;
+                }
+                else if (splited.Length == 3)
+                {
+                    industryText = splited[0];
+                    natureText = splited[2];
+                    scaleText = splited[1];
+                }
+                else
+                {
+                    industryText = string.Empty;
+                    natureText = string.Empty;
+                    scaleText = string.Empty;
+                }
+            }
+
+
+
+            // Industry and nature are mapped to codes, and unknown labels become empty. Scale is
+            // parsed above but always stored as empty.
+            experience.Industry = IndustryDictionary.ContainsKey(industryText) ? IndustryDictionary[industryText] : string.Empty;
+            if (natureText != string.Empty)
+            {
+                experience.Nature = CompanyNatureDictionary.ContainsKey(natureText) ? CompanyNatureDictionary[natureText] : string.Empty;
+            }
+            experience.Scale = string.Empty;
+
+
+            var descriptionNode = doc.DocumentNode.SelectSingleNode("table/tbody/tr[4]/td/table/tbody/tr/td[2]");
+            // Line breaks are kept as "\n" and the result is passed through the XML sanitiser, so
+            // the description can be serialised as XML.
+            var rawDescription = descriptionNode == null ? string.Empty : descriptionNode.InnerHtml.Replace("<br>", "\n");
+            var safeDescription = descriptionNode == null ? string.Empty : Utilities.SanitizeXmlString(rawDescription);
+            experience.Description = safeDescription;
+
+            return experience;
+        }
+
+        /// <summary>
+        /// Gets the occupations by text.
+        /// </summary>
+        /// <param name="textCollection">The text collection.</param>
+        /// <returns></returns>
+        private static string[] GetOccupationsByText(String[] textCollection)
+        {
+            List<string> occupations = new List<string>();
+            foreach (var item in textCollection)
+            {
+                // "其他" exists under nearly every category, so looking it up would return a code
+                // for each of them rather than the one the candidate meant.
+                if (item != "其他")
+                {
+                    occupations.AddRange(JobTypeHelper.FindByText(item));
+                }
+                else
+                {
+                    continue;
+                }
+            }
+
+            return occupations.Distinct().ToArray();
+        }
+
+        /// <summary>
+        /// Gets the desired work type.
+        /// </summary>
+        /// <param name="textCollection">The text collection.</param>
+        /// <returns></returns>
+        private static WorkType[] GetDesiredWorkType(String[] textCollection)
+        {
+            List<WorkType> workTypes = new List<WorkType>();
+            foreach (var item in textCollection)
+            {
+                if (WorkTypeDictionary.ContainsKey(item))
+                {
+                    workTypes.Add(WorkTypeDictionary[item]);
+                }
+            }
+
+            return workTypes.Distinct().ToArray();
+        }
+
+        /// <summary>
+        /// Gets the industries by text.
+        /// </summary> 
+        /// <param name="textCollection">The text collection.</param>
+        /// <returns></returns>
+        private static string[] GetIndustriesByText(String[] textCollection)
+        {
+            List<string> industries = new List<string>();
+            foreach (var item in textCollection)
+            {
+                // Unlike the other lookups, an unknown industry label is kept as its raw text
+                // rather than dropped. The result can therefore mix codes and labels.
+                industries.Add(IndustryDictionary.ContainsKey(item) ? IndustryDictionary[item] : item);
+            }
+
+            return industries.Distinct().ToArray();
+        }
+
+        /// <summary>
+        /// Gets the locations by text.
+        /// </summary>
+        /// <param name="textCollection">The text collection.</param>
+        /// <returns></returns>
+        private static string[] GetLocationsByText(String[] textCollection)
+        {
+            List<string> locations = new List<string>();
+            foreach (var item in textCollection)
+            {
+                locations.AddRange(LocationHelper.FindByText(item));
+            }
+
+            return locations.Distinct().ToArray();
+        }
+
+        /// <summary>
+        /// Sets the summary.
+        /// </summary>
+        /// <param name="resume">The resume.</param>
+        /// <param name="items">The items.</param>
+        private static void SetSummary(Resume resume, String[] items)
+        {
+            // The checks run in a fixed priority order and each fragment is assigned to the first
+            // rule it satisfies. Putting the mobile or email patterns earlier would change which
+            // field claims an ambiguous fragment. If a later fragment classifies the same way, it
+            // overwrites the earlier value.
+            foreach (var item in items)
+            {
+                if (GenderDictionary.ContainsKey(item))
+                {
+                    resume.Gender = GenderDictionary[item];
+                }
+                else if (AgeBirthdateRegex.IsMatch(item))
+                {
+                    var match = AgeBirthdateRegex.Match(item);
+                    // Group 1 and group 2 are the two numbers inside the parentheses after the
+                    // age. For "28岁(1990-5)" these are "1990" and "5".
+                    resume.Birthdate = Birthdate.FromString(match.Groups[1].Value, match.Groups[2].Value);
+
+                }
+                else if (YearsExperiencesRegex.IsMatch(item))
+                {
+                    var match = YearsExperiencesRegex.Match(item);
+                    // The regex guarantees only digits here, so Convert.ToInt32 can only fail on
+                    // values too large for an int.
+                    resume.YearsExperiences = Convert.ToInt32(match.Groups[1].Value);
+
+                }
+                else if (DegreeLevelDictionary.ContainsKey(item))
+                {
+                    resume.Degree = DegreeLevelDictionary[item];
+                }
+                else if (MaritalDictionary.ContainsKey(item))
+                {
+                    resume.MaitalStatus = MaritalDictionary[item];
+                }
+                else if (PoliticalStatusDictionary.ContainsKey(item))
+                {
+                    resume.PoliticalStatus = PoliticalStatusDictionary[item];
+                }
+                else if (HaiwaiRegex.IsMatch(item))
+                {
+                    resume.HasHaiwai = true;
+                }
+                else if (MobileNumberRegex.IsMatch(item))
+                {
+                    resume.MobilePhoneNumber = item;
+                }
+                else if (eMailRegex.IsMatch(item))
+                {
+                    resume.Email = item;
+                }
+                else
+                {
+                    // This is the fallback for fragments no rule recognised. A "现居住" prefix yields
+                    // the living location, using only the run of Chinese characters that follows
+                    // it. Anything else is scanned for contact details embedded in markup.
+                    var matched = LabelContentRegex.Match(item);
+                    if (!matched.Success)
+                    {
+                        SetEmailAndMobile(resume, item);
+                    }
+                    else
+                    {
+                        resume.LiveLocation = GetFirstLocation(new[] { matched.Groups[1].Value });
+                    }
+                }
+            }
+        }
+
+        private static void SetEmailAndMobile(Resume resume, string item)
+        {
+            // InnerText has already stripped real tags, so this only matches markup that survives
+            // as text. The lookbehind and lookahead keep the surrounding tags out of the captured
+            // 11 digits.
+            var mobileContainerRegex = Regex.Match(item, @"(?<=(<em><b>))\d{11}(?=(</b></em>))");
+            if (mobileContainerRegex.Success)
+            {
+                resume.MobilePhoneNumber = mobileContainerRegex.Value;
+            }
+
+            var emailContainerRegex = Regex.Match(item, @"(?<=(<i class=""mail"">)).*(?=(</i></em>))");
+            if (emailContainerRegex.Success)
+            {
+                resume.Email = emailContainerRegex.Value;
+            }
+        }
+
+        private static string GetFirstLocation(string[] locationText)
+        {
+            var locations = LocationHelper.FindLocationByText(locationText);
+            if (locations.Length != 0)
+            {
+                // Only the first location found is used, so an ambiguous name resolves to
+                // whichever match the helper returns first.
+                return locations[0].Code;
+            }
+            else return String.Empty;
+        }
+        /// <summary>
+        /// 是否是支持的HTML
+        /// </summary>
+        public bool IsValid
+        {
+            get
+            {
+                // The name cell, the summary table and the job-intent section are the minimum the
+                // parser needs. GetResume dereferences all three without further null checks.
+                return nameWrapper != null && summaryNode != null && previewAllNodes != null;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace Telnono.HtmlResume2013A
+{
+    public class ResumeCodeParser
+    {
+
+
+    }
+}
