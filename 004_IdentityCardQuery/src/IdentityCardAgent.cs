@@ -7,6 +7,8 @@ using System.Text.RegularExpressions;
 
 namespace IdentityCardQuery {
     public class IdentityCardAgent {
+        // The site's base address: appSetting IdentityCardQuery.BaseUrl, else the site itself.
+        static readonly string BaseUrl = System.Configuration.ConfigurationManager.AppSettings["IdentityCardQuery.BaseUrl"] ?? "http://www.id5.cn";
         public string SessionId { get; set; }
         public IdentityCardAgent() { 
         }
@@ -18,11 +20,11 @@ namespace IdentityCardQuery {
             return GetValidationInfo(GetValidateImageRequest(sessid), sessid);
         }
         public static HttpWebResponse GetValidateImageRequest(string sn) {
-            HttpTool http = new HttpTool("http://www.id5.cn/image.jsp");
+            HttpTool http = new HttpTool(BaseUrl + "/image.jsp");
             return http.HttpGet(sn, false);
         }
         public static ValidationInfo GetValidationInfo() {
-            HttpTool http = new HttpTool("http://www.id5.cn/image.jsp");
+            HttpTool http = new HttpTool(BaseUrl + "/image.jsp");
             var response = http.HttpGet();
             // cookie 
             return new ValidationInfo() {
@@ -37,7 +39,7 @@ namespace IdentityCardQuery {
             };
         }
         public static string GetSessionId() {
-            HttpTool http = new HttpTool("http://www.id5.cn/login.jsp");
+            HttpTool http = new HttpTool(BaseUrl + "/login.jsp");
             var response = http.HttpGet();
             string cookieINfo = response.Headers["set-cookie"];
             return FrmSession1(cookieINfo);
@@ -57,7 +59,7 @@ namespace IdentityCardQuery {
         }
 
         public bool CheckBalance() {
-            HttpTool http = new HttpTool("http://www.id5.cn/balance.do");
+            HttpTool http = new HttpTool(BaseUrl + "/balance.do");
             string htmlContent = http.HttpGet(this.SessionId).GetResponseStream().Content(Encoding.GetEncoding("GBK"));
             HtmlDocument doc = new HtmlDocument();
             doc.LoadHtml(htmlContent);
@@ -72,7 +74,7 @@ namespace IdentityCardQuery {
         }
 
         string GetPidValidateResult(string name, string pid) {
-            HttpTool http = new HttpTool("http://www.id5.cn/check.do");
+            HttpTool http = new HttpTool(BaseUrl + "/check.do");
             string content = string.Format("checkname={0}&checknum={1}", name, pid);
             byte[] bytes = Encoding.GetEncoding("GBK").GetBytes(content);
             return http.HttpPost(bytes, this.SessionId).GetResponseStream().Content(Encoding.GetEncoding("GBK"));
@@ -97,14 +99,14 @@ namespace IdentityCardQuery {
 
 
         public bool Login(string accountName, string pwd, string validateCode) {
-            HttpTool http = new HttpTool("http://www.id5.cn/newlogin.do");
+            HttpTool http = new HttpTool(BaseUrl + "/newlogin.do");
             string content = string.Format("loginMode=1&username={0}&password={1}&validateCode={2}", accountName, pwd, validateCode);
             byte[] bytes = Encoding.GetEncoding("GBK").GetBytes(content);
             return IsLoginSuccess(http.HttpPost(bytes, this.SessionId, false));
         }
 
         bool IsLoginSuccess(HttpWebResponse response) {
-            return response.Headers["Location"] == "http://www.id5.cn/welcome.do";
+            return response.Headers["Location"] == BaseUrl + "/welcome.do";
         }
     }
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using SolrNet;
 using SolrNet.Attributes;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SolrNet.Impl;
 using SolrNet.Commands.Parameters;
 

@@ -33,7 +33,8 @@ namespace HeadHunter.i18nLibrary
                         return;
                     }
                     MoLoader loadLanguage = new MoLoader(languagePkg);
-                    //load to catalog
+                    //load to catalog (Load adds to what is loaded, so the previous language goes first)
+                    cl.Translations.Clear();
                     cl.Load(loadLanguage);
                     // Set only after a successful load, so lang always names a language whose
                     // catalogue was loaded.
@@ -72,10 +73,9 @@ namespace HeadHunter.i18nLibrary
             {
                 return null;
             }
-            // BaseDirectory usually ends with a separator, so GetDirectoryName yields the program
-            // folder itself, giving e.g. <app>\Locales\en.
-            string languagePkg = Path.Combine(Path.GetDirectoryName
-                    (AppDomain.CurrentDomain.BaseDirectory), "Locales", l);
+            // The program folder, with or without a trailing separator, gives e.g. <app>\Locales\en.
+            string languagePkg = Path.Combine(
+                    AppDomain.CurrentDomain.BaseDirectory, "Locales", l);
             if (!Directory.Exists(languagePkg))
             {
                 return null;

@@ -1,17 +1,13 @@
 using System;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SolrNet;
 using SolrNet.Attributes;
 using SolrNet.Commands.Parameters;
 using System.Configuration;
 using System.Text.RegularExpressions;
-using SolrNet.Exceptions;
 using SolrNet.Impl;
-using SolrNet.Mapping.Validation;
 using System.Linq.Expressions;
-using SolrNet.Mapping;
-using SolrNet.Utils;
 using System.Linq;
 using System.Collections.Generic;
 

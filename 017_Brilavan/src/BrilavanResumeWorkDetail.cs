@@ -45,4 +45,12 @@ namespace Brilavan
             return string.Format("Code={0}, Memo={1}, JalnenexCode={2}", Code, Memo, JalnenexCode);
         }
     }
+
+    public static class MapInfo
+    {
+        public static MapInfo<string> Create(string memo, string code)
+        {
+            return new MapInfo<string>() { Code = code, Memo = memo };
+        }
+    }
 }

@@ -7,7 +7,7 @@ using SolrNet;
 using SolrNet.Commands.Parameters;
 using Jalnenex.HeadHunter.Model;
 using Jalnenex.HeadHunter.Model.Domain;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Text.RegularExpressions;
 
 namespace Jalnenex.HeadHunter.ResumeIndex

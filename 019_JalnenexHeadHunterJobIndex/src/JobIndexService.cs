@@ -6,7 +6,7 @@ namespace Jalnenex.HeadHunter.JobIndex
     using System.Collections.Generic;
     using System.Linq;
     using System.Text.RegularExpressions;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using SolrNet;
     using SolrNet.Commands.Parameters;
     using SolrNet.Impl;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Jalnenex.HeadHunter.Model.Common;
-using Jalnenex.HeadHunter.Model.MetaData;
 
 namespace Jalnenex.HeadHunter.Model
 {
@@ -19,7 +18,7 @@ namespace Jalnenex.HeadHunter.Model
         public ExpendApplication(int d)
             : this()
         {
-            this.Status = (short)ExpendApplicationStatus.Audit;
+            this.Status = (short)ExpendApplicationStatus.Auditing;
             this.Reason = string.Empty;
 
             var now = DateTime.Now;
@@ -36,7 +35,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public bool IsCanEdit
         {
-            get { return this.Status == (short) ExpendApplicationStatus.Return; }
+            get { return this.Status == (short) ExpendApplicationStatus.Reject; }
         }
 
         /// <summary>
@@ -46,7 +45,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             get
             {
-                return this.Status == (short) ExpendApplicationStatus.Return;
+                return this.Status == (short) ExpendApplicationStatus.Reject;
             }
         }
 
@@ -100,9 +99,9 @@ namespace Jalnenex.HeadHunter.Model
                 ConsultantStaffId = this.ApplicationStaffId,
                 ExpenseType = (byte)this.Category,
                 ExpenseSubCategory = this.SubCategory,
-                InvoiceStatus = (byte)(int)InvoiceStatus.Waiting,
+                InvoiceStatus = (byte)(int)InvoiceStatus.Shenqingzhong,
                 CompanyId = this.CompanyId,
-                Status = (byte?)(int)ExpenseStatus.Waiting,
+                Status = (byte?)(int)ExpenseStatus.WeiShenHe,
                 ApplicationAmount = this.ShouldAmount,  //申请金额载入时都是应付金额
                 Reason = string.Empty,
                 AuditStaffName = string.Empty,
@@ -134,9 +133,9 @@ namespace Jalnenex.HeadHunter.Model
             expense.ConsultantStaffId = this.ApplicationStaffId;
             expense.ExpenseType = (byte)this.Category;
             expense.ExpenseSubCategory = this.SubCategory;
-            expense.InvoiceStatus = (byte)(int)InvoiceStatus.Waiting;
+            expense.InvoiceStatus = (byte)(int)InvoiceStatus.Shenqingzhong;
             expense.CompanyId = this.CompanyId;
-            expense.Status = (byte?)(int)ExpenseStatus.Waiting;
+            expense.Status = (byte?)(int)ExpenseStatus.WeiShenHe;
             expense.ApplicationAmount = this.ShouldAmount;//申请金额载入时都是应付金额
             expense.Reason = string.Empty;
             expense.AuditStaffName = string.Empty;
@@ -247,7 +246,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             // Unlike IsCanEdit, this also requires at least one flow, so a returned application
             // with no flows is not editable here.
-            return this.ExpendApplicationFlows.Any() && this.Status == (short)ExpendApplicationStatus.Return;
+            return this.ExpendApplicationFlows.Any() && this.Status == (short)ExpendApplicationStatus.Reject;
         }
 
         /// <summary>
@@ -331,7 +330,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             switch (flow.Status)
             {
-                case (short)ExpendApplicationStatus.Return:
+                case (short)ExpendApplicationStatus.Reject:
                 case (short)ExpendApplicationStatus.Pass:
                     break;
                 default:
@@ -347,7 +346,7 @@ namespace Jalnenex.HeadHunter.Model
 
             this.ExpendApplicationFlows.Add(flow);
 
-            if (flow.Status == (short)ExpendApplicationStatus.Return)
+            if (flow.Status == (short)ExpendApplicationStatus.Reject)
             {
                 // A return sends the application back to the applicant and clears any routing.
                 this.Status = flow.Status;
@@ -603,7 +602,7 @@ namespace Jalnenex.HeadHunter.Model
             // never falls into the finance branch below.
             if (staff.IsCFO)
             {
-                return query.Where(s => s.Status == (short)ExpendApplicationStatus.Audit && s.NextAuditPositionId == staff.PositionId);
+                return query.Where(s => s.Status == (short)ExpendApplicationStatus.Auditing && s.NextAuditPositionId == staff.PositionId);
             }
             if (staff.IsFinanceStaff && staff.CompanyId == 84)
             {
@@ -611,7 +610,7 @@ namespace Jalnenex.HeadHunter.Model
                 // this staff member, or to staff 1529, that have finance shares not yet audited.
                 return query.Where(
                     s =>
-                        (s.NextAuditCompanyId == 1 && financePositionIds.Contains(s.NextAuditPositionId) && s.Status == (short)ExpendApplicationStatus.Audit)
+                        (s.NextAuditCompanyId == 1 && financePositionIds.Contains(s.NextAuditPositionId) && s.Status == (short)ExpendApplicationStatus.Auditing)
                         ||
                         ((s.NextAuditStaffId == staff.StaffId || s.NextAuditStaffId == 1529) && s.Status == (short)ExpendApplicationStatus.Pass && s.FinanceShares.Any(S => S.Status == (int)FinanceShareStatus.NoAudit))
                         );
@@ -620,7 +619,7 @@ namespace Jalnenex.HeadHunter.Model
             {
                 return query.Where(
                     s =>
-                        (s.NextAuditCompanyId == staff.CompanyId && s.Status == (short)ExpendApplicationStatus.Audit)
+                        (s.NextAuditCompanyId == staff.CompanyId && s.Status == (short)ExpendApplicationStatus.Auditing)
                         ||
                         ((s.NextAuditStaffId == staff.StaffId || s.NextAuditStaffId == 1529) && s.CompanyId == staff.CompanyId && s.Status == (short)ExpendApplicationStatus.Pass && s.FinanceShares.Any(S => S.Status == (int)FinanceShareStatus.NoAudit))
                         );
@@ -629,7 +628,7 @@ namespace Jalnenex.HeadHunter.Model
             {
                 return query.Where(
                     s =>
-                        (s.NextAuditCompanyId == staff.CompanyId && s.Status == (short)ExpendApplicationStatus.Audit)
+                        (s.NextAuditCompanyId == staff.CompanyId && s.Status == (short)ExpendApplicationStatus.Auditing)
                         ||
                         ((s.NextAuditStaffId == staff.StaffId || s.NextAuditStaffId == 1529) && s.CompanyId == staff.CompanyId && s.Status == (short)ExpendApplicationStatus.Pass && s.FinanceShares.Any(S => S.Status == (int)FinanceShareStatus.NoAudit))
                         );
@@ -638,14 +637,14 @@ namespace Jalnenex.HeadHunter.Model
             {
                 return query.Where(
                     s =>
-                        (s.NextAuditCompanyId == staff.CompanyId && financePositionIds.Contains(s.NextAuditPositionId) && s.Status == (short)ExpendApplicationStatus.Audit)
+                        (s.NextAuditCompanyId == staff.CompanyId && financePositionIds.Contains(s.NextAuditPositionId) && s.Status == (short)ExpendApplicationStatus.Auditing)
                         ||
                         ((s.NextAuditStaffId == staff.StaffId || s.NextAuditStaffId == 1529) && s.CompanyId == staff.CompanyId && s.Status == (short)ExpendApplicationStatus.Pass && s.FinanceShares.Any(S => S.Status == (int)FinanceShareStatus.NoAudit))
                         );
             }
             return query.Where(
                     s =>
-                        (s.NextAuditCompanyId == staff.CompanyId && s.NextAuditPositionId == staff.PositionId && s.Status == (short)ExpendApplicationStatus.Audit)
+                        (s.NextAuditCompanyId == staff.CompanyId && s.NextAuditPositionId == staff.PositionId && s.Status == (short)ExpendApplicationStatus.Auditing)
                         ||
                         ((s.NextAuditStaffId == staff.StaffId || s.NextAuditStaffId == 1529) && s.CompanyId == staff.CompanyId && s.Status == (short)ExpendApplicationStatus.Pass && s.FinanceShares.Any(S => S.Status == (int)FinanceShareStatus.NoAudit))
                         );

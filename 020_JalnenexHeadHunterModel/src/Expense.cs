@@ -26,7 +26,7 @@ namespace Jalnenex.HeadHunter.Model
             Income income = new Income();
             income.SourceName = this.Company.FullName;
             income.CompanyId = this.CompanyId;
-            income.IncomeType = (byte)IncomeType.Advance;
+            income.IncomeType = (byte)IncomeType.GongsiWanglai;
             income.Amount = this.Amount;
             income.CreatedTime = DateTime.Now;
             // The memo records the original creator, time and payment date so the generated income
@@ -51,7 +51,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             get
             {
-                return this.ExpenseSubCategory == ExpenseSubCategoryEnum.TongYiZhiFuGongSiWangLai || this.ExpenseSubCategory == ExpenseSubCategoryEnum.GongSiWangLaiZhuanKuan;
+                return this.ExpenseSubCategory == Model.ExpenseSubCategory.GongsiWanglai || this.ExpenseSubCategory == Model.ExpenseSubCategory.NewGongsiWanglai;
             }
         }
 
@@ -68,7 +68,7 @@ namespace Jalnenex.HeadHunter.Model
         /// <summary>
         /// Paid and checked expenses are locked against editing.
         /// </summary>
-        private static readonly Byte[] NotEdit = new Byte[] { (byte)ExpenseStatus.Paid, (byte)ExpenseStatus.HasChecked };
+        private static readonly Byte[] NotEdit = new Byte[] { (byte)ExpenseStatus.YiZhiChu, (byte)ExpenseStatus.YiTongGuo };
 
         /// <summary>
         /// 判断是否可以修改
@@ -91,9 +91,9 @@ namespace Jalnenex.HeadHunter.Model
         public void InitStatusForEdit()
         {
             // A sent-back expense returns to pending when it is edited, so it re-enters approval.
-            if (this.Status == (byte)ExpenseStatus.Backed)
+            if (this.Status == (byte)ExpenseStatus.YiBoHui)
             {
-                this.Status = (byte)ExpenseStatus.Pending;
+                this.Status = (byte)ExpenseStatus.WeiShenHe;
             }
         }
 
@@ -136,12 +136,12 @@ namespace Jalnenex.HeadHunter.Model
             string t = "";
             // On payment the linked application is marked paid with the same timestamp, so
             // AuditTime is set first and reused.
-            if ((byte)ExpenseStatus.Paid == this.Status)
+            if ((byte)ExpenseStatus.YiZhiChu == this.Status)
             {
                 t = "已支付$"+reason;
                 AuditTime = time ?? DateTime.Now;
                 //支付过程中同步更新申领记录的状态
-                expense.ExpendApplication.Status = (byte)WorkflowTypeState.Paid;
+                expense.ExpendApplication.Status = (byte)ExpendApplicationStatus.Payed;
                 expense.ExpendApplication.PaymentTime = AuditTime;
 
                 //设置科目
@@ -162,17 +162,17 @@ namespace Jalnenex.HeadHunter.Model
                     }
                 }
             }
-            else if ((byte)ExpenseStatus.Backed == newstatus)
+            else if ((byte)ExpenseStatus.YiBoHui == newstatus)
             {
                 t = "已驳回$" + reason;
-                expense.ExpendApplication.Status = (byte)WorkflowTypeState.Backed;
+                expense.ExpendApplication.Status = (byte)ExpendApplicationStatus.Reject;
                 // SingleOrDefault throws if more than one workflow references the same
                 // application.
                 Workflow workflow = ctx.Workflows.Where(s => s.ExpendApplicationId == expense.ApplicationId).SingleOrDefault();
                 if (workflow != null)
                 {
                     workflow.IsFinish = false;
-                    workflow.Status = (byte)WorkflowTypeState.Backed;
+                    workflow.Status = (byte)ExpendApplicationStatus.Reject;
                 }
                 this.Reason = reason;
                 AuditTime = DateTime.Now;
@@ -192,7 +192,7 @@ namespace Jalnenex.HeadHunter.Model
                     }
                 }
             }
-            else if ((byte)ExpenseStatus.HasChecked == newstatus)
+            else if ((byte)ExpenseStatus.YiTongGuo == newstatus)
             {
                 t = "已复核$" + reason;
             }
@@ -230,9 +230,9 @@ namespace Jalnenex.HeadHunter.Model
         public Expense()
         {
             this.ExpenseType = (byte)ExpenseTypeEnum.ChuJinCaiGouFuWuYouFei;
-            this.InvoiceStatus = (byte)ExpenseInvoiceStatusEnum.NoDistribution;
+            this.InvoiceStatus = (byte)Model.ExpenseInvoiceStatus.None;
             this.CustomExpenseType = string.Empty;
-            this.Status = (byte)ExpenseStatus.Pending;
+            this.Status = (byte)ExpenseStatus.WeiShenHe;
             this.AuditStaffName = "";
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Jalnenex.HeadHunter.Model.Common;
-using Jalnenex.HeadHunter.Model.MetaData;
 
 namespace Jalnenex.HeadHunter.Model
 {
@@ -19,7 +18,7 @@ namespace Jalnenex.HeadHunter.Model
                 // and the last one assigned is kept.
                 if (data == null)
                 {
-                    data = KeyValueHelper.BuildDict(MetaData.MetaData.FertilityStatus);
+                    data = KeyValueHelper.BuildDict(MetaData.FertilityStatus);
                 }
                 return data;
             }

@@ -9,10 +9,12 @@ namespace TianyanchaApi
 {
 	public class TianyanchaApiHelper
 	{
-		private static readonly string SearchUrl = "https://open.api.tianyancha.com/services/v3/newopen/searchV2.json";
-		private static readonly string Key = "YOUR_API_TOKEN";
+		// The API's base address and token: appSettings TianyanchaApi.BaseUrl and TianyanchaApi.Token.
+		private static readonly string BaseUrl = System.Configuration.ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"] ?? "https://open.api.tianyancha.com";
+		private static readonly string SearchUrl = BaseUrl + "/services/v3/newopen/searchV2.json";
+		private static readonly string Key = System.Configuration.ConfigurationManager.AppSettings["TianyanchaApi.Token"] ?? "YOUR_API_TOKEN";
 		// 获取企业工商信息
-		private static readonly string GetBaseInfoUrl = "https://open.api.tianyancha.com/services/v3/newopen/baseinfo.json";
+		private static readonly string GetBaseInfoUrl = BaseUrl + "/services/v3/newopen/baseinfo.json";
 		public static string Search(string name)
 		{
 			// HttpUtility.UrlEncode encodes spaces as '+'; a null name yields "word=".

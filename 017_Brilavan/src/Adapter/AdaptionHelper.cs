@@ -6,7 +6,7 @@ namespace Brilavan.Adapter
     /// Static lookup tables pairing site labels with code strings. The fields are readonly, but the
     /// lists are shared and still mutable, so any change is seen by every caller in the process.
     /// </summary>
-    public class AdaptionHelper
+    public partial class AdaptionHelper
     {
 
         /// <summary>

@@ -1,0 +1,13 @@
+using System;
+
+namespace Caldalio.Model
+{
+    /// <summary>
+    /// 证书
+    /// </summary>
+    public class CertificateCompetence
+    {
+        public string CertificateName { get; set; }
+        public DateTime CertificateDate { get; set; }
+    }
+}

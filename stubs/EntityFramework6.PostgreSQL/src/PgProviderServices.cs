@@ -1,0 +1,33 @@
+// Stands in for an EF6 PostgreSQL provider: the DbProviderServices that EF6 finds under the invariant
+// name "Npgsql" (config file: entityFramework/providers), handing the SQL it generates on to Npgsql.
+namespace EntityFramework6.PostgreSQL
+{
+    using System.Data.Common;
+    using System.Data.Entity.Core.Common;
+    using System.Data.Entity.Core.Common.CommandTrees;
+    using Npgsql;
+
+    public class PgProviderServices : DbProviderServices
+    {
+        public const string ProviderInvariantName = "Npgsql";
+
+        public static readonly PgProviderServices Instance = new PgProviderServices();
+
+        protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
+        {
+            var command = new NpgsqlCommand();
+            command.CommandText = new PgSqlGenerator(command.Parameters).Generate(commandTree);
+            return CreateCommandDefinition(command);
+        }
+
+        protected override string GetDbProviderManifestToken(DbConnection connection)
+        {
+            return "PostgreSQL";
+        }
+
+        protected override DbProviderManifest GetDbProviderManifest(string manifestToken)
+        {
+            return new PgProviderManifest();
+        }
+    }
+}
