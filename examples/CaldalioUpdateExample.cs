@@ -13,20 +13,20 @@ namespace Examples
             doc.LoadHtml(File.ReadAllText(args[0]));
             var page = doc.DocumentNode;
 
-            CaldalioExample.Print("Name", new NameParser(page).ParseName());
-            CaldalioExample.Print("Gender", new GenderParser(page).ParseGender());
-            CaldalioExample.Print("Birthday", new BirthdayParser(page).ParseBirthday());
-            CaldalioExample.Print("YearsExperience", new YearsExperienceParser(page).ParseYearsExperience());
-            CaldalioExample.Print("EducationalStatus", new EducationalStatusParser(page).ParseEducationalStatus());
-            CaldalioExample.Print("CurrentWorkStatus", new CurrentWorkStatusParser(page).ParseCurrentWorkStatus());
-            CaldalioExample.Print("LivingLocation", new LivingLocationParser(page).ParseLivingLocation());
-            CaldalioExample.Print("EvaluationContent", new EvaluationContentParser(page).ParseEvaluationContent());
-            CaldalioExample.PrintItems("WorkExperience", new WorkExperienceParser(page).ParseWorkExperiences());
-            CaldalioExample.PrintItems("EducationBackground", new EducationBackgroundParser(page).ParseEducationBackgrounds());
-            CaldalioExample.PrintItems("ProjectExperience", new ProjectExperienceParser(page).ParseProjectExperiences());
-            CaldalioExample.PrintItems("LanguageCompetence", new LanguageCompetenceParser(page).ParseLanguageCompetence());
-            CaldalioExample.PrintItems("SkillCompetence", new SkillCompetenceParser(page).ParseSkillCompetence());
-            CaldalioExample.PrintItems("CertificateCompetence", new CertificateCompetenceParser(page).ParseCertificateCompetence());
+            ResumeDump.Print("Name", new NameParser(page).ParseName());
+            ResumeDump.Print("Gender", new GenderParser(page).ParseGender());
+            ResumeDump.Print("Birthday", new BirthdayParser(page).ParseBirthday());
+            ResumeDump.Print("YearsExperience", new YearsExperienceParser(page).ParseYearsExperience());
+            ResumeDump.Print("EducationalStatus", new EducationalStatusParser(page).ParseEducationalStatus());
+            ResumeDump.Print("CurrentWorkStatus", new CurrentWorkStatusParser(page).ParseCurrentWorkStatus());
+            ResumeDump.Print("LivingLocation", new LivingLocationParser(page).ParseLivingLocation());
+            ResumeDump.Print("EvaluationContent", new EvaluationContentParser(page).ParseEvaluationContent());
+            ResumeDump.Print("WorkExperience", new WorkExperienceParser(page).ParseWorkExperiences());
+            ResumeDump.Print("EducationBackground", new EducationBackgroundParser(page).ParseEducationBackgrounds());
+            ResumeDump.Print("ProjectExperience", new ProjectExperienceParser(page).ParseProjectExperiences());
+            ResumeDump.Print("LanguageCompetence", new LanguageCompetenceParser(page).ParseLanguageCompetence());
+            ResumeDump.Print("SkillCompetence", new SkillCompetenceParser(page).ParseSkillCompetence());
+            ResumeDump.Print("CertificateCompetence", new CertificateCompetenceParser(page).ParseCertificateCompetence());
         }
     }
 }

@@ -23,7 +23,7 @@ namespace HeadHunter.ResumeDocs
             var converedHashCode = hashCode.Replace(" ", "").Replace("\n", "").Replace("\t", "").Replace("\r\n", "");
             // DocHash is built from hashCode, not from htmlResume, so duplicates are detected on
             // that combined source alone.
-            var sha2Str = Jalnenex.HeadHunter.FrameWorksss.SHA2Helper.HashSHA2(converedHashCode);
+            var sha2Str = Jalnenex.HeadHunter.FrameWork.SHA2Helper.HashSHA2(converedHashCode);
             // htmlResume must not be null because of Trim. DocCreateTime uses local server time,
             // and the byte source type widens to the int column.
             return new ResumeDoc()

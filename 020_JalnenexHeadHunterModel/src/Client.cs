@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Jalnenex.HeadHunter.Utility.Extend;
-using Jalnenex.HeadHunter.Utility.Helper;
 using Jalnenex.HeadHunter.Utility.Model;
 
 
@@ -917,8 +915,8 @@ namespace Jalnenex.HeadHunter.Model
             {
                 CreatedTime = now,
                 LastCommunicationTime = now,
-                ImportantStatus = (int)ClientImportantList.No,
-                VipLevel = (int)ClientVipLevelList.Common,
+                ImportantStatus = ImportantStatusNo,
+                VipLevel = ClientVipLevel.Normal,
                 TagKeyWords = string.Empty
             };
 
@@ -936,10 +934,10 @@ namespace Jalnenex.HeadHunter.Model
                 Creater = creater,
                 CreatedTime = time,
                 LastCommunicationTime = DateTime.MinValue,
-                ImportantStatus = (int)ClientImportantList.No,
+                ImportantStatus = ImportantStatusNo,
                 ChiefManager = creater,
                 CompanyId = creater.CompanyId,
-                VipLevel = (int)ClientVipLevelList.Common,
+                VipLevel = ClientVipLevel.Normal,
                 TagKeyWords = string.Empty
             };
 

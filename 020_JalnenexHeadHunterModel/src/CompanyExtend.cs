@@ -15,7 +15,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             // Only companies whose Status equals StatusEnum.Normal count; this is still an
             // IQueryable, so the filter runs in the database query.
-            return cp.Where(s => s.Status == (int)StatusEnum.Normal);
+            return cp.Where(s => s.Status == (int)Domain.CompanyStatusEnum.Enable);
         }
     }
 }

@@ -13,6 +13,8 @@ namespace Jalnenex.HeadHunter.Model
         //未支出
         Unpaid = 2,
         //部分支出
-        Part = 3
+        Part = 3,
+        //遗留账单
+        Legacy = 4
     }
 }

@@ -1,6 +1,5 @@
 namespace Jalnenex.HeadHunter.Model
 {
-    using Jalnenex.FrameWork;
     using System;
     using System.Collections.Generic;
     using System.Linq;

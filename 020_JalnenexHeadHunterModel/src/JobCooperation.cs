@@ -38,7 +38,7 @@ namespace Jalnenex.HeadHunter.Model
                        ReceiveStaffGender = receiver.Gender,
                        Remark = string.IsNullOrWhiteSpace(remark) ? string.Empty : remark,
                        RejectRemark = string.Empty,
-                       Status = (int) RecommendJobStatues.PENDING,
+                       Status = JobCooperationStatus.NotHandle,
                        CreatedTime = System.DateTime.Now,
                        CreatedStaffId = creater.StaffId,
                        LastUpdateTime = System.DateTime.Now,
@@ -59,7 +59,7 @@ namespace Jalnenex.HeadHunter.Model
             LastUpdateTime = System.DateTime.Now;
             // RejectType and RejectRemark are written only for REJECTED. Any other status leaves
             // the earlier reject values in place.
-            if (status == (int) RecommendJobStatues.REJECTED)
+            if (status == JobCooperationStatus.Reject)
             {
                 RejectType = rejectType;
                 // A null remark is stored as an empty string, so RejectRemark is never null after
@@ -235,7 +235,7 @@ namespace Jalnenex.HeadHunter.Model
                        ReceiveStaffGender = receiver.Gender,
                        Remark = cooperation.Remark,
                        RejectRemark = string.Empty,
-                       Status = (int)RecommendJobStatues.PASSED,
+                       Status = JobCooperationStatus.InCooperation,
                        CreatedTime = System.DateTime.Now,
                        CreatedStaffId = creater.StaffId,
                        LastUpdateTime = System.DateTime.Now,

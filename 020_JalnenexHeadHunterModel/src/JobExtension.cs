@@ -20,7 +20,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public static IQueryable<Job> RewardJobs(this IQueryable<Job> query)
         {
-            return query.Where(s => s.RewardStatus == Reward.Rewarded);
+            return query.Where(s => RewardStatus.Rewarded.Contains(s.RewardStatus));
         }
 
         /// <summary>

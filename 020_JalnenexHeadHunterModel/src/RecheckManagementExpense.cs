@@ -27,7 +27,7 @@ namespace Jalnenex.HeadHunter.Model
             // payments keeps PayExpense but recomputes the bill.
             ReceivableExpense = exprenceAmount;
             //将状态改为未结账
-            ExpenseStatus = (int)ExpenseStatusText.NotSettle;
+            ExpenseStatus = (int)ExpenseStatusEnum.Unpaid;
             //符合免收款账单
             if (avoidDateFrom <= AttrMonth && avoidDateTo >= AttrMonth)
             {
@@ -49,7 +49,7 @@ namespace Jalnenex.HeadHunter.Model
                 // unchanged.
                 if (hasPaidUpAmount <= 0)
                 {
-                    ExpenseStatus = (int)ExpenseStatusText.Legacy;
+                    ExpenseStatus = (int)ExpenseStatusEnum.Legacy;
                 }
             }
             // This must run after the status and waiver are set, because it derives UnpaidExpense
@@ -65,9 +65,9 @@ namespace Jalnenex.HeadHunter.Model
         public decimal? PayManagementExpenseByIncome(int incomeId, decimal incomeAmount)
         {
             // A settled bill takes no income and returns 0, not null, unlike PayManagementExpense.
-            if (ExpenseStatus == (int)ExpenseStatusText.Settle)
+            if (ExpenseStatus == (int)ExpenseStatusEnum.Pay)
                 return 0;
-            if (ExpenseStatus == (int)ExpenseStatusText.Legacy && UnpaidExpense == 0)
+            if (ExpenseStatus == (int)ExpenseStatusEnum.Legacy && UnpaidExpense == 0)
                 return 0;
             #region 计算金额
             // The full income amount is added with no cap, so PayExpense can exceed the bill;
@@ -89,8 +89,8 @@ namespace Jalnenex.HeadHunter.Model
         {
             // Returns null rather than 0 when the bill cannot take payment, so callers can tell
             // "skipped" from a zero payment.
-            if (ExpenseStatus == (int)ExpenseStatusText.Settle) return null;
-            if (ExpenseStatus == (int)ExpenseStatusText.Legacy && UnpaidExpense == 0) return null;
+            if (ExpenseStatus == (int)ExpenseStatusEnum.Pay) return null;
+            if (ExpenseStatus == (int)ExpenseStatusEnum.Legacy && UnpaidExpense == 0) return null;
             // managementExpenseIncomes holds the portions of the same income already applied to
             // other bills in this save; their sum is subtracted to get what is left of it.
             var ex = managementExpenseIncomes.Select(t => t.Amount).ToList();
@@ -148,29 +148,29 @@ namespace Jalnenex.HeadHunter.Model
             //保留该值用于判断账单的已免收款
             var avoidAmont = ReceivableExpense - AvoidExpense;
             // Legacy is final here; it is never moved to another status by this method.
-            if (ExpenseStatus == (int)ExpenseStatusText.Legacy) return;
+            if (ExpenseStatus == (int)ExpenseStatusEnum.Legacy) return;
             // A receivable fully covered by the waiver is marked AvoidAmont before payments are
             // considered.
             if (avoidAmont == 0)
             {
-                ExpenseStatus = (int)ExpenseStatusText.AvoidAmont;
+                ExpenseStatus = (int)ExpenseStatusEnum.Avoid;
                 return;
             }
             //没有支付应收款
             if (PayExpense == 0)
             {
-                ExpenseStatus = (int)ExpenseStatusText.NotSettle;
+                ExpenseStatus = (int)ExpenseStatusEnum.Unpaid;
                 return;
             }
             if (UnpaidExpense > 0 && PayExpense > 0)
             {
-                ExpenseStatus = (int)ExpenseStatusText.SetPortion;
+                ExpenseStatus = (int)ExpenseStatusEnum.Part;
                 return;
             }
             // Only a full settlement clears the overdue flag; partial payment leaves it as it was.
             if (UnpaidExpense == 0)
             {
-                ExpenseStatus = (int)ExpenseStatusText.Settle;
+                ExpenseStatus = (int)ExpenseStatusEnum.Pay;
                 IsBeOverdue = false;
             }
         }
@@ -181,7 +181,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void SetIsBeOverdue(int attrMonth)
         {
-            if (ExpenseStatus == (int)ExpenseStatusText.NotSettle || ExpenseStatus == (int)ExpenseStatusText.SetPortion)
+            if (ExpenseStatus == (int)ExpenseStatusEnum.Unpaid || ExpenseStatus == (int)ExpenseStatusEnum.Part)
             {
                 if (AttrMonth < attrMonth && ReceivableExpense > 0)
                 {

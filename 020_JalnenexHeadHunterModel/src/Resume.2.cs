@@ -10,8 +10,6 @@ using Jalnenex.HeadHunter.FrameWork;
 using System.Dynamic;
 using Jalnenex.HeadHunter.Model.ExtendModel;
 using Aliyun.MNS;
-using Jalnenex.HeadHunter.FrameWork.ExtendClass;
-using Jalnenex.HeadHunter.Model.ModelSearch;
 
 namespace Jalnenex.HeadHunter.Model
 {

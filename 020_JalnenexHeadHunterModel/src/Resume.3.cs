@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Jalnenex.HeadHunter.FrameWork;
-using Jalnenex.HeadHunter.FrameWork.CacheService.Interface;
 
 namespace Jalnenex.HeadHunter.Model
 {
@@ -380,23 +379,23 @@ namespace Jalnenex.HeadHunter.Model
                     {
                         // The 2 is passed on the change path, while AddOfUpdateContribution passes
                         // 1 for new entries. A credit is recorded for each field that differs.
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.开始时间, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Date, 2, exp, Experiences.ToList());
                     }
                     if (!exp.FrmDateTo().Equals(s.FrmDateTo()))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.开始时间, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Date, 2, exp, Experiences.ToList());
                     }
                     if (!exp.Company.Equals(s.Company))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.公司名称, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Company, 2, exp, Experiences.ToList());
                     }
                     if (!exp.Description.Equals(s.Description))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.工作描述, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Description, 2, exp, Experiences.ToList());
                     }
                     if (!exp.JobTitle.Equals(s.JobTitle))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.职位名称, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_JobTitle, 2, exp, Experiences.ToList());
                     }
                 }
             });
@@ -408,10 +407,10 @@ namespace Jalnenex.HeadHunter.Model
             // attributes, with 1 passed as the kind.
             resumeExperience.ToList().ForEach(s =>
             {
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.开始时间, 1, s, Experiences.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.公司名称, 1, s, Experiences.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.工作描述, 1, s, Experiences.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.职位名称, 1, s, Experiences.ToList());
+                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Date, 1, s, Experiences.ToList());
+                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Company, 1, s, Experiences.ToList());
+                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Description, 1, s, Experiences.ToList());
+                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_JobTitle, 1, s, Experiences.ToList());
             });
         }
 
@@ -515,24 +514,24 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     if (e.DateFrom != s.DateFrom)
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.教育开始时间, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Date, 2, e, Educations.ToList());
                     }
                     if (!e.FrmDateTo().Equals(s.FrmDateTo()))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.教育开始时间, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Date, 2, e, Educations.ToList());
                     }
                     if (!e.Institution.Equals(s.Institution))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.教育院校, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Institution, 2, e, Educations.ToList());
                     }
                     if (!e.StudyField.Equals(s.StudyField))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.专业名称, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_StudyField, 2, e, Educations.ToList());
                     }
                     // This dereferences EducationLevel on both the incoming and the stored entry.
                     if (e.EducationLevel.EducationLevel != s.EducationLevel.EducationLevel)
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.教育程度, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduLevel, 2, e, Educations.ToList());
                     }
                 }
             });
@@ -544,10 +543,10 @@ namespace Jalnenex.HeadHunter.Model
             // tracked attributes, with 1 passed as the kind.
             edu.ToList().ForEach(s =>
             {
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.教育开始时间, 1, s, Educations.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.教育院校, 1, s, Educations.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.专业名称, 1, s, Educations.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionAttr.教育程度, 1, s, Educations.ToList());
+                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Date, 1, s, Educations.ToList());
+                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Institution, 1, s, Educations.ToList());
+                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_StudyField, 1, s, Educations.ToList());
+                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduLevel, 1, s, Educations.ToList());
             });
         }
 

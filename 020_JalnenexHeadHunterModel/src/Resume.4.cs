@@ -3,11 +3,8 @@ using System.Linq;
 using System.Data;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Jalnenex.HeadHunter.Common.Helper;
 using Jalnenex.HeadHunter.Model.Common;
-using Jalnenex.HeadHunter.Model.Extend;
 using Jalnenex.HeadHunter.FrameWork;
-using Jalnenex.HeadHunter.Common;
 using System.Linq.Expressions;
 
 namespace Jalnenex.HeadHunter.Model

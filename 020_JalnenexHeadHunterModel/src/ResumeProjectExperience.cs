@@ -125,7 +125,7 @@ namespace Jalnenex.HeadHunter.Model
                                  {
                                      Description = "编辑了项目经历业绩职责，您编辑的内容重合度大于80%",
                                      Score = 0,
-                                     ScoreType =ScoreTypeOption.加分
+                                     ScoreType =ScoreType.InCome
                                  });
 				}
                 // Whatever the similarity, any difference in Duty still writes a change entry.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using Jalnenex.HeadHunter.Common;
 namespace Jalnenex.HeadHunter.Model
 {
     /// <summary>

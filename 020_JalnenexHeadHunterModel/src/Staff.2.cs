@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Jalnenex.HeadHunter.Model.Common;
-using Jalnenex.HeadHunter.Model.ToolsManager;
 
 namespace Jalnenex.HeadHunter.Model
 {

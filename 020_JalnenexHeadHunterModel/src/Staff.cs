@@ -3,7 +3,6 @@ using System.Text;
 using System.Linq;
 using System.Collections.Generic;
 using Jalnenex.HeadHunter.Model.Common;
-using Jalnenex.HeadHunter.Model.ToolsManager;
 using Jalnenex.HeadHunter.Model.Enum;
 using System.Configuration;
 

@@ -1,7 +1,6 @@
 namespace Jalnenex.HeadHunter.Model {
     using System;
     using System.Linq;
-    using Jalnenex.HeadHunter.Common;
 
     public static class StaffAssessmentMemberExtension {
         /// <summary>
@@ -42,7 +41,7 @@ namespace Jalnenex.HeadHunter.Model {
             get {
                 decimal desertCoefficient;
                 //正常绩效
-                if (!(this.StaffId == this.LeaderId) && this.Staff.PositionId != (int)DefaultPositionType.助理) {
+                if (!(this.StaffId == this.LeaderId) && this.Staff.PositionId != (int)PositionEnum.ResearchAssociate) {
                     desertCoefficient = new decimal(4);
                 }
                 else {

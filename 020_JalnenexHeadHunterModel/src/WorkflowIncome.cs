@@ -291,7 +291,7 @@ namespace Jalnenex.HeadHunter.Model
                 var merge = WorkflowIncomeDetail.MapTo<WorkflowMerge>();
                 merge.CreatedDate = DateTime.Now;
                 merge.BusinessId = WorkflowIncomeDetail.Id;
-                merge.BusinessTypeId = (int)WorkflowBusinessType.入账审批;
+                merge.BusinessTypeId = (int)Enum.WorkflowTypeEnum.WorkflowIncomeCheck;
                 merge.AddWorkflowMergeDataDelete(merge);
                 // maxLevel holds the last detail row's Id, not a level number. It is returned as
                 // incomeDetailId.

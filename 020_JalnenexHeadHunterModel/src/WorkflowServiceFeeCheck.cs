@@ -1,7 +1,7 @@
 namespace Jalnenex.HeadHunter.Model
 {
     using EmitMapper;
-    using HeadHunter.FrameWork.Domain;
+    using global::HeadHunter.FrameWork.Domain;
     using Model;
     using System;
     using System.Collections.Generic;

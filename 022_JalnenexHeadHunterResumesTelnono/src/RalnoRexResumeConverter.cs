@@ -1966,10 +1966,10 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
       {
           var resumeLanguages = new List<ResumeLanguage>();
           int sourceOrder = 0;
-          // Chinese is skipped. A repeated language keeps only its first entry, but sourceOrder
+          // Other is skipped. A repeated language keeps only its first entry, but sourceOrder
           // still advances for the dropped one, so sort numbers can have gaps.
           foreach (var lang in sourceResume.Languages)
-              if (lang.LanguageCategory != Telnono.Model.LanguageCategory.Chinese)
+              if (lang.LanguageCategory != Telnono.Model.LanguageCategory.Other)
               {
                   var language = new ResumeLanguage();
                   language.LanguageId = LanguageDict[lang.LanguageCategory];

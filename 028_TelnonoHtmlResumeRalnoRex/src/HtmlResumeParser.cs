@@ -56,7 +56,7 @@ namespace Telnono.HtmlResume.RalnoRex
             GenderDictionary.Add("女", Gender.Female);
 
             DegreeLevelDictionary.Add("初中", Degree.Middle);
-            DegreeLevelDictionary.Add("中技", Degree.Technical);
+            DegreeLevelDictionary.Add("中技", Degree.MiddleTech);
             DegreeLevelDictionary.Add("高中", Degree.High);
             DegreeLevelDictionary.Add("中专", Degree.Secondary);
             DegreeLevelDictionary.Add("大专", Degree.Associate);
@@ -121,9 +121,9 @@ namespace Telnono.HtmlResume.RalnoRex
             DaogangDictionary.Add("我对现有工作还算满意，如有更好的工作机会，我也可以考虑。（到岗时间另议）", Daogang.Negotiable);
             DaogangDictionary.Add("我对现有工作还算满意，如有更好的工作机会，我也可以考虑。", Daogang.Negotiable);
             DaogangDictionary.Add("应届毕业生", Daogang.Recentlygraduated);
-            // An empty arrival-time text maps explicitly to Unknown, so a missing value still has
+            // An empty arrival-time text maps explicitly to None, so a missing value still has
             // a defined result.
-            DaogangDictionary.Add("", Daogang.Unknown);
+            DaogangDictionary.Add("", Daogang.None);
 
 
             WorkTypeDictionary.Add("全职", WorkType.FullTime);

@@ -855,7 +855,7 @@ namespace Telnono.HtmlResume2013A
 
             LanguageLevelDictionary.Add("一般", LanguageLevel.Bad);
             LanguageLevelDictionary.Add("良好", LanguageLevel.Common);
-            LanguageLevelDictionary.Add("熟练", LanguageLevel.Good);
+            LanguageLevelDictionary.Add("熟练", LanguageLevel.Skilled);
             LanguageLevelDictionary.Add("精通", LanguageLevel.Best);
         }
 

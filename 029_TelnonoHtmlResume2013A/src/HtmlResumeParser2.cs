@@ -118,7 +118,7 @@ namespace Telnono.HtmlResume2013A
             GenderDictionary.Add("男", Gender.Man);
             GenderDictionary.Add("女", Gender.Female);
 
-            DegreeLevelDictionary.Add("初中", Degree.Junior);
+            DegreeLevelDictionary.Add("初中", Degree.JuniorHighSchool);
             DegreeLevelDictionary.Add("中技", Degree.Special);
             DegreeLevelDictionary.Add("高中", Degree.Senior);
             DegreeLevelDictionary.Add("中专", Degree.Technic);
@@ -2005,7 +2005,7 @@ namespace Telnono.HtmlResume2013A
             LanguageLevelDictionary.Add("一般", LanguageLevel.General);
             LanguageLevelDictionary.Add("良好", LanguageLevel.Good);
             LanguageLevelDictionary.Add("熟练", LanguageLevel.Skilled);
-            LanguageLevelDictionary.Add("精通", LanguageLevel.Proficient);
+            LanguageLevelDictionary.Add("精通", LanguageLevel.Expert);
             #endregion
         }
 

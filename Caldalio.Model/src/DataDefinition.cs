@@ -29,10 +29,5 @@ namespace Caldalio.Model
             }
             return this.Value == other.Value;
         }
-
-        public override string ToString()
-        {
-            return this.Value;
-        }
     }
 }

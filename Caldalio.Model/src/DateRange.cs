@@ -34,10 +34,5 @@ namespace Caldalio.Model
             }
             return null;
         }
-
-        public override string ToString()
-        {
-            return string.Format("{0} - {1}", From, IsCurrent ? "至今" : (object)To);
-        }
     }
 }

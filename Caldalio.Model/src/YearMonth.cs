@@ -14,10 +14,5 @@ namespace Caldalio.Model
             this.BirthYear = year;
             this.BirthMonth = month;
         }
-
-        public override string ToString()
-        {
-            return string.Format("{0}.{1}", BirthYear, BirthMonth);
-        }
     }
 }

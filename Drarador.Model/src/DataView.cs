@@ -18,10 +18,5 @@ namespace Drarador.Model
             this.Text = text;
             this.Data = data;
         }
-
-        public override string ToString()
-        {
-            return string.Format("{0}({1})", Text, Data);
-        }
     }
 }

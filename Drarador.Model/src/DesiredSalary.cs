@@ -8,10 +8,5 @@ namespace Drarador.Model
         public int Amount { get; set; }
 
         public bool IsMianyi { get; set; }
-
-        public override string ToString()
-        {
-            return IsMianyi ? "面议" : Amount.ToString();
-        }
     }
 }

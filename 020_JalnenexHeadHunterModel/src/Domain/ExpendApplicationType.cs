@@ -8,6 +8,8 @@ namespace Jalnenex.HeadHunter.Model.Domain
         //支出
         Out = 1,
         //收入
-        In = 2
+        In = 2,
+        //备用金报销
+        Reimbursement = 3
     }
 }

@@ -1,6 +1,4 @@
 using System.Linq;
-using Jalnenex.FrameWork.Security;
-using Jalnenex.HeadHunter.Common.Helpers;
 using System;
 
 namespace Jalnenex.HeadHunter.Model.DomainServices

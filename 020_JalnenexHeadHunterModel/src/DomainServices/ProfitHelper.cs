@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Jalnenex.HeadHunter.Common.Configs;
 
 namespace Jalnenex.HeadHunter.Model.DomainServices
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Jalnenex.HeadHunter.Common.Configs;
 
     /// <summary>
     /// Works on collections already loaded in memory for a single month. Every figure is filtered
