@@ -42,6 +42,7 @@ namespace IdentityCardQuery {
             HttpTool http = new HttpTool(BaseUrl + "/login.jsp");
             var response = http.HttpGet();
             string cookieINfo = response.Headers["set-cookie"];
+            response.Close(); // an unclosed response holds one of the two connections that a host gets
             return FrmSession1(cookieINfo);
         }
         static string FrmSessionId(string input) {
@@ -106,7 +107,8 @@ namespace IdentityCardQuery {
         }
 
         bool IsLoginSuccess(HttpWebResponse response) {
-            return response.Headers["Location"] == BaseUrl + "/welcome.do";
+            using (response)
+                return response.Headers["Location"] == BaseUrl + "/welcome.do";
         }
     }
 

@@ -25,7 +25,7 @@ namespace HeadHunter.ResumeAdaption
         public string MobileNumber { get; set; }
         public string Email { get; set; }
         public WorkStatus WorkStatus { get; set; }
-        public Salary Salary { get; set; }
+        public Caldalio.Model.Salary Salary { get; set; }
         public string EvaluationContent { get; set; }
         public List<Caldalio.Model.Industry> DesiredIndustries { get; set; }
         public List<JobType> DesiredJobTypes { get; set; }

@@ -4,7 +4,6 @@ using System.Linq;
 using Lucene.Net.Documents;
 using Jalnenex.HeadHunter.Model;
 using Field = Lucene.Net.Documents.Field;
-using NumericField = Lucene.Net.Documents.NumericField;
 
 namespace Jalnenex.HeadHunter.ResumeIndex
 {
@@ -34,7 +33,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
             // Stored as ticks so the mapping side can rebuild the DateTime with new
             // DateTime(ticks) and range queries can compare numbers.
-            doc.Add(new NumericField("birthdate", Field.Store.YES, true).SetLongValue(resume.Birthdate.Ticks));
+            doc.Add(new Int64Field("birthdate", resume.Birthdate.Ticks, Field.Store.YES));
 
             #region 学历
 
@@ -42,17 +41,17 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
             // Indexed but not stored, so it can be used for sorting and range filters yet never
             // comes back in a hit.
-            doc.Add(new NumericField("educationlevelsortorder", Field.Store.NO, true).SetIntValue(EducationLevel.GetSortOrderScore(resume.EducationLevelId)));
+            doc.Add(new Int32Field("educationlevelsortorder", EducationLevel.GetSortOrderScore(resume.EducationLevelId), Field.Store.NO));
 
             //添加一个学历状态的筛选， 拥有双学历的学历状态为“统招”(这个是可以搜索到统招的条件)
-            doc.Add(new NumericField("educationlevelstatus", Field.Store.NO, true).SetIntValue(EducationLevel.GetEducationStatus(resume.EducationLevelId)));
+            doc.Add(new Int32Field("educationlevelstatus", EducationLevel.GetEducationStatus(resume.EducationLevelId), Field.Store.NO));
             #endregion
 
-            doc.Add(new NumericField("yearsexperience", Field.Store.YES, true).SetIntValue(resume.YearsExperience));
+            doc.Add(new Int32Field("yearsexperience", resume.YearsExperience, Field.Store.YES));
 
             doc.Add(new Field("location", resume.LiveLocationId, Field.Store.YES, Field.Index.NOT_ANALYZED));
 
-            doc.Add(new NumericField("annualsalary", Field.Store.NO, true).SetIntValue(resume.AnnualSalary));
+            doc.Add(new Int32Field("annualsalary", resume.AnnualSalary, Field.Store.NO));
 
             doc.Add(new Field("industry", resume.RecentIndustry, Field.Store.YES, Field.Index.NOT_ANALYZED));
 
@@ -68,8 +67,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             doc.Add(new Field("source", resume.Source.ToString(CultureInfo.InvariantCulture),
                               Field.Store.YES, Field.Index.NOT_ANALYZED));
 
-            doc.Add(new NumericField("candidatelastcommunicationtime", Field.Store.YES, true)
-                              .SetLongValue(resume.CandidateLastCommunicationTime.Ticks));
+            doc.Add(new Int64Field("candidatelastcommunicationtime", resume.CandidateLastCommunicationTime.Ticks, Field.Store.YES));
 
             // An empty or null status is indexed as "0", and the mapping side turns "0" back into
             // an empty string.
@@ -80,10 +78,10 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             // résumé and reading it back yields DateTime.MinValue.
             if (resume.LastUpdatedTime.HasValue)
             {
-                doc.Add(new NumericField("lastupdated", Field.Store.YES, true).SetLongValue(resume.LastUpdatedTime.Value.Ticks));
+                doc.Add(new Int64Field("lastupdated", resume.LastUpdatedTime.Value.Ticks, Field.Store.YES));
             }
 
-            doc.Add(new NumericField("createdtime", Field.Store.YES, true).SetLongValue(resume.CreatedTime.Ticks));
+            doc.Add(new Int64Field("createdtime", resume.CreatedTime.Ticks, Field.Store.YES));
 
             doc.Add(new Field("resumesourcecode", GetDefaultValue(resume.ResumeSourceCode, "0"),
                 Field.Store.NO, Field.Index.NOT_ANALYZED));
@@ -118,8 +116,8 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             doc.Add(new Field("createrstaffname", !resume.StaffId.HasValue ? string.Empty : resume.Staff.Name, Field.Store.YES, Field.Index.NOT_ANALYZED_NO_NORMS));
 
             // Counts fall back to 0 for a null or empty collection.
-            doc.Add(new NumericField("experiencecount", Field.Store.YES, true).SetIntValue(resume.Experiences == null || (!resume.Experiences.Any()) ? 0 : resume.Experiences.Count));
-            doc.Add(new NumericField("educationcount", Field.Store.YES, true).SetIntValue(resume.Educations == null || (!resume.Educations.Any()) ? 0 : resume.Educations.Count));
+            doc.Add(new Int32Field("experiencecount", resume.Experiences == null || (!resume.Experiences.Any()) ? 0 : resume.Experiences.Count, Field.Store.YES));
+            doc.Add(new Int32Field("educationcount", resume.Educations == null || (!resume.Educations.Any()) ? 0 : resume.Educations.Count, Field.Store.YES));
 
             if (resume.Experiences != null && resume.Experiences.Any())
             {
@@ -159,8 +157,8 @@ namespace Jalnenex.HeadHunter.ResumeIndex
                 }
             }
 
-            doc.Add(new NumericField("desiredsalaryfrom", Field.Store.NO, true).SetIntValue(resume.DesiredSalaryFrom));
-            doc.Add(new NumericField("desiredsalaryto", Field.Store.NO, true).SetIntValue(resume.DesiredSalaryTo));
+            doc.Add(new Int32Field("desiredsalaryfrom", resume.DesiredSalaryFrom, Field.Store.NO));
+            doc.Add(new Int32Field("desiredsalaryto", resume.DesiredSalaryTo, Field.Store.NO));
 
             // Languages is not null-checked here, unlike the desired lists above.
             foreach (ResumeLanguage item in resume.Languages)

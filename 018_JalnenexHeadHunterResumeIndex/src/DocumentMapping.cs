@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Lucene.Net.Documents;
 using Lucene.Net.Search;
-using Lucene.Net.Search.Vectorhighlight;
+using Lucene.Net.Search.VectorHighlight;
 using SolrNet.Impl;
 
 namespace Jalnenex.HeadHunter.ResumeIndex

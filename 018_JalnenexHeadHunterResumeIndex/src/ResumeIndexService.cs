@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Jalnenex.HeadHunter.Model.Cache;
 using SolrNet;
 using SolrNet.Commands.Parameters;
 using Jalnenex.HeadHunter.Model;
@@ -17,20 +16,33 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         #region IResumeIndexService实现
         public bool EditIndex(HeadHunter.ResumeIndex.ResumeIndex[] indexes)
         {
+            if (indexes == null || !indexes.Any())
+            {
+                return false;
+            }
+            var operation = ServiceLocator.Current.GetInstance<ISolrOperations<HeadHunter.ResumeIndex.ResumeIndex>>();
+            operation.AddRange(indexes);
+            operation.Commit();
             return true;
         }
 
         public bool EditIndex(HeadHunter.ResumeIndex.ResumeIndex index)
         {
-            return true;
+            return this.EditIndex(new[] { index });
         }
 
         public void DeleteIndex(string id)
         {
+            var operation = ServiceLocator.Current.GetInstance<ISolrOperations<HeadHunter.ResumeIndex.ResumeIndex>>();
+            operation.Delete(id);
+            operation.Commit();
         }
 
         public void DeleteIndex(string[] id)
         {
+            var operation = ServiceLocator.Current.GetInstance<ISolrOperations<HeadHunter.ResumeIndex.ResumeIndex>>();
+            operation.Delete(id);
+            operation.Commit();
         }
         /// <summary>
         /// Each whitespace-separated word is wrapped in wildcards and the words are grouped in
@@ -48,22 +60,37 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         }
         public PageResult<SearchResumeResultItemDTO> SelectResumeIndex(SearchResumeQuery dto)
         {
-            var result = new PageResult<SearchResumeResultItemDTO>();
-            result.Data = new SearchResumeResultItemDTO[] {};
-            return result;
+            var filter = SetFilters1(dto, new List<ISolrQuery>());
+            var result = Query(filter, dto.Page, dto.PageSize, SetOrderBy(dto.OrderBy, filter));
+            return new PageResult<SearchResumeResultItemDTO> { TotalCount = result.NumFound, Data = DocumentMapping.ToDtos(result.ToArray(), result.Highlights) };
         }
         public PageResult<SearchResumeResultItemsDTO> SelectResumeIndexes(SearchResumeQuerys dto)
         {
-            var result = new PageResult<SearchResumeResultItemsDTO>();
-            result.Data = new SearchResumeResultItemsDTO[] { };
-            return result;
+            var filter = SetFilters2(dto, new List<ISolrQuery>());
+            var result = Query(filter, dto.Page, dto.PageSize, SetOrderBy(dto.OrderBy, filter));
+            return new PageResult<SearchResumeResultItemsDTO> { TotalCount = result.NumFound, Data = DocumentMapping.ToDtos2(result.ToArray(), result.Highlights) };
         }
 
         public PageResult<SearchResumeResultItemDTO> SelectAppResumeIndex(SearchAppResumeQuery dto)
         {
-            var result = new PageResult<SearchResumeResultItemDTO>();
-            result.Data = new SearchResumeResultItemDTO[] { };
-            return result;
+            var filter = SetFiltersForApp(dto, new List<ISolrQuery>());
+            var result = Query(filter, dto.Page, dto.PageSize, SetOrderBy(dto.OrderBy, filter));
+            return new PageResult<SearchResumeResultItemDTO> { TotalCount = result.NumFound, Data = DocumentMapping.ToDtos(result.ToArray(), result.Highlights) };
+        }
+
+        /// <summary>
+        /// The filters are ANDed; with none, every document matches. Page is 1-based.
+        /// </summary>
+        private static SolrQueryResults<HeadHunter.ResumeIndex.ResumeIndex> Query(List<ISolrQuery> filter, int page, int pageSize, SortOrder[] orders)
+        {
+            var options = new QueryOptions
+            {
+                Rows = pageSize,
+                StartOrCursor = new StartOrCursor.Start((page - 1) * pageSize)
+            };
+            options.AddOrder(orders);
+            var operation = ServiceLocator.Current.GetInstance<ISolrOperations<HeadHunter.ResumeIndex.ResumeIndex>>();
+            return operation.Query(filter.Any() ? new SolrMultipleCriteriaQuery(filter, "AND") : SolrQuery.All, options);
         }
         #endregion
 
@@ -201,7 +228,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             }
             if (!string.IsNullOrEmpty(dto.EduStudyField))
             {
-                filter.Add(new SolrQuery(string.Format("edustudyfielD:\"{0}\"", EscapeQueryChars(dto.EduStudyField))));
+                filter.Add(new SolrQuery(string.Format("edustudyfield:\"{0}\"", EscapeQueryChars(dto.EduStudyField))));
             }
 
             //语种 - begin
@@ -537,7 +564,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             #region 专业StudyField
             if (!string.IsNullOrEmpty(dto.EduStudyField))
             {
-                filter.Add(new SolrQuery(string.Format("edustudyfielD:\"{0}\"", EscapeQueryChars(dto.EduStudyField))));
+                filter.Add(new SolrQuery(string.Format("edustudyfield:\"{0}\"", EscapeQueryChars(dto.EduStudyField))));
             }
             #endregion
 

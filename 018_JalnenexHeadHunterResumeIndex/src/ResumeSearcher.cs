@@ -3,19 +3,18 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Lucene.Net.Analysis;
-using Lucene.Net.Analysis.PanGu;
-using Lucene.Net.Analysis.Tokenattributes;
+using Lucene.Net.Analysis.Cn.Smart;
+using Lucene.Net.Analysis.TokenAttributes;
 using Lucene.Net.Documents;
 using Lucene.Net.Index;
-using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
 using Lucene.Net.Search;
-using Lucene.Net.Search.Function;
-using Lucene.Net.Search.Vectorhighlight;
+using Lucene.Net.Search.VectorHighlight;
 using Lucene.Net.Store;
 using Lucene.Net.Util;
 using Jalnenex.HeadHunter.Model;
 using Jalnenex.HeadHunter.Model.Domain;
-using Version = Lucene.Net.Util.Version;
+using Version = Lucene.Net.Util.LuceneVersion;
 
 namespace Jalnenex.HeadHunter.ResumeIndex
 {
@@ -30,7 +29,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         private readonly List<Query> queries = new List<Query>();
         private readonly List<SortField> sortFields = new List<SortField>();
         /// <summary>
-        /// The default field is fulltext, and the same PanGu analyzer is used as for the index.
+        /// The default field is fulltext, and the same SmartCn analyzer is used as for the index.
         /// </summary>
         private readonly QueryParser keywordsQueryParser = new QueryParser(Version.LUCENE_30, "fulltext", PanguAnalyzer);
         private readonly BooleanQuery keywordsQuery = new BooleanQuery();
@@ -38,7 +37,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         public ResumeSearcher(string indexPath)
         {
             // The index is opened read-only, and the searcher keeps it open until Dispose.
-            searcher = new IndexSearcher(FSDirectory.Open(new DirectoryInfo(indexPath)), true);
+            searcher = new IndexSearcher(DirectoryReader.Open(FSDirectory.Open(new DirectoryInfo(indexPath))));
         }
 
         public void SetIndustry(string input)
@@ -63,7 +62,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
         public void SortOrderAge(bool asc)
         {
-            sortFields.Add(new SortField("birthdate", SortField.LONG, asc));
+            sortFields.Add(new SortField("birthdate", SortFieldType.INT64, asc));
         }
 
         /// <summary>
@@ -75,13 +74,13 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             // The third argument is Lucene's reverse flag. educationlevelstatus is always
             // descending and comes first, then educationlevelsortorder is descending when desc is
             // false.
-            sortFields.Add(new SortField("educationlevelstatus", SortField.INT, true));
-            sortFields.Add(new SortField("educationlevelsortorder", SortField.INT, !desc));
+            sortFields.Add(new SortField("educationlevelstatus", SortFieldType.INT32, true));
+            sortFields.Add(new SortField("educationlevelsortorder", SortFieldType.INT32, !desc));
         }
 
         public void SortOrderYearsExperience(bool asc)
         {
-            sortFields.Add(new SortField("yearsexperience", SortField.INT, asc));
+            sortFields.Add(new SortField("yearsexperience", SortFieldType.INT32, asc));
         }
 
         public void SetLocation(string location)
@@ -114,7 +113,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         public void SetYears(int years)
         {
             // Years of experience from years up to 1000, both inclusive.
-            queries.Add(NumericRangeQuery.NewIntRange("yearsexperience", years, 1000, true,true));
+            queries.Add(NumericRangeQuery.NewInt32Range("yearsexperience", years, 1000, true,true));
         }
 
         private IEnumerable<string> GetTokenStreamStringArr(string input)
@@ -122,16 +121,18 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             var list = new List<string>();
             using (var reader = new StringReader(input))
             {
-                // PanGu splits the input into terms the same way it analyses the fulltext field.
-                var stream = PanguAnalyzer.TokenStream(input, reader);
+                // SmartCn splits the input into terms the same way it analyses the fulltext field.
+                var stream = PanguAnalyzer.GetTokenStream(input, reader);
+                stream.Reset();
                 var result = stream.IncrementToken();
                 while (result)
                 {
-                    var termAtt = stream.GetAttribute<ITermAttribute>();
-                    list.Add(termAtt.Term);
+                    var termAtt = stream.GetAttribute<ICharTermAttribute>();
+                    list.Add(termAtt.ToString());
                     result = stream.IncrementToken();
                 }
-                stream.CloneAttributes();
+                stream.End();
+                stream.Dispose();
             }
 
            
@@ -162,7 +163,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             // The input is split on whitespace and each word is escaped, so query syntax
             // characters are searched as plain text. Words are SHOULD clauses, so matching any one
             // of them is enough.
-            var texts = PanGu.Framework.Regex.Split(input.Trim(), @"\s+");
+            var texts = System.Text.RegularExpressions.Regex.Split(input.Trim(), @"\s+");
             var boolQuery = new BooleanQuery();
             texts.ToList().ForEach(s => boolQuery.Add(keywordsQueryParser.Parse(QueryParser.Escape(s)), Occur.SHOULD));
            
@@ -212,7 +213,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         public void SetLastUpdateRange(DateTime from, DateTime to)
         {
             // The upper bound is exclusive, so a resume updated exactly at "to" is left out.
-            queries.Add(NumericRangeQuery.NewLongRange("lastupdated",from.Ticks,to.Ticks,true,false));
+            queries.Add(NumericRangeQuery.NewInt64Range("lastupdated",from.Ticks,to.Ticks,true,false));
         }
 
         /// <summary>
@@ -223,7 +224,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         public void SetCandidateLastCommunicationTime(DateTime from, DateTime to)
         {
             // Both bounds are inclusive, stored as DateTime ticks.
-            queries.Add(NumericRangeQuery.NewLongRange("candidatelastcommunicationtime", from.Ticks, to.Ticks, true, true));
+            queries.Add(NumericRangeQuery.NewInt64Range("candidatelastcommunicationtime", from.Ticks, to.Ticks, true, true));
         }
 
         public void SetCandidatestatus(string[] input)
@@ -256,7 +257,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         public void SetSalaryLessThanOrEquals(int intVal)
         {
             // Zero is excluded, so a salary stored as 0 never matches here.
-            queries.Add(NumericRangeQuery.NewIntRange("annualsalary",0,intVal,false,true));
+            queries.Add(NumericRangeQuery.NewInt32Range("annualsalary",0,intVal,false,true));
         }
 
         public void SetSalaryEquals(string input)
@@ -276,8 +277,8 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         {
             var bq = new BooleanQuery();
             // Matches if the resume has at least one experience or at least one education entry.
-            bq.Add(NumericRangeQuery.NewIntRange("experiencecount",1,int.MaxValue,true,false),Occur.SHOULD);
-            bq.Add(NumericRangeQuery.NewIntRange("educationcount", 1, int.MaxValue, true, false), Occur.SHOULD);
+            bq.Add(NumericRangeQuery.NewInt32Range("experiencecount",1,int.MaxValue,true,false),Occur.SHOULD);
+            bq.Add(NumericRangeQuery.NewInt32Range("educationcount", 1, int.MaxValue, true, false), Occur.SHOULD);
             queries.Add(bq);
 
             
@@ -294,7 +295,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             {
                 return;
             }
-            queries.Add(NumericRangeQuery.NewIntRange(fieldName, from,to,minInclusive,maxInclusive));
+            queries.Add(NumericRangeQuery.NewInt32Range(fieldName, from,to,minInclusive,maxInclusive));
         }
 
         public void SetDesiredIndustries(string input)
@@ -329,8 +330,8 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             //档案中：期望时薪 => 期望年薪
             var bq = new BooleanQuery();
             // The range includes from and excludes to.
-            bq.Add(NumericRangeQuery.NewIntRange("desiredsalaryfrom",from,to,true,false),Occur.SHOULD);
-            bq.Add(NumericRangeQuery.NewIntRange("desiredsalaryto", from, to, true, false), Occur.SHOULD);
+            bq.Add(NumericRangeQuery.NewInt32Range("desiredsalaryfrom",from,to,true,false),Occur.SHOULD);
+            bq.Add(NumericRangeQuery.NewInt32Range("desiredsalaryto", from, to, true, false), Occur.SHOULD);
             queries.Add(bq);
         }
 
@@ -342,17 +343,17 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         public void SetBirthdateLessThanOrEquals(DateTime input)
         {
             // Birthdates before 1900-01-01 fall outside this range.
-            queries.Add(NumericRangeQuery.NewLongRange("birthdate", new DateTime(1900,1,1).Ticks, input.Ticks, true, true));
+            queries.Add(NumericRangeQuery.NewInt64Range("birthdate", new DateTime(1900,1,1).Ticks, input.Ticks, true, true));
         }
 
         public void SetBirthdateGreaterThanOrEquals(DateTime input)
         {
-            queries.Add(NumericRangeQuery.NewLongRange("birthdate", input.Ticks, long.MaxValue, true, true));
+            queries.Add(NumericRangeQuery.NewInt64Range("birthdate", input.Ticks, long.MaxValue, true, true));
         }
 
         public void SetBirthdateBetween(DateTime from,DateTime to, bool minInclusive, bool maxInclusive)
         {
-            queries.Add(NumericRangeQuery.NewLongRange("birthdate", from.Ticks, to.Ticks, minInclusive, maxInclusive));
+            queries.Add(NumericRangeQuery.NewInt64Range("birthdate", from.Ticks, to.Ticks, minInclusive, maxInclusive));
         }
 
         public void SetJalnenexResumeCode(string input)
@@ -678,8 +679,8 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             }
             var keywordsQueryParser = new QueryParser(Version.LUCENE_30, fieldName, PanguAnalyzer);
             // All whitespace is removed before parsing, so "ab cd" is searched as "abcd" and
-            // tokenised by PanGu.
-            p = PanGu.Framework.Regex.Replace(p.Trim(), @"(\s)+", "", true);
+            // tokenised by SmartCn.
+            p = System.Text.RegularExpressions.Regex.Replace(p.Trim(), @"(\s)+", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             queries.Add(keywordsQueryParser.Parse(QueryParser.Escape(p)));
         }
 
@@ -731,7 +732,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             var bq3 = new BooleanQuery();
             // The lower bound is exclusive, so it starts just after the threshold that
             // GetKetuijianQuery includes.
-            var bq2 = NumericRangeQuery.NewLongRange("candidatelastcommunicationtime", ticks, long.MaxValue, false, true);
+            var bq2 = NumericRangeQuery.NewInt64Range("candidatelastcommunicationtime", ticks, long.MaxValue, false, true);
             var statusQuery = new BooleanQuery();
             GetTerms("candidatestatus", ResumeTuijianStatus.WuraoKetuiByTimeStatusList).ToList().ForEach(
                 t => statusQuery.Add(t, Occur.SHOULD));
@@ -757,7 +758,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             var bq2 = new BooleanQuery();
             // The range includes the threshold, while GetWuraoQuery excludes it. This way a resume
             // whose last communication falls exactly on the threshold goes to the "1" side only.
-            var bq1 = NumericRangeQuery.NewLongRange("candidatelastcommunicationtime", 0L, ticks, true, true);
+            var bq1 = NumericRangeQuery.NewInt64Range("candidatelastcommunicationtime", 0L, ticks, true, true);
             var terms2_2 = new BooleanQuery();
             GetTerms("candidatestatus", ResumeTuijianStatus.WuraoKetuiByTimeStatusList).ToList().ForEach(x => terms2_2.Add(x,Occur.SHOULD));
             
@@ -787,7 +788,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             var sort = new Lucene.Net.Search.Sort();
             // With no sort field set, results are ordered by lastupdated, newest first, and ties
             // are broken by relevance score.
-            sort.SetSort(sortFields.Any()? sortFields.ToArray() : new[] { new SortField("lastupdated", SortField.LONG, true), SortField.FIELD_SCORE });//默认按相关度,时间倒排序
+            sort.SetSort(sortFields.Any()? sortFields.ToArray() : new[] { new SortField("lastupdated", SortFieldType.INT64, true), SortField.FIELD_SCORE });//默认按相关度,时间倒排序
             Query query;
             if (queries.Any())
             {
@@ -848,7 +849,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
         public SearchResultCollection GetPaged(int pageNumber, int pageLength, HeadHunterEntities ctx)
         {
-            var sort = new Sort(new[] { new SortField("lastupdated", SortField.LONG, true), SortField.FIELD_SCORE });//默认按相关度,时间倒排序
+            var sort = new Sort(new[] { new SortField("lastupdated", SortFieldType.INT64, true), SortField.FIELD_SCORE });//默认按相关度,时间倒排序
 
             Query query;
             if (queries.Any())
@@ -914,10 +915,10 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         {
             // The searcher opened in the constructor is disposed here, so the instance cannot
             // search after this.
-            searcher.Dispose();
+            searcher.IndexReader.Dispose();
         }
 
-        private static readonly Analyzer PanguAnalyzer = new PanGuAnalyzer();
+        private static readonly Analyzer PanguAnalyzer = new SmartChineseAnalyzer(Version.LUCENE_48);
         private static readonly MatchAllDocsQuery DefaultQuery = new MatchAllDocsQuery();
         private static readonly FastVectorHighlighter Highlighter = new FastVectorHighlighter();
     }

@@ -1,4 +1,5 @@
 using System.Configuration;
+using SolrNet;
 
 namespace Jalnenex.HeadHunter.ResumeIndex
 {
@@ -24,6 +25,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             // AppSettings returns null when the SolrServerUrl key is missing, and nothing here
             // checks for that.
             ServerUrl = ConfigurationManager.AppSettings["SolrServerUrl"];
+            Startup.Init<HeadHunter.ResumeIndex.ResumeIndex>(string.Format("{0}/resume", ServerUrl));
         }
 
         /// <summary>

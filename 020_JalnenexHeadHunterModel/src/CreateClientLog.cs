@@ -137,7 +137,7 @@ namespace Jalnenex.HeadHunter.Model
 
             // Adds to the client's transfer count as a side effect before the log is built, even
             // if the log is never saved.
-            client.SetJobCandidateSummary(clientId: client.ClientId, columnName: Client.SummaryColumnName.TransferCount, dateStr: "");
+            client.SetJobCandidateSummary(clientid: client.ClientId, columnName: Client.SummaryColumnName.TransferCount, stepStatus: "");
 
             return new CreateClientLog(actorStaff)
             {

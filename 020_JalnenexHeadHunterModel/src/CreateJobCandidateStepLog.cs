@@ -60,7 +60,7 @@ namespace Jalnenex.HeadHunter.Model
         public static CreateJobCandidateStepLog NewRecommendLog(JobCandidate candidate, JobCandidateStep step, Memo memo)
         {
             var log = CreateNew(candidate, step, memo);
-            log.Type = (int)Log.LogType.RECOMMEND;
+            log.Type = (int)Model.LogType.RECOMMEND;
             return log;
         }
 
@@ -78,47 +78,47 @@ namespace Jalnenex.HeadHunter.Model
         public static CreateJobCandidateStepLog NewMianshi(JobCandidate candidate, JobCandidateStep step, Memo memo)
         {
             var log = CreateNew(candidate, step, memo);
-            log.Type = (int)Log.LogType.MIANSHI;
+            log.Type = (int)Model.LogType.MIANSHI;
             return log;
         }
 
         public static CreateJobCandidateStepLog NewRuzhi(JobCandidate candidate, JobCandidateStep step, Memo memo)
         {
             var log = CreateNew(candidate, step, memo);
-            log.Type = (int)Log.LogType.RUZHI;
+            log.Type = (int)Model.LogType.RUZHI;
             return log;
         }
 
         public static CreateJobCandidateStepLog NewOffer(JobCandidate candidate, JobCandidateStep step, Memo memo)
         {
             var log = CreateNew(candidate, step, memo);
-            log.Type = (int)Log.LogType.OFFER;
+            log.Type = (int)Model.LogType.OFFER;
             return log;
         }
         public static CreateJobCandidateStepLog NewToClient(JobCandidate candidate, JobCandidateStep step, Memo memo)
         {
             var log = CreateNew(candidate, step, memo);
-            log.Type = (int)Log.LogType.TO_CLIENT;
+            log.Type = (int)Model.LogType.TO_CLIENT;
             return log;
         }
         public static CreateJobCandidateStepLog NewGiveUp(JobCandidate candidate, JobCandidateStep step, Memo memo)
         {
             var log = CreateNew(candidate, step, memo);
-            log.Type = (int)Log.LogType.GIVE_UP; ;
+            log.Type = (int)Model.LogType.GIVE_UP; ;
             return log;
         }
 
         public static CreateJobCandidateStepLog NewAdvisterEntryView(JobCandidate candidate, JobCandidateStep step, Memo memo)
         {
             var log = CreateNew(candidate, step, memo);
-            log.Type = (int)Log.LogType.ADVISER_ENTER_VIEW;
+            log.Type = (int)Model.LogType.ADVISER_ENTER_VIEW;
             return log;
         }
 
         public static CreateJobCandidateStepLog NewAdvisterVeto(JobCandidate candidate, JobCandidateStep step, Memo memo)
         {
             var log = CreateNew(candidate, step, memo);
-            log.Type = (int)Log.LogType.ADVISER_VETO;
+            log.Type = (int)Model.LogType.ADVISER_VETO;
             return log;
         }
     }

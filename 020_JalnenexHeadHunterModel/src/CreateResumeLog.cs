@@ -83,7 +83,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             // The résumé owner is the actor, so resume.Staff must be loaded or the base
             // constructor receives null.
-            CreateResumeLog log = CreateLog(resume.Staff, resume, (int)LogType.Added);
+            CreateResumeLog log = CreateLog(resume.Staff, resume, (int)Model.LogType.Added);
             // Backdates the log to the résumé's creation time rather than the time the log is
             // written.
             log.CreatedTime = resume.CreatedTime;
@@ -100,7 +100,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             // Uses the caller's view time instead of the résumé time, so a résumé can have many
             // view entries with distinct times.
-            CreateResumeLog log = CreateLog(staff, resume, (int)LogType.Viewed);
+            CreateResumeLog log = CreateLog(staff, resume, (int)Model.LogType.Viewed);
             log.CreatedTime = viewTime;
             return log;
         }
@@ -114,7 +114,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             // Download entries take the résumé creation time, which makes the download and the
             // import share one timestamp.
-            CreateResumeLog log = CreateLog(staff, resume, (int)LogType.TelnonoDownloaded);
+            CreateResumeLog log = CreateLog(staff, resume, (int)Model.LogType.TelnonoDownloaded);
             log.CreatedTime = resume.CreatedTime;
             return log;
         }
@@ -136,7 +136,7 @@ namespace Jalnenex.HeadHunter.Model
                 Resume = resume,
                 PersonName = resume.Name,
                 JobTitle = resume.RecentJobTitle,
-                Type =  (int)LogType.TelnonoDownloaded,
+                Type =  (int)Model.LogType.TelnonoDownloaded,
                 CreatedTime = resume.CreatedTime
             };
             return log;

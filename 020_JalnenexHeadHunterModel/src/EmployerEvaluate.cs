@@ -31,5 +31,23 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public virtual ICollection<EmployerEvaluateOptionRelation> EmployerEvaluateOptionRelations { get; set; }
         public virtual EmployerConfirmLetter EmployerConfirmLetter { get; set; }
+        /// <summary>
+        /// 评价项（EmployerEvaluateOptionRelation.OptionId）
+        /// </summary>
+        public enum EvaluateOptionIdEnum
+        {
+            /// <summary>
+            /// 推荐简历质量
+            /// </summary>
+            SendResumeQuality = 1,
+            /// <summary>
+            /// 沟通
+            /// </summary>
+            Communication = 2,
+            /// <summary>
+            /// 服务
+            /// </summary>
+            Service = 3
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HeadHunter.Extention;
 using System.ComponentModel.DataAnnotations;
 
 namespace Jalnenex.HeadHunter.Model

@@ -1,5 +1,4 @@
 using System;
-using HeadHunter;
 
 namespace Jalnenex.HeadHunter.Model
 {

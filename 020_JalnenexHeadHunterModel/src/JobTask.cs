@@ -16,7 +16,7 @@ namespace Jalnenex.HeadHunter.Model
                         Job = job,
                         CreatedTime = now,
                         Staff = user,
-                        Status = (byte)TaskStatus.UnDeal
+                        Status = (byte)TaskStatus.Unfinished
                     };
         }
 

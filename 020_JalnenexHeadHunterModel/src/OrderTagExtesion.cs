@@ -10,7 +10,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public static IQueryable<Consultant_OrderTag> IndustryQuery(this IQueryable<Consultant_OrderTag> query)
         {
-            return query.Where(s => s.Category == (byte) OrderTagCategory.行业);
+            return query.Where(s => s.Category == (byte) OrderTagCategory.Industry);
         }
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public static IQueryable<Consultant_OrderTag> LocationQuery(this IQueryable<Consultant_OrderTag> query)
         {
-            return query.Where(s => s.Category == (byte) OrderTagCategory.地点);
+            return query.Where(s => s.Category == (byte) OrderTagCategory.Location);
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public static IQueryable<Consultant_OrderTag> OccupationQuery(this IQueryable<Consultant_OrderTag> query)
         {
-            return query.Where(s => s.Category == (byte) OrderTagCategory.职位);
+            return query.Where(s => s.Category == (byte) OrderTagCategory.Occupation);
         }
     }
 }

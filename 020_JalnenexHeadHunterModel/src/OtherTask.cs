@@ -12,7 +12,7 @@ namespace Jalnenex.HeadHunter.Model
             OtherTask otherTask = new OtherTask();
             otherTask.CreatedTime = now;
             otherTask.Staff = user;
-            otherTask.Status = TaskStatus.ToDo;
+            otherTask.Status = TaskStatus.Unfinished;
 
             return otherTask;
         }

@@ -39,7 +39,7 @@ namespace Jalnenex.HeadHunter.Model
             result.MemberId = member.Id;
             result.MobileNumber = member.MobilePhone;
             result.Name = member.Name;
-            result.Source = ResumeSource.Mine;
+            result.Source = ResumeSource.Member;
 
             result.InitContact();
             return result;
@@ -72,14 +72,14 @@ namespace Jalnenex.HeadHunter.Model
         public static Resume CreateNew(System.DateTime createdTime)
         {
             var t = createdTime;
-            // Source defaults to Create. FromMember and FromTelnono overwrite it after this.
+            // Source defaults to Undefined. FromMember and FromTelnono overwrite it after this.
             return new Resume
             {
                 CreatedTime = t,
                 LastUpdatedTime = t,
                 Deleted = false,
                 ResumeSourceCode = string.Empty,
-                Source = ResumeSource.Create,
+                Source = ResumeSource.Undefined,
                 PhoneAreaId = 0,
                 PhoneAreaCode = string.Empty
             };

@@ -274,7 +274,7 @@ namespace Jalnenex.HeadHunter.Model
                 UpdateResumeStaffIdContribution(contributionType, 0);
             }
 
-            ResumeContributionLog contributionLog = new ResumeContributionLog(editStaffId, this, log, editLog_Change, contributionType, editType, 0);
+            ResumeContributionLog contributionLog = new ResumeContributionLog(editStaffId, this, log, editLog_Change, contributionType, editType, 0, 0, 0, 0, 0);
             ResumeContributionLogs.Add(contributionLog);
         }
 

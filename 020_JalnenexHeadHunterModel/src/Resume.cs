@@ -536,14 +536,14 @@ namespace Jalnenex.HeadHunter.Model
             this.Educations.Add(edu);
             // Sort orders are renumbered after every change to the collection, so positions stay
             // contiguous.
-            SortOrderExtend.ResetSordOrders<ResumeEducation>(this.Educations);
+            SortOrderExtend.ResetSordOrders(this.Educations);
             return edu.Check();
         }
 
         public ResumeEducation DeleEdu(ResumeEducation edu)
         {
             this.Educations.Remove(edu);
-            SortOrderExtend.ResetSordOrders<ResumeEducation>(this.Educations);
+            SortOrderExtend.ResetSordOrders(this.Educations);
             return edu;
         }
 
@@ -561,7 +561,7 @@ namespace Jalnenex.HeadHunter.Model
                 oedu.StudyField = edu.StudyField;
                 oedu.EducationLevel = edu.EducationLevel;
                 oedu.UnifiedAdmission = edu.UnifiedAdmission;
-                SortOrderExtend.ResetSordOrders<ResumeEducation>(this.Educations);
+                SortOrderExtend.ResetSordOrders(this.Educations);
             }
         }
 
@@ -572,7 +572,7 @@ namespace Jalnenex.HeadHunter.Model
             exp.ExpCheck();
             string result = exp.Check();
             this.Experiences.Add(exp);
-            SortOrderExtend.ResetSordOrders<ResumeExperience>(this.Experiences);
+            SortOrderExtend.ResetSordOrders(this.Experiences);
             // The most recent experience is recalculated, since a new entry may now be the latest
             // one.
             this.InitRecentExperience();
@@ -691,7 +691,7 @@ namespace Jalnenex.HeadHunter.Model
             {
                 // Only property codes that appear as keys in SalaryRange are checked. Any other
                 // change gets an empty display name and is skipped.
-                string displayName = this.SalaryRange.Any<KeyValuePair<int, string>>(k => (k.Key == change.PropertyCode)) ? this.SalaryRange.FirstOrDefault<KeyValuePair<int, string>>(k => (k.Key == change.PropertyCode)).Value : string.Empty;
+                string displayName = SalaryRange.Any<KeyValuePair<int, string>>(k => (k.Key == change.PropertyCode)) ? SalaryRange.FirstOrDefault<KeyValuePair<int, string>>(k => (k.Key == change.PropertyCode)).Value : string.Empty;
                 // A change is flagged when another editor's change to the same property either
                 // started from or ended at this change's new value. For example, if someone else
                 // changed 20 to 30 and this edit changes 30 back to 20, it matches through

@@ -75,6 +75,8 @@ namespace Jalnenex.HeadHunter.Model
                 this.EditChangeLogId = null;
             }
             this.ContributionTypeId = contributionTypeId;
+            this.MonthTotal = totalMonth;
+            this.JobTitleCount = total;
             this.EditStaffId = editStaffId;
             this.CreateTime = DateTime.Now;
             this.EditTime = DateTime.Now;
@@ -616,6 +618,16 @@ namespace Jalnenex.HeadHunter.Model
 
         public int ContributionTypeId { get; set; }
 
+        /// <summary>
+        /// 工作/教育经历的总月数
+        /// </summary>
+        public int MonthTotal { get; set; }
+
+        /// <summary>
+        /// 工作/教育经历的条数
+        /// </summary>
+        public int JobTitleCount { get; set; }
+
         public virtual Resume Resume { get; set; }
 
         public virtual ResumeEditLog_Change ResumeEditLog_Change { get; set; }
@@ -623,5 +635,24 @@ namespace Jalnenex.HeadHunter.Model
         public virtual Staff Staff { get; set; }
 
         public virtual ResumeEditLog ResumeEditLog { get; set; }
+
+        /// <summary>
+        /// 简历重要信息层级，取值同 ResumeContributionType
+        /// </summary>
+        public enum ResumeImportantLayerEnum
+        {
+            手机登录 = 1,
+            姓名 = 3,
+            学历 = 4,
+            年龄 = 5,
+            公司 = 24,
+            职位名称 = 25,
+            工作描述 = 26,
+            学校 = 28,
+            专业 = 29,
+            性别 = 30,
+            行业 = 31,
+            学位 = 32
+        }
     }
 }

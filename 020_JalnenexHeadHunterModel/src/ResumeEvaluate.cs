@@ -76,6 +76,11 @@ namespace Jalnenex.HeadHunter.Model
 
         public string Reason { get; set; }
 
+        /// <summary>
+        /// EDC 寻访编号，0 表示非 EDC 评论
+        /// </summary>
+        public int EdcInvestId { get; set; }
+
         public virtual Resume Resume { get; set; }
 
         public virtual Staff ResumeStaff { get; set; }

@@ -297,6 +297,11 @@ namespace Jalnenex.HeadHunter.Model
 
         public bool? IsSOE { get; set; }
 
+        /// <summary>
+        /// 经历完整度（贡献度编号 23 至 26）
+        /// </summary>
+        public int ExpDegree { get; set; }
+
         public virtual Resume Resume { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public new static ResumeTask Create(Resume resume, DateTime now, Staff user)
         {
-            return new ResumeTask { Resume = resume, CreatedTime = now, Staff = user, Status = TaskStatus.Incompleted, };
+            return new ResumeTask { Resume = resume, CreatedTime = now, Staff = user, Status = TaskStatus.Unfinished, };
         }
 
         public int? ResumeId { get; set; }

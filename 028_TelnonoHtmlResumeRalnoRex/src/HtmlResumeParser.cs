@@ -2054,10 +2054,9 @@ new DataInfo("304","2","其他")
             summaryNode = documentNode.SelectSingleNode(@"//*[@id=""resume""]/div/table/tbody/tr/td/table[1]");
             updateTimeNode = documentNode.SelectSingleNode(@"//*[@id=""cardhtml""]/div[5]");
 
-            // SelectNodes returns null when nothing matches, so a page without this table path
-            // throws here before IsValid can be checked. Test and Load therefore rely on the page
-            // having at least the resume table structure.
-            foreach (var item in documentNode.SelectNodes(@"//*[@id=""resume""]/div/table/tbody/tr/td/table"))
+            // SelectNodes returns null when nothing matches; a page without this table path has no
+            // sections, and IsValid is then false.
+            foreach (var item in documentNode.SelectNodes(@"//*[@id=""resume""]/div/table/tbody/tr/td/table") ?? Enumerable.Empty<HtmlNode>())
             {
                 // Each section table is recognised by the exact text of its first cell. Any extra
                 // whitespace or a changed heading leaves that section's field null, so the later

@@ -2104,7 +2104,7 @@ namespace Telnono.HtmlResume.RalnoRex
             var mainPartNodes = documentNode.SelectNodes("//*[@id=\"resumeBody\"]/div/div");
             // Sections are told apart by the exact text of their child h5 heading. If a heading
             // appears twice, the later section wins.
-            if (mainPartNodes.Any())
+            if (mainPartNodes != null && mainPartNodes.Any())
             {
                 foreach (var node in mainPartNodes)
                 {

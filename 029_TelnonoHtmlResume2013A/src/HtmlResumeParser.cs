@@ -1218,7 +1218,7 @@ namespace Telnono.HtmlResume2013A
 
                         // Group 1 is the text after "听说" and group 2 the text after "读写". Both
                         // must be LanguageLevelDictionary keys, or the lookup throws.
-                        Language lang = GetLanguage(langName.InnerText, match.Groups[1].Value, match.Groups[2].Value);
+                        Language lang = GetLanguage(langName.InnerText, match.Groups[2].Value, match.Groups[1].Value);
 
                         list.Add(lang);
                     }

@@ -80,11 +80,12 @@ namespace HeadHunter.Tests
             Assert.True(talents.RefreshTalentIndex("80", 90));
             var staff = new ManageTalentIndexQuery { Role = IndexRole.Staff, UserStaffId = 90, Page = 1, PageSize = 10 };
             Assert.Equal(new[] { "A" }, talents.SelectTalentIndex(staff).Data.Select(s => s.JobTitle));
-            Assert.Equal(new[] { "A", "B" }, talents.GetHotJobTitle(5));
+            Assert.True(talents.EditIndx(Talent(4, "C", 3, 1, 0)));
+            Assert.Equal(new[] { "A", "B", "C" }, talents.GetHotJobTitle(5));
 
             talents.DeleteTalentIndex(new List<string> { "1", "3" });
             var left = talents.SelectTalentIndex(new SearchTalentIndexQuery { Page = 1, PageSize = 10 });
-            Assert.Equal(1, left.TotalCount);
+            Assert.Equal(2, left.TotalCount);
             talents.DeletAll();
             Assert.Equal(0, talents.SelectTalentIndex(new SearchTalentIndexQuery { Page = 1, PageSize = 10 }).TotalCount);
         }

@@ -9,15 +9,15 @@ using Xunit;
 
 namespace HeadHunter.Tests
 {
-    /// <summary>TianyanchaApiHelper against the API stand-in (stubs/TianyanchaApi), started here on TianyanchaApi.BaseUrl.</summary>
-    public class TianyanchaTests : IDisposable
+    /// <summary>The API stand-in (stubs/TianyanchaApi) on TianyanchaApi.BaseUrl, with a data file of its own.</summary>
+    public sealed class TianyanchaApiFixture : IDisposable
     {
-        static readonly string BaseUrl = ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"];
         readonly string data = Path.GetTempFileName();
         readonly ApiServer api;
 
-        public TianyanchaTests()
+        public TianyanchaApiFixture()
         {
+            DbgCfg.Check("fixture");
             File.WriteAllText(data, JsonConvert.SerializeObject(new
             {
                 tokens = new[] { ConfigurationManager.AppSettings["TianyanchaApi.Token"] },
@@ -28,7 +28,7 @@ namespace HeadHunter.Tests
                     new { id = 9, companyId = 9, name = "宁波海岸物流有限公司", type = 1, legalPersonName = "郑凯", regCapital = "1000万人民币", estiblishTime = 1262275200000L, regStatus = "在业", creditCode = "91330200MA29D6E5F4" },
                 }
             }), Encoding.UTF8);
-            api = new ApiServer(BaseUrl + "/", data);
+            api = new ApiServer(ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"] + "/", data);
             api.Start();
         }
 
@@ -37,6 +37,12 @@ namespace HeadHunter.Tests
             api.Dispose();
             File.Delete(data);
         }
+    }
+
+    /// <summary>TianyanchaApiHelper against the API stand-in.</summary>
+    public class TianyanchaTests : IClassFixture<TianyanchaApiFixture>
+    {
+        static readonly string BaseUrl = ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"];
 
         [Fact]
         public void SearchFindsCompaniesByPartOfTheirName()

@@ -1,4 +1,3 @@
-using Jalnenex.HeadHunter.Model.DB;
 using System;
 using System.Web;
 

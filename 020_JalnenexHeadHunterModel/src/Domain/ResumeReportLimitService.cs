@@ -53,9 +53,8 @@ namespace Jalnenex.HeadHunter.Model.Domain
 
             var count = CacheUtitlty.Get<List<int>>(key)?.Count ?? 0;
 
-            // Strictly greater than the limit: with 100 ids recorded this still returns true, so a
-            // 101st distinct id gets through.
-            if (count > Limit)
+            // With Limit ids recorded today, no further report can be viewed.
+            if (count >= Limit)
             {
                 return false;
             }

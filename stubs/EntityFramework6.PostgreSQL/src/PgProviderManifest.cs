@@ -40,8 +40,7 @@ namespace EntityFramework6.PostgreSQL
         public override TypeUsage GetStoreType(TypeUsage edmType)
         {
             var kind = ((PrimitiveType)edmType.EdmType).PrimitiveTypeKind;
-            var name = PgSqlGenerator.StoreTypeName(kind);
-            var store = GetStoreTypes().First(t => t.Name == name);
+            var store = GetStoreTypes().First(t => t.PrimitiveTypeKind == kind);
             if (kind == PrimitiveTypeKind.String && Facet(edmType, "MaxLength", out var max) && max is int n)
                 return TypeUsage.CreateStringTypeUsage(GetStoreTypes().First(t => t.Name == "varchar"), true, false, n);
             if (kind == PrimitiveTypeKind.Decimal && Facet(edmType, "Precision", out var p) && Facet(edmType, "Scale", out var s) && p is byte pb && s is byte sb)

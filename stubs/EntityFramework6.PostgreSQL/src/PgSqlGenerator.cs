@@ -198,7 +198,7 @@ namespace EntityFramework6.PostgreSQL
                 }
                 case DbProjectExpression p:
                 {
-                    var s = Input(p.Input.Expression, env, x => !x.Projected && !x.Distinct && x.GroupBy == null);
+                    var s = Input(p.Input.Expression, env, x => !x.Distinct);
                     s.Row = Sc(p.Projection, With(env, p.Input.VariableName, s.Row));
                     s.Projected = true;
                     return s;
