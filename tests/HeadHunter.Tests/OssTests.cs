@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using HeadHunter.Oss;
 using Xunit;
@@ -37,7 +38,7 @@ namespace HeadHunter.Tests
             oss.PutObject("1001", "{\"id\":1001}");
             var uri = oss.GetUri("resumes/youben/1001.json");
             Assert.Equal("{\"id\":1001}", File.ReadAllText(uri.LocalPath));
-            var query = System.Web.HttpUtility.ParseQueryString(uri.Query);
+            var query = uri.Query.TrimStart('?').Split('&').Select(p => p.Split('=')).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1]));
             var expires = DateTimeOffset.FromUnixTimeSeconds(long.Parse(query["Expires"]));
             Assert.InRange((expires - DateTimeOffset.UtcNow).TotalMinutes, 59, 61);
             Assert.Equal("test-id", query["OSSAccessKeyId"]);

@@ -28,6 +28,7 @@ namespace HeadHunter.Tests
                     new { id = 9, companyId = 9, name = "宁波海岸物流有限公司", type = 1, legalPersonName = "郑凯", regCapital = "1000万人民币", estiblishTime = 1262275200000L, regStatus = "在业", creditCode = "91330200MA29D6E5F4" },
                 }
             }), Encoding.UTF8);
+            var dbgUrl = ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"]; if (dbgUrl == null || !dbgUrl.StartsWith("http")) throw new Exception("DBG url=[" + dbgUrl + "] count=" + ConfigurationManager.AppSettings.Count + " keys=" + string.Join(",", ConfigurationManager.AppSettings.AllKeys));
             api = new ApiServer(ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"] + "/", data);
             api.Start();
         }

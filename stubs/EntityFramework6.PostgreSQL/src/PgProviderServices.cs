@@ -7,6 +7,7 @@ namespace EntityFramework6.PostgreSQL
     using System.Data.Common;
     using System.Data.Entity.Core.Common;
     using System.Data.Entity.Core.Common.CommandTrees;
+    using System.Data.Entity.Infrastructure;
     using System.Data.Entity.Infrastructure.DependencyResolution;
     using Npgsql;
 
@@ -19,6 +20,12 @@ namespace EntityFramework6.PostgreSQL
         PgProviderServices()
         {
             AddDependencyResolver(new SingletonDependencyResolver<DbProviderFactory>(NpgsqlFactory.Instance, ProviderInvariantName));
+            AddDependencyResolver(new SingletonDependencyResolver<IProviderInvariantName>(new InvariantName(), NpgsqlFactory.Instance));
+        }
+
+        class InvariantName : IProviderInvariantName
+        {
+            public string Name { get { return ProviderInvariantName; } }
         }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
