@@ -16,7 +16,6 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Web;
 
 namespace IdentityCardSite
 {
@@ -24,6 +23,7 @@ namespace IdentityCardSite
     {
         public const decimal Price = 5M;
         static readonly Encoding Gbk = Encoding.GetEncoding("GBK");
+        static readonly Encoding Latin1 = Encoding.GetEncoding("ISO-8859-1");
 
         class Account { public string Password; public decimal Balance; public int Checks; }
         class Session { public string Captcha; public string Account; }
@@ -109,15 +109,15 @@ namespace IdentityCardSite
                     break;
                 case "/welcome.do":
                     if (account == null) { Redirect(context, site + "/login.jsp"); break; }
-                    Html(context, "<p>欢迎您，" + HttpUtility.HtmlEncode(session.Account) + "</p>");
+                    Html(context, "<p>欢迎您，" + Text(session.Account) + "</p>");
                     break;
                 case "/balance.do":
                     if (account == null) { Redirect(context, site + "/login.jsp"); break; }
                     Html(context, "<table><tr><td>账户余额</td></tr></table>"
-                        + "<table><tr><td>用户名</td><td>" + HttpUtility.HtmlEncode(session.Account) + "</td></tr></table>"
+                        + "<table><tr><td>用户名</td><td>" + Text(session.Account) + "</td></tr></table>"
                         + "<table><tr><td>每次核查收费(元)</td><td>" + Price.ToString("0.00") + "</td></tr></table>"
                         + "<table><tr><td>已核查次数</td><td>" + account.Checks + "</td></tr></table>"
-                        + "<table><tr><th>账户</th><th>余额(元)</th></tr><tr><td>" + HttpUtility.HtmlEncode(session.Account) + "</td><td>" + account.Balance.ToString("0.00") + "</td></tr></table>");
+                        + "<table><tr><th>账户</th><th>余额(元)</th></tr><tr><td>" + Text(session.Account) + "</td><td>" + account.Balance.ToString("0.00") + "</td></tr></table>");
                     break;
                 case "/check.do":
                     if (account == null) { Redirect(context, site + "/login.jsp"); break; }
@@ -136,7 +136,7 @@ namespace IdentityCardSite
                     var photo = known && onRecord == name ? "<img src=\"" + site + "/photo.do?pid=" + number + "\"/>" : "";
                     Html(context, "<table><tr><td><table><tr><td>核查结果</td></tr></table>"
                         + "<table><tr><th>姓名</th><th>身份证号</th><th>核查结果</th><th>照片</th></tr>"
-                        + "<tr><td>" + HttpUtility.HtmlEncode(name) + "</td><td>" + HttpUtility.HtmlEncode(number) + "</td><td>" + result + "</td><td>" + photo + "</td></tr></table>"
+                        + "<tr><td>" + Text(name) + "</td><td>" + Text(number) + "</td><td>" + result + "</td><td>" + photo + "</td></tr></table>"
                         + "</td></tr></table>");
                     break;
                 case "/photo.do":
@@ -152,12 +152,27 @@ namespace IdentityCardSite
 
         static Dictionary<string, string> Form(HttpListenerRequest request)
         {
+            // GBK's trail bytes never take the values of '&' or '=', so the body splits as bytes (held one to a char).
             var body = "";
             if (request.HasEntityBody)
-                using (var reader = new StreamReader(request.InputStream, Gbk))
-                    body = reader.ReadToEnd();
+                using (var ms = new MemoryStream())
+                {
+                    request.InputStream.CopyTo(ms);
+                    body = Latin1.GetString(ms.ToArray());
+                }
             return body.Split('&').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p.Length == 2)
-                .GroupBy(p => p[0]).ToDictionary(g => g.Key, g => HttpUtility.UrlDecode(g.First()[1], Gbk));
+                .GroupBy(p => p[0]).ToDictionary(g => g.Key, g => Decode(g.First()[1]));
+        }
+
+        static string Decode(string value)
+        {
+            var bytes = Latin1.GetBytes(value);
+            return Gbk.GetString(WebUtility.UrlDecodeToBytes(bytes, 0, bytes.Length));
+        }
+
+        static string Text(string value)
+        {
+            return value.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
         }
 
         static string Value(Dictionary<string, string> form, string name)

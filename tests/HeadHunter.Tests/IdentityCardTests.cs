@@ -1,15 +1,38 @@
 using System;
 using System.Configuration;
+using System.Runtime.CompilerServices;
 using System.Drawing;
 using System.IO;
 using System.Text;
 using IdentityCardQuery;
 using IdentityCardSite;
+using TianyanchaApi;
 using Xunit;
 
 namespace HeadHunter.Tests
 {
+    /// <summary>
+    /// The tests of the parts that reach an outside service through a setting. Under Mono, in the test runner's
+    /// AppDomain, the first use of System.Web swaps the configuration system for one that no longer sees App.config,
+    /// so the settings are read, and those parts' classes set up, before these tests run anything.
+    /// </summary>
+    [CollectionDefinition(Name)]
+    public class OutsideServices : ICollectionFixture<OutsideServices>
+    {
+        public const string Name = "Outside services";
+        public static readonly string IdentityCardBaseUrl = ConfigurationManager.AppSettings["IdentityCardQuery.BaseUrl"];
+        public static readonly string TianyanchaBaseUrl = ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"];
+        public static readonly string TianyanchaToken = ConfigurationManager.AppSettings["TianyanchaApi.Token"];
+
+        public OutsideServices()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(IdentityCardAgent).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(TianyanchaApiHelper).TypeHandle);
+        }
+    }
+
     /// <summary>IdentityCardAgent against the site stand-in (stubs/IdentityCardSite), started here on IdentityCardQuery.BaseUrl.</summary>
+    [Collection(OutsideServices.Name)]
     public class IdentityCardTests : IDisposable
     {
         readonly string data = Path.GetTempFileName();
@@ -19,7 +42,7 @@ namespace HeadHunter.Tests
         public IdentityCardTests()
         {
             File.WriteAllText(data, "account\tdemo\tpw1\t10\nperson\t110101199003077777\t王小明\n", Encoding.UTF8);
-            site = new SiteServer(ConfigurationManager.AppSettings["IdentityCardQuery.BaseUrl"] + "/", data);
+            site = new SiteServer(OutsideServices.IdentityCardBaseUrl + "/", data);
             site.CaptchaIssued += (session, code) => lastCaptcha = code;
             site.Start();
         }

@@ -14,9 +14,9 @@ namespace HeadHunter.Tests
 
         static Bitmap Draw(string text, Color color)
         {
-            var bmp = new Bitmap(260, 40);
+            var bmp = new Bitmap(320, 44);
             using (var g = Graphics.FromImage(bmp))
-            using (var font = new Font(FontFamily.GenericSansSerif, 14))
+            using (var font = new Font(FontFamily.GenericSansSerif, 18))
             using (var brush = new SolidBrush(color))
             {
                 g.Clear(Color.White);

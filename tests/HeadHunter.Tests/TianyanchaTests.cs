@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Text;
 using Newtonsoft.Json;
@@ -17,10 +16,9 @@ namespace HeadHunter.Tests
 
         public TianyanchaApiFixture()
         {
-            DbgCfg.Check("fixture");
             File.WriteAllText(data, JsonConvert.SerializeObject(new
             {
-                tokens = new[] { ConfigurationManager.AppSettings["TianyanchaApi.Token"] },
+                tokens = new[] { OutsideServices.TianyanchaToken },
                 companies = new object[]
                 {
                     new { id = 7, companyId = 7, name = "杭州青禾网络有限公司", type = 1, legalPersonName = "周敏", regCapital = "200万人民币", estiblishTime = 1420041600000L, regStatus = "存续", creditCode = "91330100MA27X1Y2Z3" },
@@ -28,8 +26,7 @@ namespace HeadHunter.Tests
                     new { id = 9, companyId = 9, name = "宁波海岸物流有限公司", type = 1, legalPersonName = "郑凯", regCapital = "1000万人民币", estiblishTime = 1262275200000L, regStatus = "在业", creditCode = "91330200MA29D6E5F4" },
                 }
             }), Encoding.UTF8);
-            var dbgUrl = ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"]; if (dbgUrl == null || !dbgUrl.StartsWith("http")) throw new Exception("DBG url=[" + dbgUrl + "] count=" + ConfigurationManager.AppSettings.Count + " keys=" + string.Join(",", ConfigurationManager.AppSettings.AllKeys));
-            api = new ApiServer(ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"] + "/", data);
+            api = new ApiServer(OutsideServices.TianyanchaBaseUrl + "/", data);
             api.Start();
         }
 
@@ -41,10 +38,9 @@ namespace HeadHunter.Tests
     }
 
     /// <summary>TianyanchaApiHelper against the API stand-in.</summary>
+    [Collection(OutsideServices.Name)]
     public class TianyanchaTests : IClassFixture<TianyanchaApiFixture>
     {
-        static readonly string BaseUrl = ConfigurationManager.AppSettings["TianyanchaApi.BaseUrl"];
-
         [Fact]
         public void SearchFindsCompaniesByPartOfTheirName()
         {
@@ -74,7 +70,7 @@ namespace HeadHunter.Tests
         [Fact]
         public void AWrongTokenGetsNoData()
         {
-            var body = TianyanchaApiHelper.HttpGet(BaseUrl + "/services/v3/newopen/baseinfo.json", "name=" + Uri.EscapeDataString("宁波海岸物流有限公司"), "not-a-token");
+            var body = TianyanchaApiHelper.HttpGet(OutsideServices.TianyanchaBaseUrl + "/services/v3/newopen/baseinfo.json", "name=" + Uri.EscapeDataString("宁波海岸物流有限公司"), "not-a-token");
             var response = JsonConvert.DeserializeObject<TianyanchaApiHelper.BaseInfoResponse>(body);
             Assert.NotEqual(0, response.error_code);
             Assert.Null(response.result);

@@ -384,7 +384,8 @@ namespace EntityFramework6.PostgreSQL
 
         List<string> SortKeys(IList<DbSortClause> keys, Dictionary<string, Sql> env)
         {
-            return keys.Select(k => Key(S(k.Expression, env)) + (k.Ascending ? " ASC" : " DESC")).ToList();
+            // Nulls sort as the smallest values, as on the SQL Server the model was made for.
+            return keys.Select(k => Key(S(k.Expression, env)) + (k.Ascending ? " ASC NULLS FIRST" : " DESC NULLS LAST")).ToList();
         }
 
         // ---- scalar expressions ----
