@@ -18,6 +18,7 @@ namespace IdentityCardQuery {
             int n;
             while ((n = stream.Read(bytes, 0, bytes.Length)) > 0)
                 ms.Write(bytes, 0, n);
+            stream.Close(); // as Content does: an unclosed response holds one of the two connections that a host gets
 
             var r = ms.ToArray();
             ms.Close();
