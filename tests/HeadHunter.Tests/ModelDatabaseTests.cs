@@ -153,15 +153,15 @@ namespace HeadHunter.Tests
             using (var ctx = new HeadHunterEntities())
             {
                 var stored = NewResume(ctx, name, r => { r.GenderId = "1"; r.YearsExperience = 8; r.AnnualSalary = 30; });
-                ctx.ResumeExperiences.Add(new ResumeExperience { ResumeId = stored.ResumeId, Company = "甲公司", JobTitle = "经理", DateFrom = from, IsCurrent = true });
-                ctx.ResumeExperiences.Add(new ResumeExperience { ResumeId = stored.ResumeId, Company = "乙公司", JobTitle = "主管", DateFrom = from.AddYears(-3), DateTo = from, IsCurrent = false });
-                ctx.ResumeEducations.Add(new ResumeEducation { ResumeId = stored.ResumeId, Institution = "北大", StudyField = "数学", DateFrom = from.AddYears(-8), DateTo = from.AddYears(-4) });
+                ctx.ResumeExperiences.Add(new ResumeExperience { ResumeId = stored.ResumeId, Company = "甲公司" + Run, JobTitle = "经理", DateFrom = from, IsCurrent = true });
+                ctx.ResumeExperiences.Add(new ResumeExperience { ResumeId = stored.ResumeId, Company = "乙公司" + Run, JobTitle = "主管", DateFrom = from.AddYears(-3), DateTo = from, IsCurrent = false });
+                ctx.ResumeEducations.Add(new ResumeEducation { ResumeId = stored.ResumeId, Institution = "北大" + Run, StudyField = "数学", DateFrom = from.AddYears(-8), DateTo = from.AddYears(-4) });
                 ctx.SaveChanges();
 
                 var probe = new Resume { Name = name, GenderId = "1", YearsExperience = 8, AnnualSalary = 30 };
-                probe.Experiences.Add(new ResumeExperience { Company = "甲公司", JobTitle = "经理", DateFrom = from, DateTo = new DateTime(2030, 1, 1), IsCurrent = true });
-                probe.Experiences.Add(new ResumeExperience { Company = "乙公司", JobTitle = "主管", DateFrom = from.AddYears(-3), DateTo = from, IsCurrent = false });
-                probe.Educations.Add(new ResumeEducation { Institution = "北大", StudyField = "数学", DateFrom = from.AddYears(-8), DateTo = from.AddYears(-4) });
+                probe.Experiences.Add(new ResumeExperience { Company = "甲公司" + Run, JobTitle = "经理", DateFrom = from, DateTo = new DateTime(2030, 1, 1), IsCurrent = true });
+                probe.Experiences.Add(new ResumeExperience { Company = "乙公司" + Run, JobTitle = "主管", DateFrom = from.AddYears(-3), DateTo = from, IsCurrent = false });
+                probe.Educations.Add(new ResumeEducation { Institution = "北大" + Run, StudyField = "数学", DateFrom = from.AddYears(-8), DateTo = from.AddYears(-4) });
 
                 Assert.Equal(new[] { stored.ResumeId }, probe.CheckRepeat_BaseInfo(ctx.Resumes));
                 Assert.Equal(new[] { stored.ResumeId }, probe.CheckRepeat_Experience(ctx.ResumeExperiences));
