@@ -242,7 +242,7 @@ namespace HeadHunter.Tests
                 ctx.SaveChanges();
                 NewTemplate(ctx, 1001, 0, 0, 0, 0, applicant.StaffId, approver.StaffId);
 
-                var (ok, message, detailId, detail) = Workflow.CreateWorkflow(ctx, expend, expend.Id, 1001, new Dictionary<int, decimal>(), 5, 0, false, 800m, applicant.StaffId, applicant.StaffId, false, 0m);
+                var (ok, message, detailId, _) = Workflow.CreateWorkflow(ctx, expend, expend.Id, 1001, new Dictionary<int, decimal>(), 5, 0, false, 800m, applicant.StaffId, applicant.StaffId, false, 0m);
 
                 Assert.True(ok, message);
                 using (var check = new HeadHunterEntities())
