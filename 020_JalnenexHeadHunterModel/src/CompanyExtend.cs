@@ -13,7 +13,7 @@ namespace Jalnenex.HeadHunter.Model
         /// <returns></returns>
         public static IQueryable<Company> EffectiveCompany(this IQueryable<Company> cp)
         {
-            // Only companies whose Status equals StatusEnum.Normal count; this is still an
+            // Only companies whose Status equals CompanyStatusEnum.Enable count; this is still an
             // IQueryable, so the filter runs in the database query.
             return cp.Where(s => s.Status == (int)Domain.CompanyStatusEnum.Enable);
         }

@@ -637,7 +637,7 @@ namespace Jalnenex.HeadHunter.Model
         public virtual ResumeEditLog ResumeEditLog { get; set; }
 
         /// <summary>
-        /// 简历重要信息层级，取值同 ResumeContributionType
+        /// 简历重要信息层级，取值同 ResumeContributionType；行业、学位在其中没有，接续其编号
         /// </summary>
         public enum ResumeImportantLayerEnum
         {

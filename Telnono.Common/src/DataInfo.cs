@@ -17,10 +17,5 @@ namespace Telnono.Common
         public string ParentCode { get; private set; }
 
         public string Name { get; private set; }
-
-        public override string ToString()
-        {
-            return string.Format("{0}({1})", Name, Code);
-        }
     }
 }

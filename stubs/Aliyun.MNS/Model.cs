@@ -1,13 +1,11 @@
 // Stand-in for the Aliyun MNS SDK's Aliyun.MNS.Model types that HeadHunter.FrameWork.AluyunMNS
 // and its callers read.
-using System;
 using System.Collections.Generic;
 
 namespace Aliyun.MNS.Model
 {
     public class Message
     {
-        public string Id { get; set; }
         public string Body { get; set; }
         public string ReceiptHandle { get; set; }
     }
@@ -30,10 +28,5 @@ namespace Aliyun.MNS.Model
     public class GetQueueAttributesResponse
     {
         public QueueAttributes Attributes { get; set; }
-    }
-
-    public class MessageNotExistException : Exception
-    {
-        public MessageNotExistException(string message) : base(message) { }
     }
 }

@@ -31,13 +31,13 @@ namespace Aliyun.MNS
         }
 
         /// <summary>
-        /// Throws MessageNotExistException when no message is visible.
+        /// Throws InvalidOperationException when no message is visible.
         /// </summary>
         public ReceiveMessageResponse ReceiveMessage()
         {
             var message = Receive(1).FirstOrDefault();
             if (message == null)
-                throw new MessageNotExistException("Message not exist.");
+                throw new InvalidOperationException("No message is visible in the queue.");
             return new ReceiveMessageResponse { Message = message };
         }
 
@@ -81,7 +81,6 @@ namespace Aliyun.MNS
                 }
                 result.Add(new Message
                 {
-                    Id = id,
                     ReceiptHandle = handle,
                     Body = File.ReadAllText(Path.Combine(dir, handle + ".msg"), Encoding.UTF8)
                 });

@@ -48,9 +48,6 @@ namespace Aliyun.OSS.Common
     {
         public OssException(string errorCode, string key) : base(errorCode + ": " + key)
         {
-            ErrorCode = errorCode;
         }
-
-        public string ErrorCode { get; private set; }
     }
 }

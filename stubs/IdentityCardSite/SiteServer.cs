@@ -107,10 +107,6 @@ namespace IdentityCardSite
                     session.Account = ok ? Value(form, "username") : null;
                     Redirect(context, site + (ok ? "/welcome.do" : "/login.jsp"));
                     break;
-                case "/welcome.do":
-                    if (account == null) { Redirect(context, site + "/login.jsp"); break; }
-                    Html(context, "<p>欢迎您，" + Text(session.Account) + "</p>");
-                    break;
                 case "/balance.do":
                     if (account == null) { Redirect(context, site + "/login.jsp"); break; }
                     Html(context, "<table><tr><td>账户余额</td></tr></table>"

@@ -2,7 +2,7 @@
 // Every request is a POST with a JSON body. The server keeps each one (Received; GET /received lists them) and
 // what it added, in memory.
 //   POST /u8cloud/xsapi/voucher/<kind>: a voucher, the body {data: {...}} (U8RequestParameterData) or the fields alone.
-//       billno, billtype, billdate and bxcorp are required, and a billno seen before is refused. Answers
+//       billno, billtype, billdate and bxcorp are required. Answers
 //       {status: "successful", errormsg: "", data: {billno, Vouchers: [{corpno, voucherno}]}}, one voucher for bxcorp
 //       and one for each other company in wtfgsdetails (wtfcorp), or {status: "failed", errormsg}.
 //   POST any other path: an archive post, told apart by its body. A path whose last part ends in "query" reads, one
@@ -17,7 +17,7 @@
 //       Queries filter by the fields they carry: code/name/id (departments), custcode/custname (customers),
 //       psncode/psnname/corpcode (staff), doccode/docname/pk_defdoclist (custom records), bankacc.account/accountname;
 //       they answer data: {allcount, retcount, datas} (bank accounts: data: [...]); a page_size above 0 caps retcount.
-//       A code added twice is refused. Archive replies: status "success", or "fail" with errorcode and errormsg.
+//       Archive replies: status "success", or "fail" with errorcode and errormsg.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,7 +38,6 @@ namespace U8ApiServer
         readonly object sync = new object();
         readonly List<JObject> received = new List<JObject>();
         readonly Dictionary<string, List<JObject>> archives = new Dictionary<string, List<JObject>>();
-        readonly HashSet<string> billnos = new HashSet<string>();
         int sequence;
 
         public ApiServer(string prefix)
@@ -108,8 +107,6 @@ namespace U8ApiServer
             if (missing != null)
                 return new JObject { ["status"] = "failed", ["errormsg"] = missing + " 不能为空" };
             var billno = (string)data["billno"];
-            if (!billnos.Add(billno))
-                return new JObject { ["status"] = "failed", ["errormsg"] = "单据 " + billno + " 已生成凭证" };
             var corps = new List<string> { (string)data["bxcorp"] };
             foreach (var detail in (data["wtfgsdetails"] as JArray ?? new JArray()).OfType<JObject>())
             {
@@ -137,7 +134,7 @@ namespace U8ApiServer
             if (body["bankacc"] is JObject account)
                 return query
                     ? new JObject { ["status"] = "success", ["data"] = new JArray(Find("bankacc", account, "account", "account", "accountname", "accountname")) }
-                    : Add("bankacc", account, "account", "pk_bankaccbas", "account", "accountname", r => r);
+                    : Add("bankacc", account, "pk_bankaccbas", "account", "accountname", r => r);
             if (body["deptdoc"] is JArray depts)
             {
                 var added = new JArray();
@@ -146,23 +143,23 @@ namespace U8ApiServer
                     var copy = (JObject)dept.DeepClone();
                     copy["isuseretail"] = (bool?)dept["isuseretail"] == true ? 1 : 0;
                     copy["canceled"] = "N";
-                    var one = Add("dept", copy, "deptcode", "pk_deptdoc", "deptcode", "deptname", r => r);
+                    var one = Add("dept", copy, "pk_deptdoc", "deptcode", "deptname", r => r);
                     if ((string)one["status"] != "success") return one;
                     added.Add(one["data"]);
                 }
                 return new JObject { ["status"] = "success", ["data"] = added };
             }
             if (body["defdoc"] is JObject defdoc)
-                return Add("defdoc", defdoc, "doccode", "pk_defdoc", "doccode", "docname", r => new JArray(r));
+                return Add("defdoc", defdoc, "pk_defdoc", "doccode", "docname", r => new JArray(r));
             if (body["cbdocvo"] is JObject customer)
             {
-                var answer = Add("cust", customer, "parentvo.custcode", "parentvo.pk_cubasdoc", "parentvo.custcode", "parentvo.custname", r => new JArray(r));
+                var answer = Add("cust", customer, "parentvo.pk_cubasdoc", "parentvo.custcode", "parentvo.custname", r => new JArray(r));
                 if ((string)answer["status"] != "success")
                     answer["errormsg"] = new JArray(new JObject { ["errormsg"] = answer["errormsg"] });
                 return answer;
             }
             if (body["psn"] is JObject psn)
-                return Add("psn", psn, "parentvo.psnmanvo.psncode", "parentvo.psnbasvo.pk_psnbasdoc", "parentvo.psnmanvo.psncode", "parentvo.psnbasvo.psnname",
+                return Add("psn", psn, "parentvo.psnbasvo.pk_psnbasdoc", "parentvo.psnmanvo.psncode", "parentvo.psnbasvo.psnname",
                     r => new JArray(new JObject { ["allcount"] = 1, ["retcount"] = 1, ["parentvo"] = r["parentvo"] }));
             if (body["custbasvo"] is JArray assigns)
                 return Assign(assigns);
@@ -194,15 +191,12 @@ namespace U8ApiServer
             return Fail("无法识别的档案查询");
         }
 
-        JObject Add(string kind, JObject record, string codePath, string keyPath, string required1, string required2, Func<JObject, JToken> data)
+        JObject Add(string kind, JObject record, string keyPath, string required1, string required2, Func<JObject, JToken> data)
         {
             var missing = Missing(record, required1, required2);
             if (missing != null)
                 return Fail(missing + " 不能为空");
             var list = Archives(kind);
-            var code = (string)record.SelectToken(codePath);
-            if (list.Any(r => (string)r.SelectToken(codePath) == code))
-                return Fail("编码 " + code + " 已存在");
             var copy = (JObject)record.DeepClone();
             var key = (JValue)copy.SelectToken(keyPath);
             if (key == null)

@@ -70,8 +70,8 @@ namespace HeadHunter.Tests
             ask.AddQuestionLike("tq1");
             ask.CancelQuestionLike("tq1");
             var stored = ask.GetQuestion("tq1");
-            Assert.Equal(new object[] { "Salary of a CTO", "Salary of a CTO", 2, 9, 1, 8, "Beta", 4, "c" },
-                new object[] { stored.Title, stored.TitleStr, stored.Status, stored.PV, stored.AcceptStatus, stored.CompanyId, stored.CompanyName, stored.LikeCount, stored.Content == string.Empty ? "c" : "?" });
+            Assert.Equal(new object[] { "Salary of a CTO", "Salary of a CTO", 2, 9, 1, 8, "Beta", 4, "" },
+                new object[] { stored.Title, stored.TitleStr, stored.Status, stored.PV, stored.AcceptStatus, stored.CompanyId, stored.CompanyName, stored.LikeCount, stored.Content });
 
             ask.AddQuestion(Question("tq2", "q", 0));
             ask.AddAnswer(Answer("ta1", "tq2", 1, 0));

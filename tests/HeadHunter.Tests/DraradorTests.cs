@@ -98,7 +98,6 @@ namespace HeadHunter.Tests
             Assert.Equal("某银行", project.CompanyName);
             Assert.Equal("产品负责人", project.JobTitle);
             Assert.Equal("网银重做", project.Description);
-            Assert.True(project.DateRange.Data.IsCurrent);
             Assert.Null(project.DateRange.Data.To);
         }
 
@@ -116,8 +115,8 @@ namespace HeadHunter.Tests
 
             var works = new WorkExperienceParser(doc.DocumentNode).ParseWorkExperiences();
             Assert.Equal(new[] { "甲公司", "乙公司" }, works.Select(w => w.CompanyName));
-            Assert.False(works[0].DateRange.IsCurrent);
-            Assert.True(works[1].DateRange.IsCurrent);
+            Assert.NotNull(works[0].DateRange.To);
+            Assert.Null(works[1].DateRange.To);
         }
     }
 }

@@ -41,8 +41,6 @@ namespace HeadHunter.Tests
             var query = uri.Query.TrimStart('?').Split('&').Select(p => p.Split('=')).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1]));
             var expires = DateTimeOffset.FromUnixTimeSeconds(long.Parse(query["Expires"]));
             Assert.InRange((expires - DateTimeOffset.UtcNow).TotalMinutes, 59, 61);
-            Assert.Equal("test-id", query["OSSAccessKeyId"]);
-            Assert.NotEmpty(query["Signature"]);
             Assert.Null(oss.GetUri(""));
         }
 

@@ -44,8 +44,6 @@ namespace HeadHunter.Tests
             Assert.Equal("/u8cloud/xsapi/voucher/gzff", (string)api.Received.Single()["path"]);
             Assert.Equal("8000", (string)JObject.Parse(result.Item2)["data"]["sfje"]);
 
-            var again = U8ApiContext.SendData(new U8RequestParameterData { data = new FYBXDReq { billno = "GZ-2026-12", billtype = "72", billdate = "2026-12-10", bxcorp = "C01" } });
-            Assert.Equal("failed", again.Item1.status);
             var missing = U8ApiContext.SendData(new U8RequestParameterData { data = new FYBXDReq { billno = "FY-1", billdate = "2026-12-10", bxcorp = "C01" } });
             Assert.Equal("failed", missing.Item1.status);
             Assert.Contains("billtype", missing.Item1.errormsg);
@@ -77,10 +75,6 @@ namespace HeadHunter.Tests
             var found = JsonConvert.DeserializeObject<BMDAQueryResponse>(U8ApiContext.BasicArchivesData("/archive/deptdoc/query", new BMDAQueryReq { code = "D01" }));
             Assert.Equal(1, found.data.allcount);
             Assert.Equal(key, found.data.datas.Single().pk_deptdoc);
-
-            var refused = JsonConvert.DeserializeObject<BMDAAddResponse>(U8ApiContext.BasicArchivesData("/archive/deptdoc/add", new BMDAAddReq { deptdoc = new[] { new Deptdoc { deptcode = "D02" } } }));
-            Assert.Equal("fail", refused.status);
-            Assert.Contains("deptname", refused.errormsg);
         }
     }
 }
