@@ -1,5 +1,5 @@
 // Stands in for an EF6 PostgreSQL provider: turns the EF6 command trees (query, insert, update,
-// delete, function call) into PostgreSQL text, with the tree's parameters as Npgsql parameters.
+// delete, function call) into PostgreSQL text, with the tree's parameters and constants as Npgsql parameters.
 // Identifiers are written quoted, as the SSDL names them. Each relational node either adds its
 // clause to the SELECT being built or, where SQL's clause order forbids that, closes it as a
 // subquery "(SELECT ... AS "c0", ...) AS tN" and goes on over that.
@@ -13,7 +13,6 @@ namespace EntityFramework6.PostgreSQL
     using System.Globalization;
     using System.Linq;
     using System.Text;
-    using System.Text.RegularExpressions;
     using Npgsql;
     using NpgsqlTypes;
 
@@ -114,7 +113,6 @@ namespace EntityFramework6.PostgreSQL
         };
 
         readonly NpgsqlParameterCollection parameters;
-        bool constantsAsParameters;
         int aliases;
 
         public PgSqlGenerator(NpgsqlParameterCollection parameters)
@@ -133,7 +131,6 @@ namespace EntityFramework6.PostgreSQL
                     return Render(Rel(q.Query, none));
                 case DbInsertCommandTree i:
                 {
-                    constantsAsParameters = true;
                     var env = Target(i.Target, out var table);
                     var sets = i.SetClauses.Cast<DbSetClause>().ToList();
                     return "INSERT INTO " + table + (sets.Count == 0 ? " DEFAULT VALUES"
@@ -142,7 +139,6 @@ namespace EntityFramework6.PostgreSQL
                 }
                 case DbUpdateCommandTree u:
                 {
-                    constantsAsParameters = true;
                     var env = Target(u.Target, out var table);
                     var sets = u.SetClauses.Cast<DbSetClause>().Select(s => S(s.Property, env) + " = " + S(s.Value, env)).ToList();
                     if (sets.Count == 0)
@@ -155,7 +151,6 @@ namespace EntityFramework6.PostgreSQL
                 }
                 case DbDeleteCommandTree d:
                 {
-                    constantsAsParameters = true;
                     var env = Target(d.Target, out var table);
                     return "DELETE FROM " + table + " WHERE " + S(d.Predicate, env);
                 }
@@ -366,7 +361,7 @@ namespace EntityFramework6.PostgreSQL
             if (s.Where.Count > 0)
                 sb.Append(" WHERE ").Append(string.Join(" AND ", s.Where));
             if (s.GroupBy != null && s.GroupBy.Count > 0)
-                sb.Append(" GROUP BY ").Append(string.Join(", ", s.GroupBy.Select(Key)));
+                sb.Append(" GROUP BY ").Append(string.Join(", ", s.GroupBy));
             if (s.OrderBy != null && s.OrderBy.Count > 0)
                 sb.Append(" ORDER BY ").Append(string.Join(", ", s.OrderBy));
             if (s.Limit != null)
@@ -376,16 +371,10 @@ namespace EntityFramework6.PostgreSQL
             return sb.ToString();
         }
 
-        // A bare integer in GROUP BY or ORDER BY would be read as a column position.
-        static string Key(string text)
-        {
-            return Regex.IsMatch(text, @"^\(?-?\d+\)?$") ? "CAST(" + text + " AS int4)" : text;
-        }
-
         List<string> SortKeys(IList<DbSortClause> keys, Dictionary<string, Sql> env)
         {
             // Nulls sort as the smallest values, as on the SQL Server the model was made for.
-            return keys.Select(k => Key(S(k.Expression, env)) + (k.Ascending ? " ASC NULLS FIRST" : " DESC NULLS LAST")).ToList();
+            return keys.Select(k => S(k.Expression, env) + (k.Ascending ? " ASC NULLS FIRST" : " DESC NULLS LAST")).ToList();
         }
 
         // ---- scalar expressions ----
@@ -423,7 +412,7 @@ namespace EntityFramework6.PostgreSQL
                         return col.Text;
                     throw new NotSupportedException("PostgreSQL provider stand-in: a row where one value is wanted");
                 case DbConstantExpression c:
-                    return constantsAsParameters ? Parameter(c) : Literal(c.Value, c.ResultType);
+                    return Parameter(c);
                 case DbNullExpression n:
                     return "CAST(NULL AS " + PgType(n.ResultType) + ")";
                 case DbParameterReferenceExpression p:
@@ -635,35 +624,6 @@ namespace EntityFramework6.PostgreSQL
                 case PrimitiveTypeKind.Binary: return NpgsqlDbType.Bytea;
                 default: return NpgsqlDbType.Text;
             }
-        }
-
-        static string Literal(object value, TypeUsage type)
-        {
-            var inv = CultureInfo.InvariantCulture;
-            switch (value)
-            {
-                case string s:
-                    return "'" + s.Replace("'", "''") + "'";
-                case bool b:
-                    return b ? "TRUE" : "FALSE";
-                case int i:
-                    return i < 0 ? "(" + i.ToString(inv) + ")" : i.ToString(inv);
-                case DateTime d:
-                    return "CAST('" + d.ToString("yyyy-MM-dd HH:mm:ss.ffffff", inv) + "' AS " + PgType(type) + ")";
-                case DateTimeOffset o:
-                    return "CAST('" + o.ToString("yyyy-MM-dd HH:mm:ss.ffffffzzz", inv) + "' AS timestamptz)";
-                case TimeSpan t:
-                    return "CAST('" + (t.Ticks / 10).ToString(inv) + " microseconds' AS interval)";
-                case Guid g:
-                    return "CAST('" + g.ToString() + "' AS uuid)";
-                case byte[] bytes:
-                    return "CAST('\\x" + BitConverter.ToString(bytes).Replace("-", "") + "' AS bytea)";
-                case double x:
-                    return "CAST('" + x.ToString("R", inv) + "' AS float8)";
-                case float x:
-                    return "CAST('" + x.ToString("R", inv) + "' AS float4)";
-            }
-            return "CAST(" + Convert.ToString(value, inv) + " AS " + PgType(type) + ")";
         }
     }
 }
