@@ -39,25 +39,25 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// AssociateBachelor all give "2". Every degree that can reach ConvertEducationLevelId or
         /// ConvertEducations must be a key here, or the indexer throws KeyNotFoundException.
         /// </summary>
-        static readonly Dictionary<global::Telnono.Model.Degree, string> DegreeDict = new Dictionary<global::Telnono.Model.Degree, string>();
+        static readonly Dictionary<Telnono.Model.Degree, string> DegreeDict = new Dictionary<Telnono.Model.Degree, string>();
         static readonly Dictionary<string, string> OccupationDict = new Dictionary<string, string>();
         static readonly Dictionary<string, string> IndustryDict = new Dictionary<string, string>();
         static readonly Dictionary<string, string> LocationDict = new Dictionary<string, string>();
         static readonly Dictionary<LanguageCategory, string> LanguageDict = new Dictionary<LanguageCategory, string>();
-        static readonly Dictionary<global::Telnono.Model.Gender, string> GenderDict = new Dictionary<global::Telnono.Model.Gender, string>();
-        static readonly Dictionary<global::Telnono.Model.LanguageLevel, string> LanguageProficiencyDict = new Dictionary<global::Telnono.Model.LanguageLevel, string>();
+        static readonly Dictionary<Telnono.Model.Gender, string> GenderDict = new Dictionary<Telnono.Model.Gender, string>();
+        static readonly Dictionary<Telnono.Model.LanguageLevel, string> LanguageProficiencyDict = new Dictionary<Telnono.Model.LanguageLevel, string>();
         /// <summary>
         /// The parser lives as long as the converter, and each LoadResume call reloads it. IsValid
         /// always reports the parser's most recent load.
         /// </summary>
         readonly HtmlResumeParser parser = new HtmlResumeParser();
-        static readonly Dictionary<global::Telnono.Model.Degree, string> MBADict = new Dictionary<global::Telnono.Model.Degree, string>();
-        static readonly Dictionary<global::Telnono.Model.Daogang, string> WorkStatusDict = new Dictionary<global::Telnono.Model.Daogang, string>();
+        static readonly Dictionary<Telnono.Model.Degree, string> MBADict = new Dictionary<Telnono.Model.Degree, string>();
+        static readonly Dictionary<Telnono.Model.Daogang, string> WorkStatusDict = new Dictionary<Telnono.Model.Daogang, string>();
         /// <summary>
         /// This is set only when a load is valid. After an invalid load it still holds the
         /// previously loaded resume, or null if nothing valid was ever loaded.
         /// </summary>
-        global::Telnono.Model.Resume sourceResume;
+        Telnono.Model.Resume sourceResume;
 
         /// <summary>
         /// Dictionary.Add throws ArgumentException on a repeated key. A duplicate key added in this
@@ -101,21 +101,21 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             DesiredSalaryDict.Add("0000000000", new SalaryRange { From = 0, To = 0 });
 
             // 学位对照
-            DegreeDict.Add(global::Telnono.Model.Degree.Master, "3");
-            DegreeDict.Add(global::Telnono.Model.Degree.FastCollege, "7");
-            DegreeDict.Add(global::Telnono.Model.Degree.UnderGraduate, "1");
-            DegreeDict.Add(global::Telnono.Model.Degree.AssociateBachelor, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.Doctor, "5");
-            DegreeDict.Add(global::Telnono.Model.Degree.Bachelor, "4");
-            DegreeDict.Add(global::Telnono.Model.Degree.Junior, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.MiddleSchool, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.mba, "8");
-            DegreeDict.Add(global::Telnono.Model.Degree.TechnicalSchool, "6");
-            DegreeDict.Add(global::Telnono.Model.Degree.HighSchool, "6");
+            DegreeDict.Add(Telnono.Model.Degree.Master, "3");
+            DegreeDict.Add(Telnono.Model.Degree.FastCollege, "7");
+            DegreeDict.Add(Telnono.Model.Degree.UnderGraduate, "1");
+            DegreeDict.Add(Telnono.Model.Degree.AssociateBachelor, "2");
+            DegreeDict.Add(Telnono.Model.Degree.Doctor, "5");
+            DegreeDict.Add(Telnono.Model.Degree.Bachelor, "4");
+            DegreeDict.Add(Telnono.Model.Degree.Junior, "2");
+            DegreeDict.Add(Telnono.Model.Degree.MiddleSchool, "2");
+            DegreeDict.Add(Telnono.Model.Degree.mba, "8");
+            DegreeDict.Add(Telnono.Model.Degree.TechnicalSchool, "6");
+            DegreeDict.Add(Telnono.Model.Degree.HighSchool, "6");
 
             // Undefined must stay mapped so that a resume without a known degree converts to "0"
             // instead of throwing in the DegreeDict lookups.
-            DegreeDict.Add(global::Telnono.Model.Degree.Undefined, "0");
+            DegreeDict.Add(Telnono.Model.Degree.Undefined, "0");
 
             // 地点对照
             LocationDict.Add("570", "0306");
@@ -997,11 +997,11 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
 
 
             // 性别
-            GenderDict.Add(global::Telnono.Model.Gender.Female, "1");
-            GenderDict.Add(global::Telnono.Model.Gender.Male, "2");
+            GenderDict.Add(Telnono.Model.Gender.Female, "1");
+            GenderDict.Add(Telnono.Model.Gender.Male, "2");
             // Undefined is mapped so that ConvertGenderId, which indexes without a ContainsKey
             // check, also works when the gender is unknown.
-            GenderDict.Add(global::Telnono.Model.Gender.Undefined, "0");
+            GenderDict.Add(Telnono.Model.Gender.Undefined, "0");
 
             // 行业对照
             IndustryDict.Add("160200", "10");
@@ -1730,26 +1730,26 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             #region 语言水平
             // Level1 and Level2 both give Basic. The value from GetMaxLevel must be one of these
             // four keys, or the lookup in ConvertLanguages throws.
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Level1, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Level2, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Level3, Jalnenex.HeadHunter.Model.LanguageProficiency.Proficient);
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.NativeOrBilingual, Jalnenex.HeadHunter.Model.LanguageProficiency.Expert);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Level1, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Level2, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Level3, Jalnenex.HeadHunter.Model.LanguageProficiency.Proficient);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.NativeOrBilingual, Jalnenex.HeadHunter.Model.LanguageProficiency.Expert);
             #endregion
 
             // MBA状态
-            MBADict.Add(global::Telnono.Model.Degree.AssociateBachelor, "2");
-            MBADict.Add(global::Telnono.Model.Degree.MiddleSchool, "1");
+            MBADict.Add(Telnono.Model.Degree.AssociateBachelor, "2");
+            MBADict.Add(Telnono.Model.Degree.MiddleSchool, "1");
 
             // 到岗状态
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Undefined, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Undefined, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
             // Every Daogang value that a parsed resume can carry must be a key here, because
             // ConvertWorkStatusId indexes without a ContainsKey check. Four of the six values give
             // Undefined.
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Immediately, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Lizhi);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.WithinOneWeek, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Zaizhi);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.WithinOneMonth, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.WithinThreeMonths, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Negotiable, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Immediately, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Lizhi);
+            WorkStatusDict.Add(Telnono.Model.Daogang.WithinOneWeek, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Zaizhi);
+            WorkStatusDict.Add(Telnono.Model.Daogang.WithinOneMonth, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.WithinThreeMonths, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Negotiable, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
         }
 
         #endregion
@@ -1956,7 +1956,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// with AppendLine's newline. Null or empty fields are left out with their heading, so a
         /// project with none of them gives an empty string.
         /// </summary>
-        private  string FormateDuty(global::Telnono.Model.ProjectExperience exp)
+        private  string FormateDuty(Telnono.Model.ProjectExperience exp)
         {
             var builder = new StringBuilder();
             if (!string.IsNullOrEmpty(exp.SoftWareEnvironment))
@@ -2037,7 +2037,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         {
             // Only year and month are compared with the Undefined marker, because the target date
             // is always built on day 1. A match gives DateTime.MinValue as "no birthdate".
-            if (sourceResume.Birthdate.Year == global::Telnono.Model.Birthdate.Undefined.Year && sourceResume.Birthdate.Month == global::Telnono.Model.Birthdate.Undefined.Month)
+            if (sourceResume.Birthdate.Year == Telnono.Model.Birthdate.Undefined.Year && sourceResume.Birthdate.Month == Telnono.Model.Birthdate.Undefined.Month)
             {
                 return DateTime.MinValue;
             }
@@ -2048,7 +2048,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
 
         private Int32 ConvertAnnualSalary()
         {
-            global::Telnono.Model.Experience lastExperience = sourceResume.GetLastExperience();
+            Telnono.Model.Experience lastExperience = sourceResume.GetLastExperience();
 
             // Both a missing last experience and an unmapped salary code give 0. This is the same
             // value the "0000000000" code maps to, so a result of 0 cannot tell those cases apart.

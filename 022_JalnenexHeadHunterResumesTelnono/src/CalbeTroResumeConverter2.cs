@@ -31,8 +31,8 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         private static readonly Dictionary<string, string> OccupationDict = new Dictionary<string, string>();
         private static readonly Dictionary<string, string> IndustryDict = new Dictionary<string, string>();
         private static readonly Dictionary<string, string> LocationDict = new Dictionary<string, string>();
-        private static readonly Dictionary<global::Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<global::Telnono.Model.LanguageCategory, string>();
-        private static readonly Dictionary<global::Telnono.Model.Gender, string> GenderDict = new Dictionary<global::Telnono.Model.Gender, string>();
+        private static readonly Dictionary<Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<Telnono.Model.LanguageCategory, string>();
+        private static readonly Dictionary<Telnono.Model.Gender, string> GenderDict = new Dictionary<Telnono.Model.Gender, string>();
         private static readonly Dictionary<LanguageLevel, string> LanguageProficiencyDict = new Dictionary<LanguageLevel, string>();
         private static readonly Dictionary<Degree, string> MBADict = new Dictionary<Degree, string>();
         private static readonly Dictionary<Daogang, string> WorkStatusDict = new Dictionary<Daogang, string>();
@@ -1011,9 +1011,9 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
 
             #region 性别
 
-            GenderDict.Add(global::Telnono.Model.Gender.男, "1");
-            GenderDict.Add(global::Telnono.Model.Gender.女, "2");
-            GenderDict.Add(global::Telnono.Model.Gender.未知, "0");
+            GenderDict.Add(Telnono.Model.Gender.男, "1");
+            GenderDict.Add(Telnono.Model.Gender.女, "2");
+            GenderDict.Add(Telnono.Model.Gender.未知, "0");
 
             #endregion
 
@@ -1658,16 +1658,16 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
 
             #region 语种
 
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.英语, Jalnenex.HeadHunter.Model.LanguageCategory.English);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.日语, Jalnenex.HeadHunter.Model.LanguageCategory.Japanese);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.法语, Jalnenex.HeadHunter.Model.LanguageCategory.French);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.德语, Jalnenex.HeadHunter.Model.LanguageCategory.German);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.韩语, Jalnenex.HeadHunter.Model.LanguageCategory.Korean);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.俄语, Jalnenex.HeadHunter.Model.LanguageCategory.Russian);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.西班牙语, Jalnenex.HeadHunter.Model.LanguageCategory.Spanish);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.阿拉伯语, Jalnenex.HeadHunter.Model.LanguageCategory.Arabic);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.意大利语, Jalnenex.HeadHunter.Model.LanguageCategory.Italian);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.葡萄牙语, Jalnenex.HeadHunter.Model.LanguageCategory.Portuguese);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.英语, Jalnenex.HeadHunter.Model.LanguageCategory.English);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.日语, Jalnenex.HeadHunter.Model.LanguageCategory.Japanese);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.法语, Jalnenex.HeadHunter.Model.LanguageCategory.French);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.德语, Jalnenex.HeadHunter.Model.LanguageCategory.German);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.韩语, Jalnenex.HeadHunter.Model.LanguageCategory.Korean);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.俄语, Jalnenex.HeadHunter.Model.LanguageCategory.Russian);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.西班牙语, Jalnenex.HeadHunter.Model.LanguageCategory.Spanish);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.阿拉伯语, Jalnenex.HeadHunter.Model.LanguageCategory.Arabic);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.意大利语, Jalnenex.HeadHunter.Model.LanguageCategory.Italian);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.葡萄牙语, Jalnenex.HeadHunter.Model.LanguageCategory.Portuguese);
 
             #endregion
 
@@ -1888,7 +1888,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// a bracketed heading line followed by its text, in a fixed order: software, hardware,
         /// tools, description, duty. If every section is empty, the result is an empty string.
         /// </summary>
-        private string FormateDuty(global::Telnono.Model.ProjectExperience exp)
+        private string FormateDuty(Telnono.Model.ProjectExperience exp)
         {
             StringBuilder builder = new StringBuilder();
 
@@ -2057,7 +2057,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             {
                 // This category marks a language the source could not match. It is skipped before
                 // the lookups, because LanguageDict has no entry for it.
-                if (language.LanguageCategory == global::Telnono.Model.LanguageCategory.选择未遇到的语种) continue;
+                if (language.LanguageCategory == Telnono.Model.LanguageCategory.选择未遇到的语种) continue;
 
                 var lang = new ResumeLanguage
                 {
@@ -2295,7 +2295,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// most recent load.
         /// </summary>
         private readonly HtmlResumeParser2 parser = new HtmlResumeParser2();
-        private global::Telnono.Model.Resume sourceResume;
+        private Telnono.Model.Resume sourceResume;
 
         #endregion Private Fields
     }

@@ -6,9 +6,9 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
     using System.Linq;
     using System.Text;
     using System.Text.RegularExpressions;
-    using global::Telnono.HtmlResume.CalbeTro;
+    using Telnono.HtmlResume.CalbeTro;
     using Jalnenex.HeadHunter.Model;
-    using global::Telnono.Model;
+    using Telnono.Model;
 
     /// <summary>
     /// Converts a resume parsed by HtmlResumeParser3 into a ResumeInfo. It does so by mapping
@@ -36,7 +36,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// Every Degree value that can reach ConvertEducationLevelId or ConvertEducations must be a
         /// key here. Both index the table directly, so a missing value throws KeyNotFoundException.
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.Degree, string> DegreeDict = new Dictionary<global::Telnono.Model.Degree, string>();
+        private static readonly Dictionary<Telnono.Model.Degree, string> DegreeDict = new Dictionary<Telnono.Model.Degree, string>();
         /// <summary>
         /// Source job-category codes mapped to internal occupation codes. Many source codes share
         /// one target. Experiences, desired occupations and the recent-occupation fallback all read
@@ -59,22 +59,22 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// Every LanguageCategory except Other must be a key here. ConvertLanguages skips Other and
         /// indexes this table for every other category.
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<global::Telnono.Model.LanguageCategory, string>();
-        private static readonly Dictionary<global::Telnono.Model.Gender, string> GenderDict = new Dictionary<global::Telnono.Model.Gender, string>();
+        private static readonly Dictionary<Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<Telnono.Model.LanguageCategory, string>();
+        private static readonly Dictionary<Telnono.Model.Gender, string> GenderDict = new Dictionary<Telnono.Model.Gender, string>();
         /// <summary>
         /// Every level that GetMaxLevel can return must be a key here. ConvertLanguages indexes it
         /// directly. Two source levels collapse to Basic.
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.LanguageLevel, string> LanguageProficiencyDict = new Dictionary<global::Telnono.Model.LanguageLevel, string>();
+        private static readonly Dictionary<Telnono.Model.LanguageLevel, string> LanguageProficiencyDict = new Dictionary<Telnono.Model.LanguageLevel, string>();
         /// <summary>
         /// Only degrees listed here get a non-zero MBA status. ConvertEducations writes "0" for
         /// every other degree.
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.Degree, string> MBADict = new Dictionary<global::Telnono.Model.Degree, string>();
+        private static readonly Dictionary<Telnono.Model.Degree, string> MBADict = new Dictionary<Telnono.Model.Degree, string>();
         /// <summary>
         /// Must hold every Daogang value, because ConvertWorkStatusId indexes it without a check.
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.Daogang, string> WorkStatusDict = new Dictionary<global::Telnono.Model.Daogang, string>();
+        private static readonly Dictionary<Telnono.Model.Daogang, string> WorkStatusDict = new Dictionary<Telnono.Model.Daogang, string>();
         /// <summary>
         /// The pattern is unanchored, so it picks the first run of a 1 followed by ten digits
         /// anywhere in the text. For example, "tel: 12345678901 ext 2" yields "12345678901". A
@@ -89,7 +89,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// Set only when a load parses as valid. If a later load fails, the value from the earlier
         /// successful load stays in place, and GetResume still converts it.
         /// </summary>
-        private global::Telnono.Model.Resume sourceResume;
+        private Telnono.Model.Resume sourceResume;
 
         #endregion Fields
 
@@ -137,18 +137,18 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
 
             // Some different source degrees share one target level. Undefined maps to "0", so a
             // resume with no degree still converts.
-            DegreeDict.Add(global::Telnono.Model.Degree.BDCY, "3");
-            DegreeDict.Add(global::Telnono.Model.Degree.BSHB, "7");
-            DegreeDict.Add(global::Telnono.Model.Degree.ZJRH, "1");
-            DegreeDict.Add(global::Telnono.Model.Degree.BZHYSX, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.BZSCH, "5");
-            DegreeDict.Add(global::Telnono.Model.Degree.BZXW, "4");
-            DegreeDict.Add(global::Telnono.Model.Degree.GZSYJNSXQK, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.HYSX, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.QT, "8");
-            DegreeDict.Add(global::Telnono.Model.Degree.ZJSCH, "6");
-            DegreeDict.Add(global::Telnono.Model.Degree.SSYJS, "6");
-            DegreeDict.Add(global::Telnono.Model.Degree.Undefined, "0");
+            DegreeDict.Add(Telnono.Model.Degree.BDCY, "3");
+            DegreeDict.Add(Telnono.Model.Degree.BSHB, "7");
+            DegreeDict.Add(Telnono.Model.Degree.ZJRH, "1");
+            DegreeDict.Add(Telnono.Model.Degree.BZHYSX, "2");
+            DegreeDict.Add(Telnono.Model.Degree.BZSCH, "5");
+            DegreeDict.Add(Telnono.Model.Degree.BZXW, "4");
+            DegreeDict.Add(Telnono.Model.Degree.GZSYJNSXQK, "2");
+            DegreeDict.Add(Telnono.Model.Degree.HYSX, "2");
+            DegreeDict.Add(Telnono.Model.Degree.QT, "8");
+            DegreeDict.Add(Telnono.Model.Degree.ZJSCH, "6");
+            DegreeDict.Add(Telnono.Model.Degree.SSYJS, "6");
+            DegreeDict.Add(Telnono.Model.Degree.Undefined, "0");
 
             /*** Location ***/
             LocationDict.Add("570", "0306");
@@ -1025,9 +1025,9 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             LocationDict.Add("-1", "00");
 
             /* Gender */
-            GenderDict.Add(global::Telnono.Model.Gender.Male, "1");
-            GenderDict.Add(global::Telnono.Model.Gender.Female, "2");
-            GenderDict.Add(global::Telnono.Model.Gender.Undefined, "0");
+            GenderDict.Add(Telnono.Model.Gender.Male, "1");
+            GenderDict.Add(Telnono.Model.Gender.Female, "2");
+            GenderDict.Add(Telnono.Model.Gender.Undefined, "0");
 
             // Duplicate source codes are not allowed, but duplicate targets are. Several source
             // codes map to "10", "25", "28" and "41".
@@ -1661,36 +1661,36 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             OccupationDict.Add("659", "1504");
             // The values are internal LanguageCategory constants stored as strings. Other has no
             // entry on purpose, because callers skip it.
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.English, Jalnenex.HeadHunter.Model.LanguageCategory.English);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Japanese, Jalnenex.HeadHunter.Model.LanguageCategory.Japanese);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.French, Jalnenex.HeadHunter.Model.LanguageCategory.French);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.German, Jalnenex.HeadHunter.Model.LanguageCategory.German);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Korean, Jalnenex.HeadHunter.Model.LanguageCategory.Korean);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Russian, Jalnenex.HeadHunter.Model.LanguageCategory.Russian);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Spanish, Jalnenex.HeadHunter.Model.LanguageCategory.Spanish);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Arabic, Jalnenex.HeadHunter.Model.LanguageCategory.Arabic);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Italian, Jalnenex.HeadHunter.Model.LanguageCategory.Italian);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Portuguese, Jalnenex.HeadHunter.Model.LanguageCategory.Portuguese);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.English, Jalnenex.HeadHunter.Model.LanguageCategory.English);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Japanese, Jalnenex.HeadHunter.Model.LanguageCategory.Japanese);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.French, Jalnenex.HeadHunter.Model.LanguageCategory.French);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.German, Jalnenex.HeadHunter.Model.LanguageCategory.German);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Korean, Jalnenex.HeadHunter.Model.LanguageCategory.Korean);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Russian, Jalnenex.HeadHunter.Model.LanguageCategory.Russian);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Spanish, Jalnenex.HeadHunter.Model.LanguageCategory.Spanish);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Arabic, Jalnenex.HeadHunter.Model.LanguageCategory.Arabic);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Italian, Jalnenex.HeadHunter.Model.LanguageCategory.Italian);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Portuguese, Jalnenex.HeadHunter.Model.LanguageCategory.Portuguese);
 
             // InDone and Done both become Basic, so the distinction between them is lost in the
             // internal record.
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.InDone, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Done, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Skilled, Jalnenex.HeadHunter.Model.LanguageProficiency.Proficient);
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Fluent, Jalnenex.HeadHunter.Model.LanguageProficiency.Expert);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.InDone, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Done, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Skilled, Jalnenex.HeadHunter.Model.LanguageProficiency.Proficient);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Fluent, Jalnenex.HeadHunter.Model.LanguageProficiency.Expert);
 
             /* MBA */
-            MBADict.Add(global::Telnono.Model.Degree.BZHYSX, "2");
-            MBADict.Add(global::Telnono.Model.Degree.HYSX, "1");
+            MBADict.Add(Telnono.Model.Degree.BZHYSX, "2");
+            MBADict.Add(Telnono.Model.Degree.HYSX, "1");
 
             /* 在职状态 */
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Undefined, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Undefined, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
             // Only BhsackWork and InWork carry a real status. Every other value becomes Undefined.
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.BhsackWork, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Lizhi);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.InWork, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Zaizhi);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Considering, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Insist, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Other, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.BhsackWork, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Lizhi);
+            WorkStatusDict.Add(Telnono.Model.Daogang.InWork, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Zaizhi);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Considering, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Insist, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Other, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
         }
 
         #endregion Constructors
@@ -1875,7 +1875,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// in a fixed order: software, hardware, tools, description, duty. Empty fields and their
         /// headings are left out. With no fields at all, the result is an empty string.
         /// </summary>
-        private string FormateDuty(global::Telnono.Model.ProjectExperience exp)
+        private string FormateDuty(Telnono.Model.ProjectExperience exp)
         {
             var sb = new StringBuilder();
 
@@ -1955,8 +1955,8 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             // The parser's Undefined sentinel is matched on year and month together and becomes
             // DateTime.MinValue. Any other pair must be a valid year and month, because the day is
             // fixed to 1.
-            if (this.sourceResume.Birthdate.Year == global::Telnono.Model.Birthdate.Undefined.Year
-            && this.sourceResume.Birthdate.Month == global::Telnono.Model.Birthdate.Undefined.Month)
+            if (this.sourceResume.Birthdate.Year == Telnono.Model.Birthdate.Undefined.Year
+            && this.sourceResume.Birthdate.Month == Telnono.Model.Birthdate.Undefined.Month)
                 return DateTime.MinValue;
 
             return new DateTime(this.sourceResume.Birthdate.Year, this.sourceResume.Birthdate.Month, 1);
@@ -1966,7 +1966,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         {
             // Only the last experience's salary band is used. No experience, or an unknown band,
             // gives 0.
-            global::Telnono.Model.Experience lastExp = sourceResume.GetLastExperience();
+            Telnono.Model.Experience lastExp = sourceResume.GetLastExperience();
             if (lastExp == null || !AnnualSalaryDict.ContainsKey(lastExp.Salary))
                 return 0;
 
@@ -2040,7 +2040,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             foreach (var language in this.sourceResume.Languages)
             {
                 // Other has no mapping in LanguageDict, so it is skipped before the lookup.
-                if (language.LanguageCategory == global::Telnono.Model.LanguageCategory.Other) continue;
+                if (language.LanguageCategory == Telnono.Model.LanguageCategory.Other) continue;
                 var lang = new ResumeLanguage();
                 lang.LanguageId = LanguageDict[language.LanguageCategory];
                 lang.ProficiencyId = LanguageProficiencyDict[language.GetMaxLevel()];
@@ -2075,7 +2075,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             List<ResumeExperience> experiences = new List<ResumeExperience>();
             int sortOrder = 0;
 
-            foreach (global::Telnono.Model.Experience exp in this.sourceResume.Experiences)
+            foreach (Telnono.Model.Experience exp in this.sourceResume.Experiences)
             {
                 // Company, description and job title can carry highlight span tags. The opening
                 // tags are stripped with this pattern, and the closing tags are stripped by a
@@ -2139,7 +2139,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             List<ResumeEducation> educations = new List<ResumeEducation>();
             int sortOrder = 0;
 
-            foreach (global::Telnono.Model.Education edu in this.sourceResume.Educations)
+            foreach (Telnono.Model.Education edu in this.sourceResume.Educations)
             {
                 // DateTo is left at its default while study is current, as with experiences.
                 ResumeEducation resEdu = new ResumeEducation()

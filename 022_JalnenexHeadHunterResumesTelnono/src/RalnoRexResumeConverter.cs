@@ -23,7 +23,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
       /// Stays null until a load succeeds; GetResume returns null while it is null. A later failed
       /// load keeps the résumé from the previous successful load.
       /// </summary>
-      global::Telnono.Model.Resume sourceResume;
+      Telnono.Model.Resume sourceResume;
       /// <summary>
       /// Keys are ten to twelve digit band codes; each value is a single yearly figure for that
       /// band. Example: band "0100002000" maps to 18000.
@@ -52,8 +52,8 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
       /// Chinese has no entry; ConvertLanguages skips it before lookup. Any other language missing
       /// here throws during conversion.
       /// </summary>
-      private static readonly Dictionary<global::Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<global::Telnono.Model.LanguageCategory, string>();
-      private static readonly Dictionary<global::Telnono.Model.Gender, string> GenderDict = new Dictionary<global::Telnono.Model.Gender, string>();
+      private static readonly Dictionary<Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<Telnono.Model.LanguageCategory, string>();
+      private static readonly Dictionary<Telnono.Model.Gender, string> GenderDict = new Dictionary<Telnono.Model.Gender, string>();
       /// <summary>
       /// Interpretation is mapped to Basic, the same as Basic itself.
       /// </summary>
@@ -995,9 +995,9 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         LocationDict.Add("489", "00");
         LocationDict.Add("-1", "00");
 
-        GenderDict.Add(global::Telnono.Model.Gender.Female, "1");
-        GenderDict.Add(global::Telnono.Model.Gender.Male, "2");
-        GenderDict.Add(global::Telnono.Model.Gender.Undefined, "0");
+        GenderDict.Add(Telnono.Model.Gender.Female, "1");
+        GenderDict.Add(Telnono.Model.Gender.Male, "2");
+        GenderDict.Add(Telnono.Model.Gender.Undefined, "0");
 
         // Several source industry codes share one internal code, e.g. "160200", "160400" and
         // "160000" all map to "10".
@@ -1630,16 +1630,16 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         OccupationDict.Add("659", "1504");
 
 
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.English, Jalnenex.HeadHunter.Model.LanguageCategory.English);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.Japanese, Jalnenex.HeadHunter.Model.LanguageCategory.Japanese);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.France, Jalnenex.HeadHunter.Model.LanguageCategory.French);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.German, Jalnenex.HeadHunter.Model.LanguageCategory.German);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.Korean, Jalnenex.HeadHunter.Model.LanguageCategory.Korean);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.Russian, Jalnenex.HeadHunter.Model.LanguageCategory.Russian);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.Spanish, Jalnenex.HeadHunter.Model.LanguageCategory.Spanish);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.Arab, Jalnenex.HeadHunter.Model.LanguageCategory.Arabic);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.Italian, Jalnenex.HeadHunter.Model.LanguageCategory.Italian);
-        LanguageDict.Add(global::Telnono.Model.LanguageCategory.Portuguese, Jalnenex.HeadHunter.Model.LanguageCategory.Portuguese);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.English, Jalnenex.HeadHunter.Model.LanguageCategory.English);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.Japanese, Jalnenex.HeadHunter.Model.LanguageCategory.Japanese);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.France, Jalnenex.HeadHunter.Model.LanguageCategory.French);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.German, Jalnenex.HeadHunter.Model.LanguageCategory.German);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.Korean, Jalnenex.HeadHunter.Model.LanguageCategory.Korean);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.Russian, Jalnenex.HeadHunter.Model.LanguageCategory.Russian);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.Spanish, Jalnenex.HeadHunter.Model.LanguageCategory.Spanish);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.Arab, Jalnenex.HeadHunter.Model.LanguageCategory.Arabic);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.Italian, Jalnenex.HeadHunter.Model.LanguageCategory.Italian);
+        LanguageDict.Add(Telnono.Model.LanguageCategory.Portuguese, Jalnenex.HeadHunter.Model.LanguageCategory.Portuguese);
 
         LanguageProficiencyDict.Add(LanguageLevel.Interpretation, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
         LanguageProficiencyDict.Add(LanguageLevel.Basic, Jalnenex.HeadHunter.Model.LanguageProficiency.Basic);
@@ -1647,15 +1647,15 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         LanguageProficiencyDict.Add(LanguageLevel.Mastered, Jalnenex.HeadHunter.Model.LanguageProficiency.Expert);
 
         //MBA
-        MBADict.Add(global::Telnono.Model.Degree.JuniorMiddleSchool, "2");
+        MBADict.Add(Telnono.Model.Degree.JuniorMiddleSchool, "2");
         // Only these two degree values carry an MBA status; the rest fall back to "0".
-        MBADict.Add(global::Telnono.Model.Degree.Technical, "1");
-        WorkStatusDict.Add(global::Telnono.Model.Daogang.Undefined,  Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
-        WorkStatusDict.Add(global::Telnono.Model.Daogang.Dimission,  Jalnenex.HeadHunter.Model.ResumeWorkStatus.Lizhi);
-        WorkStatusDict.Add(global::Telnono.Model.Daogang.OnJob,      Jalnenex.HeadHunter.Model.ResumeWorkStatus.Zaizhi);
-        WorkStatusDict.Add(global::Telnono.Model.Daogang.OffJobable, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
-        WorkStatusDict.Add(global::Telnono.Model.Daogang.Offer,      Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
-        WorkStatusDict.Add(global::Telnono.Model.Daogang.Unknown,    Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+        MBADict.Add(Telnono.Model.Degree.Technical, "1");
+        WorkStatusDict.Add(Telnono.Model.Daogang.Undefined,  Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+        WorkStatusDict.Add(Telnono.Model.Daogang.Dimission,  Jalnenex.HeadHunter.Model.ResumeWorkStatus.Lizhi);
+        WorkStatusDict.Add(Telnono.Model.Daogang.OnJob,      Jalnenex.HeadHunter.Model.ResumeWorkStatus.Zaizhi);
+        WorkStatusDict.Add(Telnono.Model.Daogang.OffJobable, Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+        WorkStatusDict.Add(Telnono.Model.Daogang.Offer,      Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
+        WorkStatusDict.Add(Telnono.Model.Daogang.Unknown,    Jalnenex.HeadHunter.Model.ResumeWorkStatus.Undefined);
       }
 
       /// <summary>
@@ -1818,7 +1818,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
       /// followed by its text on its own line. Empty parts are left out; if all are empty the
       /// result is an empty string.
       /// </summary>
-      private string FormateDuty(global::Telnono.Model.ProjectExperience exp)
+      private string FormateDuty(Telnono.Model.ProjectExperience exp)
       {
           StringBuilder sb = new StringBuilder();
           if (!string.IsNullOrEmpty(exp.SoftWareEnvironment))
@@ -1895,8 +1895,8 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
           // The undefined birthdate is recognized only when both year and month match the
           // sentinel; it becomes DateTime.MinValue. Any other out-of-range month or year throws
           // from the DateTime constructor.
-          if (sourceResume.Birthdate.Year == global::Telnono.Model.Birthdate.Undefined.Year &&
-              sourceResume.Birthdate.Month == global::Telnono.Model.Birthdate.Undefined.Month)
+          if (sourceResume.Birthdate.Year == Telnono.Model.Birthdate.Undefined.Year &&
+              sourceResume.Birthdate.Month == Telnono.Model.Birthdate.Undefined.Month)
               return DateTime.MinValue;
           return new DateTime(sourceResume.Birthdate.Year, sourceResume.Birthdate.Month, 1);
       }
@@ -1969,7 +1969,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
           // Other is skipped. A repeated language keeps only its first entry, but sourceOrder
           // still advances for the dropped one, so sort numbers can have gaps.
           foreach (var lang in sourceResume.Languages)
-              if (lang.LanguageCategory != global::Telnono.Model.LanguageCategory.Other)
+              if (lang.LanguageCategory != Telnono.Model.LanguageCategory.Other)
               {
                   var language = new ResumeLanguage();
                   language.LanguageId = LanguageDict[lang.LanguageCategory];
@@ -1995,7 +1995,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
           List<ResumeExperience> resumeExperiences = new List<ResumeExperience>();
           // Strips span opening and closing tags from company, description and job title before
           // storing them.
-          foreach (global::Telnono.Model.Experience item in sourceResume.Experiences)
+          foreach (Telnono.Model.Experience item in sourceResume.Experiences)
           {
               // The same pattern is rebuilt on every pass through the loop; it could be created
               // once outside it.
@@ -2061,7 +2061,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         {
             var resumeEducations = new List<ResumeEducation>();
             int sortOrder = 0;
-            foreach (global::Telnono.Model.Education educ in sourceResume.Educations)
+            foreach (Telnono.Model.Education educ in sourceResume.Educations)
             {
                 var item = new ResumeEducation
                 {

@@ -20,7 +20,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// Set only by LoadResume when the parser reports the input valid. It stays null until
         /// then, and GetResume returns null while it is null.
         /// </summary>
-        private global::Telnono.Model.Resume sourceResume;
+        private Telnono.Model.Resume sourceResume;
 
         /// <summary>
         /// 年收入转换表。
@@ -35,7 +35,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// <summary>
         /// 学历转换表。
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.Degree, string> DegreeDict = new Dictionary<global::Telnono.Model.Degree, string>();
+        private static readonly Dictionary<Telnono.Model.Degree, string> DegreeDict = new Dictionary<Telnono.Model.Degree, string>();
 
         /// <summary>
         /// 职位类别转换表。
@@ -55,27 +55,27 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// <summary>
         /// 语言种类转换表。
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<global::Telnono.Model.LanguageCategory, string>();
+        private static readonly Dictionary<Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<Telnono.Model.LanguageCategory, string>();
 
         /// <summary>
         /// 性别转换表。
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.Gender, string> GenderDict = new Dictionary<global::Telnono.Model.Gender, string>();
+        private static readonly Dictionary<Telnono.Model.Gender, string> GenderDict = new Dictionary<Telnono.Model.Gender, string>();
 
         /// <summary>
         /// 语言熟练程度转换表。
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.LanguageLevel, string> LanguageProficiencyDict = new Dictionary<global::Telnono.Model.LanguageLevel, string>();
+        private static readonly Dictionary<Telnono.Model.LanguageLevel, string> LanguageProficiencyDict = new Dictionary<Telnono.Model.LanguageLevel, string>();
 
         /// <summary>
         /// MBA类型转换表。
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.Degree, string> MBADict = new Dictionary<global::Telnono.Model.Degree, string>();
+        private static readonly Dictionary<Telnono.Model.Degree, string> MBADict = new Dictionary<Telnono.Model.Degree, string>();
 
         /// <summary>
         /// 就职状态转换表。
         /// </summary>
-        private static readonly Dictionary<global::Telnono.Model.Daogang, string> WorkStatusDict = new Dictionary<global::Telnono.Model.Daogang, string>();
+        private static readonly Dictionary<Telnono.Model.Daogang, string> WorkStatusDict = new Dictionary<Telnono.Model.Daogang, string>();
 
         /// <summary>
         /// 获取手机号的正则。
@@ -86,7 +86,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// One parser per converter instance. Each load replaces the parser's state, so an instance
         /// holds only one résumé at a time.
         /// </summary>
-        private global::Telnono.HtmlResume2013A.HtmlResumeParser parser = new global::Telnono.HtmlResume2013A.HtmlResumeParser();
+        private Telnono.HtmlResume2013A.HtmlResumeParser parser = new Telnono.HtmlResume2013A.HtmlResumeParser();
 
         /// <summary>
         /// Fills every lookup table once, before first use. Dictionary.Add throws on a repeated
@@ -132,20 +132,20 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
 
             // MBA, EMBA and TechnicalSecondarySchoolDegree all map to "2". The MBA kind is kept
             // apart only through MBADict.
-            DegreeDict.Add(global::Telnono.Model.Degree.BachelorDegree, "3");
-            DegreeDict.Add(global::Telnono.Model.Degree.MasterDegree, "7");
-            DegreeDict.Add(global::Telnono.Model.Degree.AssociateDegree, "1");
-            DegreeDict.Add(global::Telnono.Model.Degree.MBA, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.HighSchoolDegree, "5");
-            DegreeDict.Add(global::Telnono.Model.Degree.MiddleSchoolDegree, "4");
-            DegreeDict.Add(global::Telnono.Model.Degree.TechnicalSecondarySchoolDegree, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.EMBA, "2");
-            DegreeDict.Add(global::Telnono.Model.Degree.CollegeDegree, "8");
-            DegreeDict.Add(global::Telnono.Model.Degree.VocationalSchoolDegree, "6");
-            DegreeDict.Add(global::Telnono.Model.Degree.AlternativeHighSchool, "6");
+            DegreeDict.Add(Telnono.Model.Degree.BachelorDegree, "3");
+            DegreeDict.Add(Telnono.Model.Degree.MasterDegree, "7");
+            DegreeDict.Add(Telnono.Model.Degree.AssociateDegree, "1");
+            DegreeDict.Add(Telnono.Model.Degree.MBA, "2");
+            DegreeDict.Add(Telnono.Model.Degree.HighSchoolDegree, "5");
+            DegreeDict.Add(Telnono.Model.Degree.MiddleSchoolDegree, "4");
+            DegreeDict.Add(Telnono.Model.Degree.TechnicalSecondarySchoolDegree, "2");
+            DegreeDict.Add(Telnono.Model.Degree.EMBA, "2");
+            DegreeDict.Add(Telnono.Model.Degree.CollegeDegree, "8");
+            DegreeDict.Add(Telnono.Model.Degree.VocationalSchoolDegree, "6");
+            DegreeDict.Add(Telnono.Model.Degree.AlternativeHighSchool, "6");
             // Undefined needs an entry because ConvertEducationLevelId and ConvertEducations index
             // this table directly, and a missing degree throws KeyNotFoundException.
-            DegreeDict.Add(global::Telnono.Model.Degree.Undefined, "0");
+            DegreeDict.Add(Telnono.Model.Degree.Undefined, "0");
 
             #region 地点编码转换
 
@@ -1029,9 +1029,9 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             #endregion
 
             // Undefined must be present because ConvertGenderId indexes this table directly.
-            GenderDict.Add(global::Telnono.Model.Gender.Male, "1");
-            GenderDict.Add(global::Telnono.Model.Gender.Female, "2");
-            GenderDict.Add(global::Telnono.Model.Gender.Undefined, "0");
+            GenderDict.Add(Telnono.Model.Gender.Male, "1");
+            GenderDict.Add(Telnono.Model.Gender.Female, "2");
+            GenderDict.Add(Telnono.Model.Gender.Undefined, "0");
 
             #region 行业代码转换
 
@@ -1677,35 +1677,35 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
 
             // OtherLanguage has no entry. ConvertLanguages skips that category before it looks up
             // this table.
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.English, Model.LanguageCategory.English);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Japanese, Model.LanguageCategory.Japanese);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.French, Model.LanguageCategory.French);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.German, Model.LanguageCategory.German);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Korean, Model.LanguageCategory.Korean);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Russian, Model.LanguageCategory.Russian);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Spanish, Model.LanguageCategory.Spanish);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Arabic, Model.LanguageCategory.Arabic);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Italian, Model.LanguageCategory.Italian);
-            LanguageDict.Add(global::Telnono.Model.LanguageCategory.Portuguese, Model.LanguageCategory.Portuguese);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.English, Model.LanguageCategory.English);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Japanese, Model.LanguageCategory.Japanese);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.French, Model.LanguageCategory.French);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.German, Model.LanguageCategory.German);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Korean, Model.LanguageCategory.Korean);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Russian, Model.LanguageCategory.Russian);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Spanish, Model.LanguageCategory.Spanish);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Arabic, Model.LanguageCategory.Arabic);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Italian, Model.LanguageCategory.Italian);
+            LanguageDict.Add(Telnono.Model.LanguageCategory.Portuguese, Model.LanguageCategory.Portuguese);
 
             // Weak and Normal both map to Basic, so the internal scale has one step fewer than the
             // site's.
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Weak, LanguageProficiency.Basic);             // 一般
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Normal, LanguageProficiency.Basic);
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Proficient, LanguageProficiency.Proficient);     // 流利
-            LanguageProficiencyDict.Add(global::Telnono.Model.LanguageLevel.Fluent, LanguageProficiency.Expert);         // 精通
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Weak, LanguageProficiency.Basic);             // 一般
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Normal, LanguageProficiency.Basic);
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Proficient, LanguageProficiency.Proficient);     // 流利
+            LanguageProficiencyDict.Add(Telnono.Model.LanguageLevel.Fluent, LanguageProficiency.Expert);         // 精通
 
-            MBADict.Add(global::Telnono.Model.Degree.MBA, "2");
-            MBADict.Add(global::Telnono.Model.Degree.EMBA, "1");
+            MBADict.Add(Telnono.Model.Degree.MBA, "2");
+            MBADict.Add(Telnono.Model.Degree.EMBA, "1");
 
             // Every Daogang value is listed because ConvertWorkStatusId indexes this table
             // directly. Only Unemployed and EmployedSeeking map to a status other than Undefined.
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Undefined, ResumeWorkStatus.Undefined);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Unemployed, ResumeWorkStatus.Lizhi);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.EmployedSeeking, ResumeWorkStatus.Zaizhi);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.EmployedOpen, ResumeWorkStatus.Undefined);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.NotSeeking, ResumeWorkStatus.Undefined);
-            WorkStatusDict.Add(global::Telnono.Model.Daogang.Graduate, ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Undefined, ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Unemployed, ResumeWorkStatus.Lizhi);
+            WorkStatusDict.Add(Telnono.Model.Daogang.EmployedSeeking, ResumeWorkStatus.Zaizhi);
+            WorkStatusDict.Add(Telnono.Model.Daogang.EmployedOpen, ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.NotSeeking, ResumeWorkStatus.Undefined);
+            WorkStatusDict.Add(Telnono.Model.Daogang.Graduate, ResumeWorkStatus.Undefined);
         }
 
         /// <summary>
@@ -1869,7 +1869,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// fields always appear in this order and empty ones are left out. When all are empty the
         /// result is an empty string.
         /// </summary>
-        private string FormateDuty(global::Telnono.Model.ProjectExperience exp)
+        private string FormateDuty(Telnono.Model.ProjectExperience exp)
         {
             var stringBuiler = new StringBuilder();
             if (! string.IsNullOrEmpty(exp.SoftWareEnvironment))
@@ -1946,8 +1946,8 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         {
             // Undefined means both year and month equal the Undefined marker. A birthdate that
             // matches only one of them is still built into a date.
-            if (sourceResume.Birthdate.Year == global::Telnono.Model.Birthdate.Undefined.Year
-                && sourceResume.Birthdate.Month == global::Telnono.Model.Birthdate.Undefined.Month)
+            if (sourceResume.Birthdate.Year == Telnono.Model.Birthdate.Undefined.Year
+                && sourceResume.Birthdate.Month == Telnono.Model.Birthdate.Undefined.Month)
             {
                 return DateTime.MinValue;
             }
@@ -2034,9 +2034,9 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
 
             // Repeated languages keep their first occurrence. The sort counter still advances for
             // each skipped repeat.
-            foreach (global::Telnono.Model.Language lang in sourceResume.Languages)
+            foreach (Telnono.Model.Language lang in sourceResume.Languages)
             {
-                if (lang.LanguageCategory != global::Telnono.Model.LanguageCategory.OtherLanguage)
+                if (lang.LanguageCategory != Telnono.Model.LanguageCategory.OtherLanguage)
                 {
                     ResumeLanguage language = new ResumeLanguage();
                     language.LanguageId = LanguageDict[lang.LanguageCategory];
@@ -2069,7 +2069,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             List<ResumeExperience> list = new List<ResumeExperience>();
             int s = 0;
 
-            foreach (global::Telnono.Model.Experience exp in sourceResume.Experiences)
+            foreach (Telnono.Model.Experience exp in sourceResume.Experiences)
             {
                 // Removes opening span tags, attributes included. Closing tags are removed
                 // separately after each Replace.
@@ -2123,7 +2123,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             List<ResumeEducation> list = new List<ResumeEducation>();
             int s = 0;
 
-            foreach (global::Telnono.Model.Education item in sourceResume.Educations)
+            foreach (Telnono.Model.Education item in sourceResume.Educations)
             {
                 ResumeEducation e = new ResumeEducation
                 {

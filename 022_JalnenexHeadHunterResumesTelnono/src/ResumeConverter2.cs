@@ -107,8 +107,8 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         /// <summary>
         /// 性别对照字典。
         /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<global::Telnono.Model.Gender, string>
-            GenderDict = new System.Collections.Generic.Dictionary<global::Telnono.Model.Gender, string>();
+        private static readonly System.Collections.Generic.Dictionary<Telnono.Model.Gender, string>
+            GenderDict = new System.Collections.Generic.Dictionary<Telnono.Model.Gender, string>();
 
         /// <summary>
         /// 语言水平对照字典。
@@ -2158,10 +2158,10 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
         {
             List<ResumeLanguage> result = new List<ResumeLanguage>();
             int order = 0;
-            foreach (global::Telnono.Model.Language lang in sourceResume.Languages)
+            foreach (Telnono.Model.Language lang in sourceResume.Languages)
             {
                 // Entries of category Other are neither looked up nor counted for SortOrder.
-                if (lang.LanguageCategory != global::Telnono.Model.LanguageCategory.Other)
+                if (lang.LanguageCategory != Telnono.Model.LanguageCategory.Other)
                 {
                     ResumeLanguage rl = new ResumeLanguage();
 
@@ -2278,7 +2278,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             // Converts education history in source order, with SortOrder 1, 2, 3...
             List<ResumeEducation> resEdunations = new List<ResumeEducation>();
             int index = 0;
-            foreach (global::Telnono.Model.Education edu in this.sourceResume.Educations)
+            foreach (Telnono.Model.Education edu in this.sourceResume.Educations)
             {
                 // Day 1 of the start month. new DateTime throws for a month outside 1 to 12.
                 var resEducation = new ResumeEducation
