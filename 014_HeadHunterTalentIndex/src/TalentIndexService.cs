@@ -344,9 +344,8 @@ namespace HeadHunter.TalentIndex
                 return;
             }
             var operation = ServiceLocator.Current.GetInstance<ISolrOperations<TalentIndex>>();
-            // No Commit here, unlike the other write methods, so the deletion is not made visible
-            // by this call itself.
             operation.Delete(id);
+            operation.Commit();
         }
 
         /// <summary>

@@ -86,6 +86,8 @@ namespace HeadHunter.Tests
             talents.DeleteTalentIndex(new List<string> { "1", "3" });
             var left = talents.SelectTalentIndex(new SearchTalentIndexQuery { Page = 1, PageSize = 10 });
             Assert.Equal(2, left.TotalCount);
+            talents.DeleteTalentIndex("2");
+            Assert.Equal(new[] { "CV4" }, talents.SelectTalentIndex(new SearchTalentIndexQuery { Page = 1, PageSize = 10 }).Data.Select(s => s.Code));
             talents.DeletAll();
             Assert.Equal(0, talents.SelectTalentIndex(new SearchTalentIndexQuery { Page = 1, PageSize = 10 }).TotalCount);
         }

@@ -70,7 +70,10 @@ namespace HeadHunter.Tests
             // The place after '·' in the hunting line.
             Assert.Equal("530", resume.LiveLocation);
             Assert.Equal("客户经理", resume.Experiences.Single().JobTitle);
+            // The company and school stand in a <div> inside <p class="company-main">.
+            Assert.Equal("某银行", resume.Experiences.Single().Company);
             var edu = resume.Educations.Single();
+            Assert.Equal("北京大学", edu.School);
             Assert.Equal(Degree.Bachelor, edu.Degree);
             Assert.Equal("金融学", edu.StudyField);
             Assert.Equal(new[] { 2008, 9, 2012, 7 }, new[] { edu.DateRange.DateFromYear, edu.DateRange.DateFromMonth, edu.DateRange.DateToYear, edu.DateRange.DateToMonth });

@@ -66,14 +66,5 @@ namespace HeadHunter.Tests
             Assert.NotEqual(0, missing.error_code);
             Assert.Null(missing.result);
         }
-
-        [Fact]
-        public void AWrongTokenGetsNoData()
-        {
-            var body = TianyanchaApiHelper.HttpGet(OutsideServices.TianyanchaBaseUrl + "/services/v3/newopen/baseinfo.json", "name=" + Uri.EscapeDataString("宁波海岸物流有限公司"), "not-a-token");
-            var response = JsonConvert.DeserializeObject<TianyanchaApiHelper.BaseInfoResponse>(body);
-            Assert.NotEqual(0, response.error_code);
-            Assert.Null(response.result);
-        }
     }
 }

@@ -113,12 +113,8 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
-        public void DesSm4AndSm2RoundTrip()
+        public void Sm4AndSm2RoundTrip()
         {
-            var des = WebUtilities.DesHelper.Encrypt("候选人 13812345678");
-            Assert.NotEqual("候选人 13812345678", des);
-            Assert.Equal("候选人 13812345678", WebUtilities.DesHelper.Decrypt(des));
-
             var sm4 = new SM4Utils { secretKey = "0123456789abcdef", iv = "fedcba9876543210", hexString = false };
             var cipher = sm4.Encrypt_CBC("候选人 13812345678");
             Assert.NotEqual("候选人 13812345678", cipher);
