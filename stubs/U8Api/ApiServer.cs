@@ -1,5 +1,5 @@
 // Stand-in for the U8 cloud API that Jalnenex.HeadHunter.Web.U8Api.U8ApiContext posts JSON to (appSetting u8capiurl).
-// Every request is a POST with a JSON body. The server keeps each one (Received; GET /received lists them) and
+// Every request is a POST with a JSON body. The server keeps each one (Received) and
 // what it added, in memory.
 //   POST /u8cloud/xsapi/voucher/<kind>: a voucher, the body {data: {...}} (U8RequestParameterData) or the fields alone.
 //       billno, billtype, billdate and bxcorp are required. Answers
@@ -76,11 +76,6 @@ namespace U8ApiServer
         void Serve(HttpListenerContext context)
         {
             var path = context.Request.Url.AbsolutePath;
-            if (context.Request.HttpMethod == "GET" && path == "/received")
-            {
-                Reply(context, 200, new JArray(Received));
-                return;
-            }
             string text;
             using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                 text = reader.ReadToEnd();
