@@ -901,14 +901,18 @@ END
 $$ LANGUAGE plpgsql;
 
 -- MergeClient: keeps ClientToKeep, moves the rows of the clients in RemoveClientId to it, removes
--- them. Their job-candidate summaries are counts of their own rows, so they go with them.
+-- them, adding their job-candidate summary counts into the kept client's summary (made if missing).
 CREATE FUNCTION "MergeClient"("ClientToKeep" int4, "RemoveClientId" text) RETURNS void AS $$
 DECLARE
     merged int4[] := array_remove(string_to_array(replace("RemoveClientId", ' ', ''), ',')::int4[], "ClientToKeep");
 BEGIN
     UPDATE "Jobs" SET "ClientId" = "ClientToKeep" WHERE "ClientId" = ANY(merged);
     UPDATE "ExpendApplications" SET "ClientId" = "ClientToKeep" WHERE "ClientId" = ANY(merged);
-    DELETE FROM "ClientJobCandidateSummaries" WHERE "ClientID" = ANY(merged);
+    WITH gone AS (DELETE FROM "ClientJobCandidateSummaries" WHERE "ClientID" = ANY(merged || "ClientToKeep") RETURNING *)
+    INSERT INTO "ClientJobCandidateSummaries" SELECT "ClientToKeep", sum("JobCount"), sum("RuzhiCount"), sum("YuYueMianShiCount"),
+        sum("MianShiCount"), sum("AttachmentCount"), sum("OfferCount"), sum("ConversationCount"), sum("EnclosureCount"), sum("ContractCount"),
+        sum("TransferCount"), coalesce(min("CreatedTime") FILTER (WHERE "ClientID" = "ClientToKeep"), LOCALTIMESTAMP), LOCALTIMESTAMP,
+        sum("ClientViewTotal") FROM gone HAVING count(*) > 0;
     DELETE FROM "Clients" WHERE "ClientId" = ANY(merged);
 END
 $$ LANGUAGE plpgsql;

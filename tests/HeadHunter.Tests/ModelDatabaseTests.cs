@@ -434,7 +434,7 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
-        public void MergeClient_MovesTheJobsToTheKeptClient()
+        public void MergeClient_MovesTheJobsAndAddsTheSummaryToTheKeptClient()
         {
             using (var ctx = new HeadHunterEntities())
             {
@@ -446,6 +446,8 @@ namespace HeadHunter.Tests
                 ctx.Jobs.Add(new Job { ClientId = keep.ClientId, Title = "一" });
                 ctx.Jobs.Add(new Job { ClientId = merged.ClientId, Title = "二" });
                 ctx.Jobs.Add(new Job { ClientId = merged.ClientId, Title = "三" });
+                ctx.ClientJobCandidateSummaries.Add(new ClientJobCandidateSummary { ClientID = keep.ClientId, JobCount = 1, ClientViewTotal = 4, CreatedTime = DateTime.Now, UpdateTime = DateTime.Now });
+                ctx.ClientJobCandidateSummaries.Add(new ClientJobCandidateSummary { ClientID = merged.ClientId, JobCount = 2, ClientViewTotal = 5, CreatedTime = DateTime.Now, UpdateTime = DateTime.Now });
                 ctx.SaveChanges();
 
                 ctx.MergeClient(keep.ClientId, merged.ClientId.ToString());
@@ -454,6 +456,8 @@ namespace HeadHunter.Tests
                 {
                     Assert.False(check.Clients.Any(c => c.ClientId == merged.ClientId));
                     Assert.Equal(new[] { "一", "三", "二" }, check.Jobs.Where(j => j.ClientId == keep.ClientId).Select(j => j.Title).OrderBy(t => t).ToArray());
+                    var summary = check.ClientJobCandidateSummaries.Single(x => x.ClientID == keep.ClientId);
+                    Assert.Equal(new[] { 3, 9 }, new[] { summary.JobCount, summary.ClientViewTotal });
                 }
             }
         }
