@@ -2,8 +2,10 @@ namespace Jalnenex.HeadHunter.Model
 {
     /// <summary>
     /// 简历属性编号，用于简历修改记录的排序（见 ResumePropertySort）。
-    /// A top-level item's code is its own sort order (1 to 25 and 47 to 58); the items inside the
-    /// education, work, project and language nodes are numbered on from 26.
+    /// A top-level item's code is its own sort order (1 to 17, 19 to 25 and 47 to 58), save
+    /// OtherRequirement: it sorts 18 but takes code 46, as ResumePropertyCodeDefine leaves 18 unused
+    /// and the full-size picture is logged as 46. The items inside the education, work, project and
+    /// language nodes are numbered 26 to 45.
     /// </summary>
     public enum ResumePropertyCodeDef
     {
@@ -24,7 +26,7 @@ namespace Jalnenex.HeadHunter.Model
         ReceiveJobCategory = 15,
         ExpectedWorkIndustry = 16,
         ExpectedSalary = 17,
-        OtherRequirement = 18,
+        OtherRequirement = 46,
         EducationBackgroundNode = 26,
         EducationStartDate = 27,
         EducationEndDate = 28,

@@ -80,6 +80,19 @@ namespace HeadHunter.Tests
             Assert.Equal("zhang@example.com", r.Email);
         }
 
+        [Fact]
+        public void Resume_PicLogs_LogTheFullSize()
+        {
+            var r = NewResume();
+            var old = new Picture { Id = 2, ResumeId = 1, Category = "full", Url = "old.jpg" };
+            r.Pictures.Add(old);
+            var log = new ResumeEditLog();
+            r.CreateAddPicLogs(new[] { old }, log);
+            r.CreateUpdatePicLogs(new[] { new Picture { Category = "full", Url = "new.jpg" } }, log);
+            Assert.Equal(new[] { "A 46 /old.jpg", "U 46 old.jpg/new.jpg" },
+                log.ResumeEditLog_Change.Select(c => c.ActionType + " " + c.PropertyCode + " " + c.ValueBefore + "/" + c.ValueAfter));
+        }
+
         // ---- Staff ----
 
         private static Staff NewStaff(int id = 7)
