@@ -49,7 +49,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
       /// </summary>
       private static readonly Dictionary<string, string> LocationDict = new Dictionary<string, string>();
       /// <summary>
-      /// Chinese has no entry; ConvertLanguages skips it before lookup. Any other language missing
+      /// Other has no entry; ConvertLanguages skips it before lookup. Any other language missing
       /// here throws during conversion.
       /// </summary>
       private static readonly Dictionary<Telnono.Model.LanguageCategory, string> LanguageDict = new Dictionary<Telnono.Model.LanguageCategory, string>();
@@ -1974,8 +1974,8 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
                   var language = new ResumeLanguage();
                   language.LanguageId = LanguageDict[lang.LanguageCategory];
                   language.ProficiencyId = LanguageProficiencyDict[lang.GetMaxLevel()];
-                  // Convert.ToByte throws OverflowException once more than 255 non-Chinese entries
-                  // are counted.
+                  // Convert.ToByte throws OverflowException once more than 255 entries other than
+                  // Other are counted.
                   language.SortOrder = Convert.ToByte(++sourceOrder);
                   if (!resumeLanguages.Any(l => l.LanguageId == language.LanguageId))
                       resumeLanguages.Add(language);

@@ -1,7 +1,9 @@
 namespace Telnono.Model
 {
     // Each value stands once; the other names that the parsers and converters use for the same
-    // meaning are aliases of it. 0 is the undefined value.
+    // meaning are aliases of it. 0 is the undefined value. Where a converter's table (first-commit
+    // data) has no name for a value its parser gives, a name of that table that means no value the
+    // parser gives stands in for it; the enum's summary names these stand-ins.
 
     /// <summary>
     /// 证件类型
@@ -41,14 +43,20 @@ namespace Telnono.Model
     }
 
     /// <summary>
-    /// 学历, from low to high, so that the highest degree is the greatest value.
+    /// 学历, from low to high, so that the highest degree is the greatest value. Stand-ins: in
+    /// CalbeTroResumeConverter1 UnderGraduate (其他), FastCollege (中专), AssociateBachelor (EMBA); in
+    /// CalbeTroResumeConverter2 不限 (其他), 本科以上 (中技); in RalnoRexResumeConverter PostDoctor (其他),
+    /// PostDoc (中技), JuniorDoctor (EMBA); in ResumeConverter AlternativeHighSchool (其他), CollegeDegree (博士).
     /// </summary>
     public enum Degree
     {
-        Undefined = 0, 未知 = Undefined,
+        Undefined = 0, 未知 = Undefined, Unkonwn = Undefined,
+        /// <summary>其他 or a degree that HtmlResume2013A.HtmlResumeParser2 does not list; no level, as
+        /// ResumeConverter2's table has no 其他.</summary>
+        OtherEducation = Undefined,
         /// <summary>其他</summary>
-        Other = 1, 其他 = Other, DEGREE_UNDEFINED = Other, Unkonwn = Other, Others = Other, OtherEducation = Other,
-        UnderGraduate = Other, 不限 = Other, QT = Other, PostDoctor = Other, AlternativeHighSchool = Other, MbaEmba = Other,
+        Other = 1, 其他 = Other, DEGREE_UNDEFINED = Other, Others = Other,
+        UnderGraduate = Other, 不限 = Other, QT = Other, PostDoctor = Other, AlternativeHighSchool = Other,
         /// <summary>初中</summary>
         JuniorMiddleSchool = 2, 初中 = JuniorMiddleSchool, BELOW_SECONDARY = JuniorMiddleSchool, JuniorHigh = JuniorMiddleSchool,
         Middle = JuniorMiddleSchool, MiddleSchool = JuniorMiddleSchool, JuniorHighSchool = JuniorMiddleSchool,
@@ -77,12 +85,15 @@ namespace Telnono.Model
         Mba = 9, MBA = Mba, mba = Mba, BZHYSX = Mba,
         /// <summary>EMBA</summary>
         Emba = 10, EMBA = Emba, EXECUTIVE_MBA = Emba, AssociateBachelor = Emba, HYSX = Emba, JuniorDoctor = Emba,
+        /// <summary>MBA/EMBA, a key of ResumeConverter2's table beside Mba and Emba; no parser gives it</summary>
+        MbaEmba = 11,
         /// <summary>博士</summary>
-        Doctor = 11, 博士 = Doctor, DOCTOR = Doctor, Ph = Doctor, BSHB = Doctor, DoctorDegree = Doctor, CollegeDegree = Doctor,
+        Doctor = 12, 博士 = Doctor, DOCTOR = Doctor, Ph = Doctor, BSHB = Doctor, DoctorDegree = Doctor, CollegeDegree = Doctor,
     }
 
     /// <summary>
-    /// 到岗状态
+    /// 到岗状态. Stand-ins in RalnoRexResumeConverter: Unknown (暂无跳槽打算), OffJobable (对现有工作满意),
+    /// Offer (应届毕业生).
     /// </summary>
     public enum Daogang
     {
@@ -91,17 +102,30 @@ namespace Telnono.Model
         Lizhi = 1, Inmonth = Lizhi, Immediately = Lizhi, NowFree = Lizhi, 离职随时到岗 = Lizhi, BhsackWork = Lizhi,
         Dimission = Lizhi, Unemployed = Lizhi,
         /// <summary>在职，考虑换个新环境</summary>
-        Zaizhi = 2, Aboutmonth = Zaizhi, PassiveSearch = Zaizhi, ConsiderChanging = Zaizhi, WithinOneWeek = Zaizhi,
+        Zaizhi = 2, Aboutmonth = Zaizhi, PassiveSearch = Zaizhi, ConsiderChanging = Zaizhi,
         在职考虑更好机会 = Zaizhi, InWork = Zaizhi, OnJob = Zaizhi, EmployedSeeking = Zaizhi,
         /// <summary>暂无跳槽打算</summary>
-        WuTiaocao = 3, NoPlan = WuTiaocao, NoChange = WuTiaocao, JobChanging = WuTiaocao, WithinThreeMonths = WuTiaocao,
-        一个月内到岗 = WuTiaocao, Insist = WuTiaocao, Unknown = WuTiaocao, NotSeeking = WuTiaocao,
+        WuTiaocao = 3, NoPlan = WuTiaocao, NoChange = WuTiaocao, JobChanging = WuTiaocao,
+        Insist = WuTiaocao, Unknown = WuTiaocao, NotSeeking = WuTiaocao,
         /// <summary>对现有工作满意，有更好机会也可考虑（到岗时间另议）</summary>
-        Guanwang = 4, Negotiable = Guanwang, ActiveSearch = Guanwang, Satisfied = Guanwang, 两个月内到岗 = Guanwang,
+        Guanwang = 4, Negotiable = Guanwang, ActiveSearch = Guanwang, Satisfied = Guanwang,
         Considering = Guanwang, OffJobable = Guanwang, EmployedOpen = Guanwang,
         /// <summary>应届毕业生</summary>
-        Yingjie = 5, Recentlygraduated = Yingjie, WaitFor = Yingjie, BeforeGraduation = Yingjie, WithinOneMonth = Yingjie,
-        二周内到岗 = Yingjie, Other = Yingjie, Offer = Yingjie, Graduate = Yingjie,
+        Yingjie = 5, Recentlygraduated = Yingjie, WaitFor = Yingjie, BeforeGraduation = Yingjie,
+        Offer = Yingjie, Graduate = Yingjie,
+        /// <summary>其他, a key of CalbeTroResumeConverter3's table only; no parser gives it</summary>
+        Other = 6,
+        // Arrival times, keys of the CalbeTro converters' tables only; no parser gives them.
+        /// <summary>一周内到岗</summary>
+        WithinOneWeek = 7,
+        /// <summary>二周内到岗</summary>
+        二周内到岗 = 8,
+        /// <summary>一个月内到岗</summary>
+        WithinOneMonth = 9, 一个月内到岗 = WithinOneMonth,
+        /// <summary>两个月内到岗</summary>
+        两个月内到岗 = 10,
+        /// <summary>三个月内到岗</summary>
+        WithinThreeMonths = 11,
     }
 
     /// <summary>
@@ -177,18 +201,21 @@ namespace Telnono.Model
     }
 
     /// <summary>
-    /// 语言熟练程度, from low to high, so that the higher level is the greater value.
+    /// 语言熟练程度, from low to high, so that the higher level is the greater value. Stand-ins:
+    /// Interpretation (良好) in RalnoRexResumeConverter, Weak (良好) in ResumeConverter.
     /// </summary>
     public enum LanguageLevel
     {
         Undefined = 0,
+        /// <summary>了解, a key of CalbeTroResumeConverter2's table only; no parser gives it</summary>
+        了解 = 1,
         /// <summary>一般</summary>
-        General = 1, 一般 = General, Normal = General, Bad = General, Level1 = General, InDone = General, Interpretation = General,
+        General = 2, 一般 = General, Normal = General, Bad = General, Level1 = General, InDone = General, Basic = General,
         /// <summary>良好</summary>
-        Good = 2, 良好 = Good, Common = Good, Level2 = Good, Done = Good, Basic = Good, Weak = Good,
+        Good = 3, 良好 = Good, Common = Good, Level2 = Good, Done = Good, Interpretation = Good, Weak = Good,
         /// <summary>熟练</summary>
-        Skilled = 3, Fluently = Skilled, Proficient = Skilled, Level3 = Skilled, 了解 = Skilled,
+        Skilled = 4, Fluently = Skilled, Proficient = Skilled, Level3 = Skilled,
         /// <summary>精通</summary>
-        Expert = 4, Expertise = Expert, Best = Expert, NativeOrBilingual = Expert, 流利 = Expert, Fluent = Expert, Mastered = Expert,
+        Expert = 5, Expertise = Expert, Best = Expert, NativeOrBilingual = Expert, 流利 = Expert, Fluent = Expert, Mastered = Expert,
     }
 }

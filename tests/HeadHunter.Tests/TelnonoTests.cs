@@ -80,6 +80,17 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void CalbeTroParser3KeepsASingleUnknownPieceAsStudyField()
+        {
+            var parser = new CalbeTro.HtmlResumeParser3();
+            parser.Load(Page("calbetro3.html").Replace("金融学 · 本科", "金融学"));
+
+            var edu = parser.GetResume().Educations.Single();
+            Assert.Equal("金融学", edu.StudyField);
+            Assert.Equal(Degree.Undefined, edu.Degree);
+        }
+
+        [Fact]
         public void ObsoleteRalnoRexParserReadsTablesAndServesItsNeighboursTest()
         {
             string html = Page("ralnorex1.html");
@@ -207,6 +218,15 @@ namespace HeadHunter.Tests
             Assert.Equal(workStatusId, resume.WorkStatusId);
             Assert.Equal(languages, string.Join(",", resume.Languages.Select(l => l.LanguageId + ":" + l.ProficiencyId)));
             Assert.NotEmpty(resume.Experiences);
+        }
+
+        [Fact]
+        public void ResumeConverter2GivesAnUnknownDegreeNoLevel()
+        {
+            bool valid;
+            var resume = Convert("ResumeConverter2", Page("resume2013a2.html").Replace(">初中<", ">职高<"), out valid).Resume;
+
+            Assert.Equal("3,0", string.Join(",", resume.Educations.Select(e => e.EducationLevel.EducationLevel)));
         }
 
         [Theory]
