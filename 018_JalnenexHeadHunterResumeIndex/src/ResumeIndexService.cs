@@ -33,9 +33,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
         public void DeleteIndex(string id)
         {
-            var operation = ServiceLocator.Current.GetInstance<ISolrOperations<HeadHunter.ResumeIndex.ResumeIndex>>();
-            operation.Delete(id);
-            operation.Commit();
+            this.DeleteIndex(new[] { id });
         }
 
         public void DeleteIndex(string[] id)
