@@ -24,6 +24,7 @@ namespace Jalnenex.HeadHunter.Web
             var data = cache[key];
             if(data != null) return (T) data;
             data = get();
+            if (data == null) return default(T);
             cache.Insert(key, data, null, DateTime.Now.AddSeconds(seconds), Cache.NoSlidingExpiration);
             return (T)data;
         }
@@ -37,6 +38,7 @@ namespace Jalnenex.HeadHunter.Web
 				data = cache[key];
 				if (data != null) return (T)data;
 				data = get();
+				if (data == null) return default(T);
 				cache.Insert(key, data, null, DateTime.Now.AddSeconds(seconds), Cache.NoSlidingExpiration);
 				return (T)data;
 			}
@@ -49,6 +51,7 @@ namespace Jalnenex.HeadHunter.Web
             var cachedData = cache[key];
             if(cachedData != null) return (TOutput) cachedData;
             cachedData = get(data);
+            if (cachedData == null) return default(TOutput);
             cache.Insert(key, cachedData, null, DateTime.Now.AddSeconds(seconds), Cache.NoSlidingExpiration);
             return (TOutput)cachedData;
         }
