@@ -42,7 +42,7 @@ namespace Jalnenex.HeadHunter.Web
         /// </summary>
         public string GetHtmlView(string separator)
         {
-            var union = managers.Select(m => string.Format("<strong>{0}</strong>", m.Name)).Union(assistants.Select(a => a.Name));
+            var union = managers.Select(m => string.Format("<strong>{0}</strong>", HttpUtility.HtmlEncode(m.Name))).Union(assistants.Select(a => HttpUtility.HtmlEncode(a.Name)));
             if (union.Any())
             {
                 return string.Join(separator, union);
@@ -68,7 +68,7 @@ namespace Jalnenex.HeadHunter.Web
         /// </summary>
         public string GetManagerHtmlView()
         {
-            var managerName = managers.Select(m => string.Format("<strong>{0}</strong>", m.Name)).FirstOrDefault();
+            var managerName = managers.Select(m => string.Format("<strong>{0}</strong>", HttpUtility.HtmlEncode(m.Name))).FirstOrDefault();
             if (!string.IsNullOrEmpty(managerName))
             {
                 return managerName;
