@@ -115,7 +115,7 @@ namespace Jalnenex.HeadHunter.Web.U8Api
             {
                 request = WebRequest.Create(url) as HttpWebRequest;
                 request.ProtocolVersion = HttpVersion.Version11;
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls12;
                 request.KeepAlive = true;
                 ServicePointManager.CheckCertificateRevocationList = true;
                 ServicePointManager.DefaultConnectionLimit = 100;
