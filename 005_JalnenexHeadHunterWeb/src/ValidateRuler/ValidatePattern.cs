@@ -10,7 +10,7 @@ namespace Jalnenex.HeadHunter.Web.ValidateRuler
         /// <summary>
         /// 邮箱验证
         /// </summary>
-        public const string Email = @"^[a-zA-Z0-9_-]+@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$";
+        public const string Email = @"^[a-zA-Z0-9_.+-]+@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$";
 
         /// <summary>
         /// 手机号验证
