@@ -40,7 +40,12 @@ namespace Drarador.ResumeParsers.ResumeV2014
             // In the newer layout the basic-info line separates its values with empty <i> tags.
             // The second value holds the age. SelectSingleNode returns null when the node is
             // missing.
-            var res = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]").InnerHtml.Split(new string[] { "<i></i>" }, System.StringSplitOptions.None);
+            var infoNode = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]");
+            if(infoNode == null)
+            {
+                return 0;
+            }
+            var res = infoNode.InnerHtml.Split(new string[] { "<i></i>" }, System.StringSplitOptions.None);
             if(res.Length > 1)
             {
                 // The pattern \d* also matches an empty string, so a value with no leading digits
