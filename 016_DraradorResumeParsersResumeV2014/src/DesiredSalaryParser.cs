@@ -56,16 +56,16 @@ namespace Drarador.ResumeParsers.ResumeV2014
             if(node != null)
             {
                  var salary = new DesiredSalary { Amount = 0, IsMianyi = false };
-                 if(node.InnerText.Equals("面议"))
+                 if(node.InnerText.Trim().Equals("面议"))
                  {
                      salary.IsMianyi = true;
                      salary.Amount = 0;
                      return new DataView<DesiredSalary>(node.InnerText, salary);
                  }
-                 // The pattern can match an empty string ahead of 'k'. Convert.ToInt32 throws a
-                 // FormatException on an empty string.
+                 // The pattern can match an empty string ahead of 'k'. Such a match is skipped, since
+                 // Convert.ToInt32 throws a FormatException on an empty string.
                  var match = newRegex.Match(node.InnerText);
-                 if(match.Success)
+                 if(match.Success && match.Groups[1].Value.Length > 0)
                  {
                      salary.IsMianyi = false;
                      salary.Amount = System.Convert.ToInt32(match.Groups[0].Value);
