@@ -15,7 +15,7 @@ namespace Drarador.ResumeParsers.ResumeV2014
         private HtmlNode htmlNode;
 
         static readonly Regex DateRangeRegex = new Regex(@"（(\d+).(\d+)\s*-\s*(?:(\d+).(\d+)|至今)）", RegexOptions.Compiled);
-        static readonly Regex NewDateRangeRegex = new Regex(@"(\d+).(\d+)\s-\s*(?:(\d+).(\d+)|至今)", RegexOptions.Compiled);
+        static readonly Regex NewDateRangeRegex = new Regex(@"(\d+).(\d+)\s*-\s*(?:(\d+).(\d+)|至今)", RegexOptions.Compiled);
         static readonly Regex RegexMajorName = new Regex(@"专业：(.*)", RegexOptions.Compiled);
 
         public EducationExperienceItemParser(HtmlNode htmlNode)
@@ -104,13 +104,13 @@ namespace Drarador.ResumeParsers.ResumeV2014
             {
                 return string.Empty;
             }
-            // Index [1] throws when the degree text has no '|' separator.
+            // An empty major is returned when the degree text has no '|' separator.
             return DraradorUtilities.FixHtmlCodes(node.InnerText.Replace("\r\n", string.Empty)
                                                               .Replace("\n", string.Empty)
                                                               .Replace("\r", string.Empty)
                                                               .Replace(" ", "")
                                                               .Replace("\t", "")
-                                                              .Split(new char[] { '|' })[1]);
+                                                              .Split(new char[] { '|' }).ElementAtOrDefault(1) ?? string.Empty);
         }
 
         private string NewParseSchoolName()
