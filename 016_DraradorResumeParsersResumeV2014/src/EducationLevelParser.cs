@@ -38,7 +38,12 @@ namespace Drarador.ResumeParsers.ResumeV2014
         {
             // The value at index 3 of the split is used as the education level. SelectSingleNode
             // returns null if the basic-info node is missing.
-            var res = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]").InnerHtml.Split(new string[] { "<i></i>" }, System.StringSplitOptions.None);
+            var node = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]");
+            if(node == null)
+            {
+                return new DataView<string>("", "");
+            }
+            var res = node.InnerHtml.Split(new string[] { "<i></i>" }, System.StringSplitOptions.None);
             if(res.Length > 3)
             {
                 var value = res[3];
