@@ -36,8 +36,8 @@ namespace Drarador.ResumeParsers.ResumeV2014
             // The first <i>-separated value is the gender. Split always returns at least one
             // element, so the length check always passes, and a missing node makes
             // SelectSingleNode return null.
-            var res = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]").InnerHtml.Split(new string[] { "<i></i>" }, System.StringSplitOptions.None);
-            if(res.Length > 0)
+            var res = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]")?.InnerHtml.Split(new string[] { "<i></i>" }, System.StringSplitOptions.None);
+            if(res != null && res.Length > 0)
             {
                 return new DataView<string>(res[0], TextDicts.Gender.FindCodeOrDefault(res[0], ""));
             }
