@@ -53,8 +53,11 @@ namespace Drarador.ResumeParsers.ResumeV2014
         public DataView<string> NewParseLiveLocation()
         {
             // The location is the third segment of this cell's HTML split on "<i></i>" markers; a
-            // missing cell throws here.
-            string[] arr = htmlNode.SelectSingleNode(@"//*[@id='resume-detail-basic-info']/div[3]/div[2]").InnerHtml.Split(new string[] { "<i></i>" }, StringSplitOptions.None);
+            // missing cell gives empty text and code.
+            HtmlNode cell = htmlNode.SelectSingleNode(@"//*[@id='resume-detail-basic-info']/div[3]/div[2]");
+            if (cell == null)
+                return new DataView<string>("", "");
+            string[] arr = cell.InnerHtml.Split(new string[] { "<i></i>" }, StringSplitOptions.None);
 
             // Fewer than three segments means no location segment is present.
             if (arr.Length > 2)
