@@ -64,7 +64,12 @@ namespace Drarador.ResumeParsers.ResumeV2014
 
         public DataView<int> NewParseSalaryV2()
         {
-            string input = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]").InnerHtml;
+            HtmlNode basicInfoNode = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]");
+            if (basicInfoNode == null)
+            {
+                return new DataView<int>("", 0);
+            }
+            string input = basicInfoNode.InnerHtml;
             // The basic-info line separates fields with "<i></i>", and the sixth segment (index 5)
             // is taken as the salary.
             string[] strArr = input.Split(new string[] { "<i></i>" }, StringSplitOptions.None);
