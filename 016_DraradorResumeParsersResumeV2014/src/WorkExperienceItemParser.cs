@@ -190,7 +190,7 @@ namespace Drarador.ResumeParsers.ResumeV2014
                 HtmlNode titleNode = node.SelectSingleNode("div[@class='rd-info-col-title']");
                 if (titleNode != null && titleNode.InnerText.Contains("职责业绩"))
                 {
-                    HtmlNode contentNode = titleNode.NextSibling;
+                    HtmlNode contentNode = titleNode.SelectSingleNode("following-sibling::*[1]");
                     if (contentNode == null)
                         return String.Empty;
 
