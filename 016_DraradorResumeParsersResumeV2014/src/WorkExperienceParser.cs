@@ -107,7 +107,7 @@ namespace Drarador.ResumeParsers.ResumeV2014
                 return false;
             if (htmlNode.OriginalName != "div")
                 return false;
-            if (htmlNode.Attributes["class"].Value != "resume-job-title")
+            if (htmlNode.GetAttributeValue("class", null) != "resume-job-title")
                 return false;
 
             return true;
