@@ -45,7 +45,12 @@ namespace Drarador.ResumeParsers.ResumeV2014
 
         public DataView<int> NewParseYearsExperiences()
         {
-            string input = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]").InnerHtml;
+            HtmlNode infoNode = htmlNode.SelectSingleNode("//*[@id='resume-detail-basic-info']/div[3]/div[2]");
+            if (infoNode == null)
+            {
+                return new DataView<int>("", 0);
+            }
+            string input = infoNode.InnerHtml;
             // Fields are separated by "<i></i>" and index 4 is taken as the years, so at least
             // five segments are needed.
             string[] strArr = input.Split(new string[] { "<i></i>" }, StringSplitOptions.None);
