@@ -101,7 +101,8 @@ namespace Brilavan.Parser
 
             // The inner HTML is cut into div-delimited pieces by regex. Each piece is then parsed
             // as its own fragment so that relative queries start at that piece.
-            var detailsStr = expNode.SelectSingleNode("self::div/div[2]/div[2]").InnerHtml;
+            var detailsContainer = expNode.SelectSingleNode("self::div/div[2]/div[2]");
+            var detailsStr = detailsContainer == null ? string.Empty : detailsContainer.InnerHtml;
             foreach (Match match in ExpDetailRegex.Matches(detailsStr))
             {
                 HtmlDocument detailHtmlDoc = new HtmlDocument();
@@ -170,7 +171,7 @@ namespace Brilavan.Parser
             // the empty string rather than null.
             string xueliLine = GetNodeTextOrNull(eduNode.SelectSingleNode("self::div/div[2]/div[2]/p[1]"));
 
-            Match majorMatch = majorRegex.Match(xueliLine);
+            Match majorMatch = majorRegex.Match(xueliLine ?? string.Empty);
             education.Major = majorMatch.Groups[1].Value;
 
             var pairs = new Dictionary<string, string>();
@@ -178,11 +179,11 @@ namespace Brilavan.Parser
             // entities, with a full-width colon between each key and value. For "学历：本科", the key
             // is 学历 and the value is 本科.
             var s1 = GetNodeTextOrNull(eduNode.SelectSingleNode("self::div/div[2]/div[2]/p[2]"));
-            var pp = s1.Split(new[] { "&nbsp;&nbsp;&nbsp;&nbsp;" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var pp = (s1 ?? string.Empty).Split(new[] { "&nbsp;&nbsp;&nbsp;&nbsp;" }, StringSplitOptions.RemoveEmptyEntries).ToList();
             pp.ForEach(item =>
                 {
                     var kv = item.Split(new[] { '：' });
-                    pairs.Add(kv[0], kv[1]);
+                    if (kv.Length > 1 && !pairs.ContainsKey(kv[0])) pairs.Add(kv[0], kv[1]);
                 });
 
             var type = "";
