@@ -887,8 +887,8 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
         /// <summary>
         /// A blank keywords value leaves the filter empty, and then every document is returned,
-        /// newest update first. The OR query is built before the emptiness check, so
-        /// EscapeQueryChars throws when keywords is null. loadType is not used.
+        /// newest update first. The OR query is built before the emptiness check, and a null
+        /// keywords is escaped as an empty string. loadType is not used.
         /// </summary>
         public PageResult<SearchResumeResultItemDTO> SelectResumeIndex(string keywords, int page, int pageSize,int loadType=1 )
         {
@@ -897,7 +897,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             var q = new SolrMultipleCriteriaQuery(new List<ISolrQuery>{
                 new SolrQueryByField("id",keywords),
                 new SolrQueryByField("resumesourcecode",keywords),
-                new SolrQuery(string.Format("fulltext:\"{0}\"", EscapeQueryChars(keywords)))
+                new SolrQuery(string.Format("fulltext:\"{0}\"", EscapeQueryChars(keywords ?? string.Empty)))
             }, "OR");
             if (!string.IsNullOrEmpty(keywords))
             {
