@@ -32,14 +32,13 @@ namespace Jalnenex.HeadHunter.Model
 			// comparison.
 			if (detail == null)
 				return false;
-			// The names are compared with instance Equals. A null StaffName or CheckerStaffName on
-			// this object throws NullReferenceException, while a null name on the argument only
-			// gives false.
+			// The names are compared with static string.Equals. Two null names compare equal, and
+			// a null name on only one side gives false.
 			return StaffId == detail.StaffId &&
-					StaffName.Equals(detail.StaffName) &&
+					string.Equals(StaffName, detail.StaffName) &&
 					PerformanceDate == detail.PerformanceDate &&
 					CheckerStaffId == detail.CheckerStaffId &&
-					CheckerStaffName.Equals(detail.CheckerStaffName);
+					string.Equals(CheckerStaffName, detail.CheckerStaffName);
 		}
 		#endregion
 	}
