@@ -152,11 +152,11 @@ namespace Jalnenex.HeadHunter.Model
 			for (int i = 0; i < count; i++)
 			{
 				var temp = list[i];
-				if (newDetails.Any(a => !a.Equals(temp)))
+				if (!newDetails.Any(a => a.Equals(temp)))
 				{
 					temp.Assessment = null;
 					temp.AssessmentId = 0;
-					IncomeAssessmentDetails.ToList().RemoveAt(i);
+					IncomeAssessmentDetails.Remove(temp);
 				}
 			}
 		}
@@ -194,11 +194,11 @@ namespace Jalnenex.HeadHunter.Model
 			for (int i = 0; i < count; i++)
 			{
 				var temp = list[i];
-				if (newDetails.Any(a => !a.Equals(temp)))
+				if (!newDetails.Any(a => a.Equals(temp)))
 				{
 					temp.Assessment = null;
 					temp.AssessmentId = 0;
-					HiringAssessmentDetails.ToList().RemoveAt(i);
+					HiringAssessmentDetails.Remove(temp);
 				}
 			}
 		}
@@ -239,7 +239,7 @@ namespace Jalnenex.HeadHunter.Model
 
 			// This method removes nothing from IncomeAssessmentDetails; deleting the returned
 			// entries is left to the caller.
-			return list.Where(s => newDetails.Any(a => !a.Equals(s))).ToList();
+			return list.Where(s => !newDetails.Any(a => a.Equals(s))).ToList();
 		}
 
 		/// <summary>
@@ -273,7 +273,7 @@ namespace Jalnenex.HeadHunter.Model
 
 			// This method removes nothing from HiringAssessmentDetails; deleting the returned
 			// entries is left to the caller.
-			return list.Where(s => newDetails.Any(a => !a.Equals(s))).ToList();
+			return list.Where(s => !newDetails.Any(a => a.Equals(s))).ToList();
 		}
 		#endregion
 
