@@ -201,15 +201,15 @@ namespace Jalnenex.HeadHunter.Model
         {
             log = null;
             int? createrStaffId = createrStaff == null ? default(int?) : createrStaff.StaffId;
-            // A log counts as a duplicate only if all seven fields match. Note that a stored
-            // Remark of "" does not match a null remark passed in.
+            // A log counts as a duplicate only if all seven fields match. Note that a null
+            // remark is compared as an empty string, the way it is saved.
             var attendanceLog = this.AttendanceLogs.FirstOrDefault(a => a.AttendanceTime == attendanceTime &&
                 a.Mode == attendanceMode &&
                 a.SourceType == sourceType &&
                 a.ExtAuthenticationMode == extAuthenticationMode &&
                 a.ExtInOutMode == extInoutMode &&
                 a.CreaterStaffId == createrStaffId &&
-                a.Remark == remark);
+                (a.Remark ?? string.Empty) == (remark ?? string.Empty));
             if (attendanceLog != null)
             {
                 /*
