@@ -79,6 +79,7 @@ namespace Jalnenex.HeadHunter.Model
         /// at once.
         /// </summary>
         public CallEvaluation(string from, string to, Staff staff, Company company, int channel)
+            : this()
         {
             this.From = from;
             this.To = to;
