@@ -57,10 +57,10 @@ namespace Jalnenex.HeadHunter.Model
                 .ErrorMessageString;
         }
         /// <summary>
-        /// This constructor skips the parameterless one, so the collections stay null here, and the
-        /// Update methods would then throw.
+        /// This constructor chains to the parameterless one, so the collections are created here as
+        /// well.
         /// </summary>
-        public ClientRecruit(string companyVideoUrl, string teamSpirit, decimal longitude, decimal latitude, string LocationCode, string cityName, int companyId, string adddress,int supportAmount)
+        public ClientRecruit(string companyVideoUrl, string teamSpirit, decimal longitude, decimal latitude, string LocationCode, string cityName, int companyId, string adddress,int supportAmount) : this()
         {
             this.CompanyVideoUrl = companyVideoUrl;
             this.TeamSpirit = teamSpirit;
@@ -72,8 +72,8 @@ namespace Jalnenex.HeadHunter.Model
             this.ClientId   =   companyId;
             this.CompanyId   =   companyId;
             this.WorkAddress = adddress;
-            // SupportAmount starts out null in this constructor, so null + 1 leaves it null.
-            this.SupportAmount = this.SupportAmount + 1;
+            // SupportAmount takes the given supportAmount.
+            this.SupportAmount = supportAmount;
             this.CreateTime =   DateTime.Now;
         }
         /// <summary>
