@@ -17,6 +17,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public Consultant(Staff st)
         {
+            Consultant_TagRelation = new HashSet<Consultant_TagRelation>();
             Staff = st;
             Name = st.Name;
             // New consultants start with a hot score of 10, status 1 and enabled.
