@@ -247,12 +247,15 @@ namespace Jalnenex.HeadHunter.Model
                     DistributionsCategory.FenQiFuKuan,
                     DistributionsCategory.WeiKuan, 
                     DistributionsCategory.DingE,
-                    DistributionsCategory.QiTa
+                    DistributionsCategory.QiTa,
+                    DistributionsCategory.YiCiXingFuKuanTiCheng,
+                    DistributionsCategory.ShouFuTransferService,
+                    DistributionsCategory.WithInWarrantyPeriod
                 };
             }
             else if (source == ShouFuKuan)
             {
-                return new int[] { DistributionsCategory.ShouFuTiCheng, DistributionsCategory.ShouFuWeiKuan };
+                return new int[] { DistributionsCategory.ShouFuTiCheng, DistributionsCategory.ShouFuWeiKuan, DistributionsCategory.ShouFuKuanFengPei };
             }
 
             // Any other source gives an empty array, never null.
