@@ -179,10 +179,10 @@ namespace Jalnenex.HeadHunter.Model.DomainServices
 
                
 
-                // This list leaves out IsJiTuanBusiness and IsVicePresident. A staff member who
-                // matches only one of those gets 0 here even though num was set to 50.
+                // This list leaves out IsJiTuanBusiness, as CanControlClient does. A staff member who
+                // matches only that gets 0 here even though num was set to 50.
                 if (!IsAssistant && !IsConsultant && !ISheadhunterPracticeConsultant && !IsVP && !IsKeFu&&!IsHeHuoRen
-                    &&!IsZongJingBan&&!IsPeiXunBuMen)
+                    &&!IsZongJingBan&&!IsPeiXunBuMen&&!IsVicePresident)
 
                 {
                     return 0;
