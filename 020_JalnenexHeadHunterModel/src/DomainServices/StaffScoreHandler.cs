@@ -150,7 +150,7 @@ namespace Jalnenex.HeadHunter.Model.DomainServices
                 new ExtendModel.RCurrencyRule{ Remarks = "季度奖励第一名500R币", RewardAmount = 500, RuleTitle = "季度奖励第一名",RuleType=301,SubRuleType=300},
                 new ExtendModel.RCurrencyRule{ Remarks = "季度奖励第二名、第三名300R币", RewardAmount = 300, RuleTitle = "季度奖励第二名、第三名",RankingMin=2,RankingMax=3,RuleType=302,SubRuleType=300},
                 new ExtendModel.RCurrencyRule{ Remarks = "季度奖励第四名到第十名200R币", RewardAmount = 200, RuleTitle = "季度奖励第四名到第十名",RankingMin=4,RankingMax=10,RuleType=303,SubRuleType=300},
-                new ExtendModel.RCurrencyRule{ Remarks = "季度奖励第十一名到第三十名100R币", RewardAmount = 200, RuleTitle = "季度奖励第十一名到第三十名",RankingMin=11,RankingMax=30,RuleType=304,SubRuleType=300},
+                new ExtendModel.RCurrencyRule{ Remarks = "季度奖励第十一名到第三十名100R币", RewardAmount = 100, RuleTitle = "季度奖励第十一名到第三十名",RankingMin=11,RankingMax=30,RuleType=304,SubRuleType=300},
                 new ExtendModel.RCurrencyRule{ Remarks = "季度奖励第三十一名到第五十名50R币", RewardAmount = 50, RuleTitle = "季度奖励第三十一名到第五十名",RankingMin=31,RankingMax=50,RuleType =305,SubRuleType=300},
                 new ExtendModel.RCurrencyRule{ Remarks = "会员简历一键导入", RewardAmount = 5, RuleTitle = "会员简历一键导入",RuleType=306,SubRuleType=0,RuleDisplay=false},
                 new ExtendModel.RCurrencyRule{ Remarks = "职能部门", RewardAmount = 0, RuleTitle = "职能部门",RuleType=400,SubRuleType=0,RuleDisplay=false},
