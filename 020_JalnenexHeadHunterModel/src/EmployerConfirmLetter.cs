@@ -24,7 +24,7 @@ namespace Jalnenex.HeadHunter.Model
         /// Builds a new unconfirmed letter. The client's ChiefManager becomes the letter's Staff.
         /// The StaffId parameter is stored only as CreatedStaffId.
         /// </summary>
-        public EmployerConfirmLetter(int StaffId, Job job,JobCandidate candidate,Client client)
+        public EmployerConfirmLetter(int StaffId, Job job,JobCandidate candidate,Client client) : this()
         {
             ClientId = client.ClientId;
             ClientName = client.Name;
@@ -210,6 +210,7 @@ namespace Jalnenex.HeadHunter.Model
                     OptionLevel = 0,
                 });
             });
+            EmployerEvaluates.Add(eva);
             Remark = remark;
             ConfirmStatus  = (int)ConfirmStatusEnum.Confirmed;
             ConfirmWay =(int)ConfirmWayEnum.EmailConfirmed;
@@ -234,6 +235,7 @@ namespace Jalnenex.HeadHunter.Model
                     OptionLevel = 0,
                 });
             });
+            EmployerEvaluates.Add(eva);
             Remark = remark;
             ConfirmStaffId = staffId;
             ConfirmStatus = (int)ConfirmStatusEnum.AdminConfirmed;
@@ -258,6 +260,7 @@ namespace Jalnenex.HeadHunter.Model
                     OptionLevel = 0,
                 });
             });
+            EmployerEvaluates.Add(eva);
             Remark = "人选过保，自动处理确认函";
             ConfirmStaffId = 0;
             ConfirmStatus = (int)ConfirmStatusEnum.Confirmed;
