@@ -58,7 +58,7 @@ namespace Jalnenex.HeadHunter.Model
             var letter = candidate.EmployerConfirmLetters == null ? null : candidate.EmployerConfirmLetters.Where(s=>!s.IsDiscard).FirstOrDefault();
             var job = candidate.Job;
             var client = job == null ? null : job.Client;
-            var staff = client == null ? null : client.ChiefManager;
+            var staff = letter != null ? letter.Staff : (client == null ? null : client.ChiefManager);
 
             LetterId = letter == null ? 0 : letter.Id;
             ClientContactId = contact.Id;
