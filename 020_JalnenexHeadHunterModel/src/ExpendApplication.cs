@@ -238,6 +238,15 @@ namespace Jalnenex.HeadHunter.Model
             this.NextAuditCompanyId = null;
         }
 
+        private bool IsNextAuditFinancePosition()
+        {
+            return this.NextAuditPositionId == (int)Positions.BU00AC0101
+                || this.NextAuditPositionId == (int)Positions.BU00AC0102
+                || this.NextAuditPositionId == (int)Positions.BU00AC0103
+                || this.NextAuditPositionId == (int)Positions.BU00AC0104
+                || this.NextAuditPositionId == (int)Positions.CW09;
+        }
+
         /// <summary>
         /// 是否允许编辑
         /// </summary>
@@ -256,11 +265,11 @@ namespace Jalnenex.HeadHunter.Model
         public bool IsAudit(ExpendApplicationFlow flow)
         {
             //指定审核人
-            if (this.NextAuditStaffId == null && (this.NextAuditPositionId == flow.Staff.PositionId || flow.Staff.IsFinanceStaff)
+            if (this.NextAuditStaffId == null && (this.NextAuditPositionId == flow.Staff.PositionId || (flow.Staff.IsFinanceStaff && this.IsNextAuditFinancePosition()))
                 && this.NextAuditCompanyId == flow.Staff.CompanyId)
                 return true;
             // Staff of company 84 may act on entries routed to company 1.
-            if (this.NextAuditStaffId == null && (this.NextAuditPositionId == flow.Staff.PositionId || flow.Staff.IsFinanceStaff)
+            if (this.NextAuditStaffId == null && (this.NextAuditPositionId == flow.Staff.PositionId || (flow.Staff.IsFinanceStaff && this.IsNextAuditFinancePosition()))
                 && flow.Staff.CompanyId == 84 && this.NextAuditCompanyId == 1)
                 return true;
 
