@@ -11,14 +11,14 @@ namespace Jalnenex.HeadHunter.Model
         public bool Equals(HiringAssessmentDetail hr)
         {
             // Every part must match: the base comparison, the client and the job candidate. A null
-            // ClientName or JobCandidateName on this object throws NullReferenceException.
+            // ClientName or JobCandidateName matches only a null value on the other object.
             if (hr == null)
                 return false;
             if (base.Equals(hr))
             {
-                if (ClientId == hr.ClientId && ClientName.Equals(hr.ClientName))
+                if (ClientId == hr.ClientId && string.Equals(ClientName, hr.ClientName))
                 {
-                    if (JobCandidateId == hr.JobCandidateId && JobCandidateName.Equals(hr.JobCandidateName) && StepStatus == hr.StepStatus)
+                    if (JobCandidateId == hr.JobCandidateId && string.Equals(JobCandidateName, hr.JobCandidateName) && StepStatus == hr.StepStatus)
                     {
                         return true;
                     }
