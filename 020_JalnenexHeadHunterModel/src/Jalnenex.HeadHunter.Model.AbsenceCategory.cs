@@ -19,7 +19,7 @@ namespace Jalnenex.HeadHunter.Model
         /// Groups the categories by deduction rule and are read through membership tests.
         /// </summary>
         public static readonly int[] FullDeduct = new int[] { shijia };
-        public static readonly int[] NoneDeduct = new int[] { nianjia, chanjia, hunjia, shijia, sangjia };
+        public static readonly int[] NoneDeduct = new int[] { nianjia, chanjia, hunjia, sangjia };
         public static readonly int[] HalfDeduct = new int[] { bingjia};
     }
 }
