@@ -224,7 +224,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             // The chief comes first, then assistants from highest SortOrder down. Union drops
             // repeated names, so a chief who is also an assistant appears once.
-            var list = new List<string> { ChiefManager.Name };
+            var list = ChiefManager != null ? new List<string> { ChiefManager.Name } : new List<string>();
             var staffUsers = Assistants.OrderByDescending(s => s.SortOrder).Select(s => s.Staff.Name);
             return list.Union(staffUsers).ToArray();
         }
