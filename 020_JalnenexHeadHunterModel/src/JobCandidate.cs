@@ -163,7 +163,7 @@ namespace Jalnenex.HeadHunter.Model
             job.RefreshLastUpdated();
 
             //两个部分C.C.A.C.的判断依据：1. 候选人由公司C科技通过发职位分公司A科技找到  2. 候选人由公司C科技通过客户D科技找到
-            var isCooperation = !(job.IsManager(staff.StaffId) || job.Client.CompanyId == staff.CompanyId) //1.
+            var isCooperation = !(job.IsManager(staff.StaffId) || (job.Client != null && job.Client.CompanyId == staff.CompanyId)) //1.
                 && !job.Managers.Any(a => a.Staff.CompanyId == staff.CompanyId); //2.
 
             // Contact and salary values are copied from the résumé at this moment, and later edits
@@ -207,9 +207,9 @@ namespace Jalnenex.HeadHunter.Model
             // current StepStatus to decide whether to save it as PreviousStepStatus.
             this.UpdateStatus(step.Status, step.CreatedTime);
             this.UpdateWarrantyTime(step);
-            // This needs Job.Client to be loaded even when ClientId is empty, because the guard
-            // for a missing client only comes after this line.
-            UpdateContractWarrantyTime(step, this.Job.Client);
+            // The contract warranty date is only updated when the job has a client.
+            if (this.Job.Client != null)
+                UpdateContractWarrantyTime(step, this.Job.Client);
 
             this.Steps.Add(step);
             // A job with no client, whether ClientId is null or 0, still gets the step added but
