@@ -11,7 +11,7 @@ namespace Jalnenex.HeadHunter.Model
         /// and is filled in later. A null company leaves CompanyId null and CompanyName empty
         /// rather than failing.
         /// </summary>
-        public PerformanceStatistic(Staff staff,Company company, int scope,DateTime fromTime,DateTime toTime)
+        public PerformanceStatistic(Staff staff,Company company, int scope,DateTime fromTime,DateTime toTime) : this()
         {
             this.CreaterStaffId = staff.StaffId;
             this.CreaterStaffName = staff.Name;
@@ -37,8 +37,8 @@ namespace Jalnenex.HeadHunter.Model
         }
 
         /// <summary>
-        /// Needs the parameterless constructor to have created the item set; the statistic built by
-        /// the other constructor leaves it null, so this throws there.
+        /// Needs the parameterless constructor to have created the item set; the other constructor
+        /// chains to it, so the set exists either way.
         /// </summary>
         public void AddItem(PerformanceStatisticItem item) {
             this.PerformanceStatisticItems.Add(item);
