@@ -24,9 +24,9 @@ namespace Jalnenex.HeadHunter.Model
 
       public static IEnumerable<Profit> CurrentQuarter(this IEnumerable<Profit> query, DateTime time)
       {
-          // Moves to the first day of the quarter's first month while keeping the time of day; for
-          // example 15 May 10:00 gives 1 Apr 10:00. The range is [start, start + 3 months).
-          var startQuarter = time.AddMonths(0 - (time.Month - 1) % 3).AddDays(1 - time.Day);
+          // Moves to midnight on the first day of the quarter's first month; for
+          // example 15 May 10:00 gives 1 Apr 00:00. The range is [start, start + 3 months).
+          var startQuarter = time.Date.AddMonths(0 - (time.Month - 1) % 3).AddDays(1 - time.Day);
           var endQuarter = startQuarter.AddMonths(3);
           return query.Where(s => s.Date >= startQuarter && s.Date < endQuarter);
       }
@@ -34,7 +34,7 @@ namespace Jalnenex.HeadHunter.Model
       public static IEnumerable<Profit> PreQuarter(this IEnumerable<Profit> query, DateTime time)
       {
           // Same quarter start, moved back three months.
-          var startQuarter = time.AddMonths(0 - (time.Month - 1) % 3).AddDays(1 - time.Day).AddMonths(-3);
+          var startQuarter = time.Date.AddMonths(0 - (time.Month - 1) % 3).AddDays(1 - time.Day).AddMonths(-3);
           var endQuarter = startQuarter.AddMonths(3);
 
           return query.Where(s => s.Date >= startQuarter && s.Date < endQuarter);
