@@ -28,10 +28,10 @@ namespace Jalnenex.HeadHunter.Model
             IsOffset = true;
             ActualFee = -ActualFee;
             ServiceAmount = -ServiceAmount;
-            // These amounts are stored as text, so they must parse as decimal or this throws; the
-            // result uses the current culture's format.
-            ServiceTaxFreeAmount = (-decimal.Parse(ServiceTaxFreeAmount)).ToString();
-            ServiceTaxAmount = (-decimal.Parse(ServiceTaxAmount)).ToString();
+            // These amounts are stored as text; null or empty values are kept, other values must
+            // parse as decimal or this throws; the result uses the current culture's format.
+            ServiceTaxFreeAmount = string.IsNullOrEmpty(ServiceTaxFreeAmount) ? ServiceTaxFreeAmount : (-decimal.Parse(ServiceTaxFreeAmount)).ToString();
+            ServiceTaxAmount = string.IsNullOrEmpty(ServiceTaxAmount) ? ServiceTaxAmount : (-decimal.Parse(ServiceTaxAmount)).ToString();
             CurrentMonthAmount = -CurrentMonthAmount;
             TaxAmount = -TaxAmount;
             TaxFreeAmount = -TaxFreeAmount;
