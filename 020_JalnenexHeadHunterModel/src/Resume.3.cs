@@ -520,16 +520,16 @@ namespace Jalnenex.HeadHunter.Model
                     {
                         UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Date, 2, e, Educations.ToList());
                     }
-                    if (!e.Institution.Equals(s.Institution))
+                    if (!string.Equals(e.Institution ?? "", s.Institution ?? ""))
                     {
                         UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Institution, 2, e, Educations.ToList());
                     }
-                    if (!e.StudyField.Equals(s.StudyField))
+                    if (!string.Equals(e.StudyField ?? "", s.StudyField ?? ""))
                     {
                         UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_StudyField, 2, e, Educations.ToList());
                     }
-                    // This dereferences EducationLevel on both the incoming and the stored entry.
-                    if (e.EducationLevel.EducationLevel != s.EducationLevel.EducationLevel)
+                    // This compares EducationLevel only when the incoming entry supplies one.
+                    if (e.EducationLevel != null && (s.EducationLevel == null || e.EducationLevel.EducationLevel != s.EducationLevel.EducationLevel))
                     {
                         UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduLevel, 2, e, Educations.ToList());
                     }
