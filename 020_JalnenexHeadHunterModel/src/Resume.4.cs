@@ -241,14 +241,14 @@ namespace Jalnenex.HeadHunter.Model
         public void AddResumeViewLog(int staffId)
         {
             DateTime today = DateTime.Now.Date;
-            // Returns as soon as any access log on this résumé is dated today, whoever made it, so
-            // a second staff member viewing the same résumé on the same day adds no entry.
-            if (ResumeAccessLogs.Any(s => s.CreatedTime.Date >= today))
+            // Returns as soon as this staff member already has an access log on this résumé dated
+            // today, so each staff member gets at most one entry per résumé per day.
+            if (ResumeAccessLogs.Any(s => s.CreatedTime.Date >= today && s.StaffId == staffId))
             {
                 return;
             }
             // The résumé's own staff member is never logged as a viewer; this check runs after the
-            // same-day check, so it only matters when no log exists yet today.
+            // same-day check, so it only matters when this staff member has no log yet today.
             if (StaffId == staffId)
             {
                 return;
@@ -463,9 +463,8 @@ namespace Jalnenex.HeadHunter.Model
                 return false;
             }
             AddRelation(code, type, false);
-            // Returns false even after adding, so callers cannot tell a successful add from a
-            // rejected one by the result.
-            return false;
+            // Returns true after adding, so callers can tell a successful add from a rejected one.
+            return true;
         }
 
         public void AddEmails(ResumeEmail[] resumeEmail)
