@@ -476,7 +476,7 @@ namespace Jalnenex.HeadHunter.Model
                 // when none qualify.
                 List<Staff> staffs = StaffResumeContributions
                     .OrderByDescending(o => o.Contribution)
-                    .Where(t => t.Staff.Status == "0")
+                    .Where(t => t.Staff?.Status == "0")
                     .Take(5)
                     .Select(t => t.Staff)
                     .ToList();
@@ -523,7 +523,7 @@ namespace Jalnenex.HeadHunter.Model
                 // Take(5) does not change the result, because FirstOrDefault keeps only the top
                 // active staff. When no active staff exists, the resume's own Staff is returned.
                 var staff = StaffResumeContributions.OrderByDescending(o => o.Contribution)
-                    .Where(t => t.Staff.Status == "0")
+                    .Where(t => t.Staff?.Status == "0")
                     .Take(5)
                     .Select(t => t.Staff)
                     .FirstOrDefault();
