@@ -328,8 +328,8 @@ namespace Jalnenex.HeadHunter.Model
            
             UpdateOfLogs.Add(editLog_Change);
             // Zeroes earlier edit logs tied to this experience id before the new log is added.
-            UpdateResumeStaffIdContribution(contributionType, resumeExperience.Id);
-            ResumeContributionLog contributionLog = new ResumeContributionLog(editStaffId, this, log, editLog_Change, contributionType, editType, 0, resumeExperience.Id, monthTotal, month, resumeExperiences.Count);
+            UpdateResumeStaffIdContribution(contributionType, resumeExperience?.Id ?? 0);
+            ResumeContributionLog contributionLog = new ResumeContributionLog(editStaffId, this, log, editLog_Change, contributionType, editType, 0, resumeExperience?.Id ?? 0, monthTotal, month, resumeExperiences.Count);
             ResumeContributionLogs.Add(contributionLog);
             if (resumeExperience!=null)
             {
@@ -396,9 +396,9 @@ namespace Jalnenex.HeadHunter.Model
             }
              
             UpdateOfLogs.Add(editLog_Change);
-            UpdateResumeStaffIdContribution(contributionType, resumeEducation.Id);
+            UpdateResumeStaffIdContribution(contributionType, resumeEducation?.Id ?? 0);
             // The main education log is created with month and monthTotal both 0.
-            ResumeContributionLog contributionLog = new ResumeContributionLog(editStaffId, this, log, editLog_Change, contributionType, editType, 0, resumeEducation.Id, monthTotal, month, resumeEducations.Count);
+            ResumeContributionLog contributionLog = new ResumeContributionLog(editStaffId, this, log, editLog_Change, contributionType, editType, 0, resumeEducation?.Id ?? 0, monthTotal, month, resumeEducations.Count);
             ResumeContributionLogs.Add(contributionLog);
             if (resumeEducation != null)
             {
