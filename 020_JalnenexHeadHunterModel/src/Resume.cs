@@ -125,8 +125,8 @@ namespace Jalnenex.HeadHunter.Model
                 if (isDefault)
                 {
                     this.MobileNumber = mobile;
-                    this.PhoneAreaId = 0x1;
-                    this.PhoneAreaCode = "86";
+                    this.PhoneAreaId = phoneAreaId;
+                    this.PhoneAreaCode = phoneAreaCode;
                     this.MobileNumbers.ToList<ResumeMobileNumber>().ForEach(delegate (ResumeMobileNumber m)
                     {
                         m.IsDefault = false;
