@@ -449,6 +449,10 @@ namespace Jalnenex.HeadHunter.Model
             {
                 totalMonth = 1;
             }
+            if (total == 0)
+            {
+                total = 1;
+            }
             double xishu = 0;
             if (totalMonth > 0)
             {
