@@ -15,14 +15,13 @@ namespace Jalnenex.HeadHunter.Model
                 return false;
             }
 
-            // IndustryText is not compared here but is part of the hash, so two equal objects with
-            // different text can hash apart.
+            // IndustryText is not compared here and is likewise left out of the hash.
             return this.IndustryId == other.IndustryId && this.SortOrder == other.SortOrder && ResumeId == other.ResumeId;
         }
 
         public override int GetHashCode()
         {
-            return string.Format("{0}_{1}_{2}_{3}", IndustryId, IndustryText, SortOrder, ResumeId).GetHashCode(); ;
+            return string.Format("{0}_{1}_{2}", IndustryId, SortOrder, ResumeId).GetHashCode(); ;
         }
 
         public bool IsValidate(out string msg)
