@@ -38,9 +38,9 @@ namespace Jalnenex.HeadHunter.Model
                 IsAutoUpdate = 0;
             }
 
-            // This call goes through this.Staff, so it throws when staff is null even though the
-            // block above allows null.
-            this.Staff.InitStaffCredit();
+            // This call goes through this.Staff, so it only runs when a staff was given.
+            if (this.Staff != null)
+                this.Staff.InitStaffCredit();
         }
 
         /// <summary>
