@@ -22,12 +22,12 @@ namespace Jalnenex.HeadHunter.Model
         }
 
         /// <summary>
-        /// The hash comes from the base class while Equals compares Email, so two equal emails can
-        /// land in different buckets of a hash set or dictionary.
+        /// The hash comes from Email, matching Equals, so two equal emails land in the same bucket
+        /// of a hash set or dictionary.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Email == null ? 0 : Email.GetHashCode();
         }
 
         public string Email { get; set; }
