@@ -693,6 +693,10 @@ namespace Jalnenex.HeadHunter.Model
             if ((resumepapers != null) && resumepapers.Any())// 和resume重新共用证件，则进行赋值操作
             {
                 ResumePaper resumePaper = resume.ResumePapers.FirstOrDefault();
+                if (resumePaper == null)
+                {
+                    return;
+                }
                 foreach (ResumeReportPaper resumereportpaper in resumepapers)
                 {
                     resumereportpaper.PaperContent = resumePaper.PaperContent;//证件信息
@@ -724,6 +728,10 @@ namespace Jalnenex.HeadHunter.Model
             if ((resumepapers != null) && resumepapers.Any())// 和resume重新共用附加信息，则进行赋值操作
             {
                 ResumeAdditionaInfo resumeAdditionainfo = resume.ResumeAdditionaInfoes.FirstOrDefault();
+                if (resumeAdditionainfo == null)
+                {
+                    return;
+                }
                 foreach (ResumeReportAdditionaInfo resumereport in resumepapers)
                 {
                     resumereport.AdditionaInfoContent = resumeAdditionainfo.AdditionaInfoContent;//附加信息
