@@ -15,13 +15,13 @@ namespace Jalnenex.HeadHunter.Model
             // The leave and outsourcing amounts are not nullable, so this sum is never null.
             var sumAmount = SickLeaveDeductionAmount + CasualLeaveDeductionAmount
                 + LateLeavesEarlyDeductionAmount + OutsourcingAmount;
-            decimal? bmcharge = OtherCharge;
-            decimal? gjMoney = GongJiJinCharge;
-            // When OtherCharge is null, the whole deduction becomes null, even if other amounts
-            // are set.
+            decimal? bmcharge = OtherCharge ?? 0;
+            decimal? gjMoney = GongJiJinCharge ?? 0;
+            // When OtherCharge is null, it counts as zero, so the other amounts still
+            // apply.
             decimal? bmv = bmcharge == null ? null : (sumAmount + bmcharge);
-            // A null GongJiJinCharge also makes the result null. For example, sum 100, other 20
-            // and fund 300 give 420, but with the fund null the result is null.
+            // A null GongJiJinCharge also counts as zero. For example, sum 100, other 20
+            // and fund 300 give 420, but with the fund null the result is 120.
             decimal? gJMoney = bmv + gjMoney;
             DeductionAmount = gJMoney;
         }
@@ -116,8 +116,8 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CalculateIncomeAmount()
         {
-            // Value throws if BonusAmount is null, so the bonus must be set before this is called.
-            IncomeAmount = BonusAmount.Value + RealSalary;
+            // A null BonusAmount counts as zero.
+            IncomeAmount = BonusAmount.GetValueOrDefault() + RealSalary;
         }
 
         /// <summary>
