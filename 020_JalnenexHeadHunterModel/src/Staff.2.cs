@@ -78,7 +78,7 @@ namespace Jalnenex.HeadHunter.Model
             StaffCredit = staffCredit;
             // A snapshot of the balance at initialisation. Later add and remove calls do not
             // update it.
-            CurrentStaffCreditScore = staffCredit.CreditScore;
+            CurrentStaffCreditScore = staffCredit != null ? staffCredit.CreditScore : 0;
         }
 
         /// <summary>
