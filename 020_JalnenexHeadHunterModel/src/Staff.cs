@@ -496,7 +496,7 @@ namespace Jalnenex.HeadHunter.Model
             get
             {
                 // Status "1" means left and "0" means employed, matching StatffStatus. A new Staff
-                // from CreateNew starts as "1".
+                // from CreateNew starts as "0".
                 return Status == "1";
             }
         }
@@ -662,9 +662,9 @@ namespace Jalnenex.HeadHunter.Model
             staff.BusinessScopeId = null;
             staff.LeaderId = null;
             staff.RecruitmentChannelId = null;
-            // Status "1" is the left state read by IsClosed; the parameterless constructor uses
-            // "0" instead.
-            staff.Status = "1";
+            // Status "0" is the employed state read by IsClosed, as the parameterless constructor
+            // also uses.
+            staff.Status = "0";
 
             staff.Birthdate = Staff.UndefinedBirthday;
             staff.HukouLocation = Location.None;
