@@ -14,7 +14,7 @@ namespace Jalnenex.HeadHunter.Model {
     public class StaffAssessmentMember {
         public StaffAssessmentMember() {
             // The field initialiser leaves Factor at 0 when this runs, so Status always starts as
-            // 0 here; the chained constructors set Factor afterwards without recomputing Status.
+            // 0 here; the chained constructors recompute Status after they set Factor.
             Status = Factor != 0 ? 1 : 0;
             JoinTime = DateTime.Now;
         }
@@ -25,9 +25,10 @@ namespace Jalnenex.HeadHunter.Model {
             this.StaffId = staff.StaffId;
             this.StaffName = staff.Name;
             this.LeaderId = leaderId;
-            // Replaces whatever Factor the parameterless constructor saw, so Status is not derived
-            // from this value.
+            // Replaces whatever Factor the parameterless constructor saw, so Status is derived
+            // again from this value.
             this.Factor = factor.GetFactory();
+            this.Status = this.Factor != 0 ? 1 : 0;
         }
 
         public StaffAssessmentMember(Staff staff, int leaderId, int factor)
@@ -35,6 +36,7 @@ namespace Jalnenex.HeadHunter.Model {
             // Runs after the two-argument constructor, so this explicit factor overrides the one
             // computed from the entry time.
             this.Factor = factor;
+            this.Status = this.Factor != 0 ? 1 : 0;
         }
 
         public decimal StandardPerformanceAmount {
