@@ -315,9 +315,9 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         /// <param name="staff"></param>
         public Talent(Staff staff)
+            : this()
         {
-            // This constructor does not chain to this(), so its child collections stay null until
-            // set elsewhere, for example by Entity Framework.
+            // This constructor chains to this(), so its child collections start as empty sets.
             this.Name = string.Empty;
             this.CreaterStaff = staff;
             this.CreatedTime = DateTime.Now;
@@ -380,7 +380,7 @@ namespace Jalnenex.HeadHunter.Model
                 .Validate(s => s.MaritalStatus == "0", "请选择婚姻状况！")
                 .Validate(s => string.IsNullOrWhiteSpace(s.LiveLocationId) || s.LiveLocationId == "00","请选择居住地!")
                 .Validate(s => string.IsNullOrEmpty(s.NativeLocationId) || s.NativeLocationId == "00", "请选择籍贯！")
-                .Validate(s => string.IsNullOrEmpty(s.EducationLevelId) || s.EducationLevelId == "0", "请选择教育水平！")
+                .Validate(s => string.IsNullOrEmpty(s.EducationLevelId) || s.EducationLevelId == "0" || s.EducationLevelId == "00", "请选择教育水平！")
                 .ErrorMessageString;
         }
 
@@ -527,7 +527,7 @@ namespace Jalnenex.HeadHunter.Model
                 .Validate(s => s.CurrentSalaryType.ToString() == "0", "请选择当前年薪类型！")
                 .Validate(s => s.DesiredSalary <= 0, "请输入期望年薪！")
                 .Validate(s => s.DesiredSalaryType.ToString().Equals("0"), "请选择期望年薪类型")
-                .Validate(s => s.DesiredIndustryId.Equals("00"),"请选择行业")
+                .Validate(s => !s.DesiredIndustryId.HasValue || s.DesiredIndustryId == 0,"请选择行业")
                 .ErrorMessageString;
         }
 
