@@ -3,6 +3,7 @@ namespace Jalnenex.HeadHunter.Model
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Data.Entity;
     using EmitMapper;
 
     /// <summary>
@@ -58,14 +59,14 @@ namespace Jalnenex.HeadHunter.Model
 
             #region 发起申请人单据流程
             int feeBargaId = 0;    // 议价审批主键
-            int levelcount = 1;
+            int levelcount = templateModel.LevelCount;
             int num = 0;
-            // With levelcount = 1 the loop runs for i = 0 and i = 1, so at most two steps are
-            // created per call, whatever the template's LevelCount.
-            for (int i = 0; i <= levelcount; i++)
+            // The loop runs once per level of the template, so at most LevelCount steps are
+            // created per call.
+            for (int i = 0; i < levelcount; i++)
             {
                 // Takes the highest Version of the detail history for level 1 + i.
-                var templateModel1 = ctx.WorkflowTemplateDetailHistories
+                var templateModel1 = ctx.WorkflowTemplateDetailHistories.AsNoTracking()
                     .Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == 1 + i).OrderByDescending(s => s.Version)
                     .FirstOrDefault();
                 if (templateModel1 is null)
@@ -74,13 +75,13 @@ namespace Jalnenex.HeadHunter.Model
                 }
                 // Type 100 routes to the department manager. If there is no department, or its
                 // ManagerStaffId is 0, the next level (2 + i) is used in its place, and that
-                // level's own audit type is not resolved.
+                // level's own audit type is resolved below.
                 if (templateModel1.AuditTypeId == 100)  // 审核操作人是相关人
                 {
                     Department department = ctx.Departments.Where(s => s.Id == _departmentId).SingleOrDefault();
                     if (department is null || department.ManagerStaffId == 0)
                     {
-                        templateModel1 = ctx.WorkflowTemplateDetailHistories.Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == 2 + i).OrderByDescending(s => s.Version).FirstOrDefault();
+                        templateModel1 = ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == 2 + i).OrderByDescending(s => s.Version).FirstOrDefault();
                         if (templateModel1 is null)
                         {
                             return (false, string.Format("{0}审批流模板下没有第{1}步审批步骤", templateModel.Id, 2 + i), 0);
@@ -88,13 +89,13 @@ namespace Jalnenex.HeadHunter.Model
                     }
                     else
                     {
-                        // This and the assignments below change a tracked history entity. The
-                        // later SaveChanges calls will write these audit fields back to the
-                        // template history.
+                        // The history row is read with AsNoTracking, so this and the assignments
+                        // below only shape the new step and are not written back to the template
+                        // history.
                         templateModel1.AuditStaffId = department.ManagerStaffId;
                     }
                 }
-                else if (templateModel1.AuditTypeId == 101)   // 申请公司
+                if (templateModel1.AuditTypeId == 101)   // 申请公司
                 {
                     templateModel1.AuditCompanyId = applicationComapnyId;
                 }
@@ -240,6 +241,11 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     // Moves the header on to the level after the one that just passed.
                     WorkflowFeeBargainDetail.WorkflowFeeBargain.CurrentLevel = WorkflowFeeBargainDetail.CurrentLevel + 1;
+                    if (templateModel1.CurrentLevel >= levelcount)
+                    {
+                        WorkflowFeeBargainDetail.WorkflowFeeBargain.IsFinish = true;
+                        WorkflowFeeBargainDetail.WorkflowFeeBargain.Status = 2;
+                    }
                     WorkflowFeeBargainDetailLog WorkflowFeeBargainDetailLog1 = new WorkflowFeeBargainDetailLog()
                     {
                         FeeBargainId = _feeBargainId,
@@ -262,6 +268,7 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     break;
                 }
+                i = templateModel1.CurrentLevel - 1;
             }
             #endregion
 
