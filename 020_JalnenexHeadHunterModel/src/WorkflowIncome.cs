@@ -90,15 +90,15 @@ namespace Jalnenex.HeadHunter.Model
                 return (false, "没有合适的审批流模板", 0);
             }
             int expendDetailId = 0;
-            // levelCount is never raised, so one pass creates at most one step row: level 1, or
-            // level 2 when the level-1 manager is missing.
-            int levelCount = 1;
+            // levelCount comes from the template, so auto-passed steps move on to the next level
+            // until a step needs a person or the last level is reached.
+            int levelCount = templateModel.LevelCount;
             int maxLevel = 0;
             for (int i = 0; i < levelCount; i++)
             {
                 // Several history rows can exist for one level. The highest Version is taken as
                 // the current definition of that step.
-                var templateDetail = ctx.WorkflowTemplateDetailHistories.Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == i + 1
+                var templateDetail = ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == i + 1
                 ).OrderByDescending(s => s.Version).FirstOrDefault();
                 if (templateDetail == null)
                 {
@@ -112,8 +112,8 @@ namespace Jalnenex.HeadHunter.Model
                     {
                         // With no department, or a department without a manager, the
                         // direct-manager step is skipped and the next level's definition is used
-                        // in its place.
-                        templateDetail = ctx.WorkflowTemplateDetailHistories.Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == i + 2
+                        // in its place, with its own audit type resolved below.
+                        templateDetail = ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == i + 2
                      ).OrderByDescending(s => s.Version).FirstOrDefault();
                         if (templateDetail == null)
                         {
@@ -125,7 +125,7 @@ namespace Jalnenex.HeadHunter.Model
                         templateDetail.AuditStaffId = department.ManagerStaffId;
                     }
                 }
-                else if (templateDetail.AuditTypeId == 101)
+                if (templateDetail.AuditTypeId == 101)
                 {
                     // Type 101 points the step at the applicant's original company rather than the
                     // rewritten companyId.
@@ -322,6 +322,11 @@ namespace Jalnenex.HeadHunter.Model
                     // with its WorkflowIncomeId. Moving past a passed step sets the next level as
                     // current.
                     WorkflowIncomeDetail.WorkflowIncome.CurrentLevel = WorkflowIncomeDetail.CurrentLevel + 1;
+                    if (templateDetail.CurrentLevel >= levelCount)
+                    {
+                        WorkflowIncomeDetail.WorkflowIncome.IsFinish = true;
+                        WorkflowIncomeDetail.WorkflowIncome.Status = (int)ProcessAuditStatus.已通过;
+                    }
                     WorkflowIncomeDetailLog log = new WorkflowIncomeDetailLog
                     {
                         AccountId = accountId,
@@ -343,6 +348,7 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     break;
                 }
+                i = templateDetail.CurrentLevel - 1;
             }
             // Success returns a null message and the Id of the last step created.
             return (true, null, maxLevel);
