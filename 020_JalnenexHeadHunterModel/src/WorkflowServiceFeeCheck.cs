@@ -51,7 +51,6 @@ namespace Jalnenex.HeadHunter.Model
 
             var applicationComapnyId = companyId;//发起申请公司
             var businessTypeId = 0;
-            var currentLevel = 1;
 
             // Department 31 uses the market business type and clears the applying company to 0.
             // All other departments use the agency business type with the given company.
@@ -78,9 +77,9 @@ namespace Jalnenex.HeadHunter.Model
             var workflowServiceFeeCheckId = 0;
             var workflowServiceFeeCheckMergeId = 0;
 
-            // The loop only runs for i = 0 and i = 1, so it creates at most the level 1 and level
-            // 2 steps. It stops early at the first step that is left waiting for a real approver.
-            for (var i = 0; i <= currentLevel; i++)
+            // The loop runs once per level of the template, so it creates at most LevelCount
+            // steps. It stops early at the first step that is left waiting for a real approver.
+            for (var i = 0; i < templateModel.LevelCount; i++)
             {
                 var level = i + 1;
                 // Only the newest Version of the template step at this level is used.
@@ -88,45 +87,53 @@ namespace Jalnenex.HeadHunter.Model
                     (s => s.TemplateId == templateModel.Id && s.CurrentLevel == level).OrderByDescending(s => s.Version).FirstOrDefault();
                 if (templateHistoryModel == null)
                 {
+                    if (i > 0)
+                    {
+                        break;
+                    }
                     return (false, $"{templateModel.Id}审批流模板下没有审批步骤", 0);
                 }
+                var auditStaffId = templateHistoryModel.AuditStaffId;
+                var auditCompanyId = templateHistoryModel.AuditCompanyId;
 
                 if (templateHistoryModel.AuditTypeId == (int)AuditTypeEnum.直接主管)
                 {
                     var applicationDepartment = ctx.Departments.Where(s => s.Id == departmentId).SingleOrDefault();
                     if (applicationDepartment != null && applicationDepartment.ManagerStaffId != 0)
                     {
-                        templateHistoryModel.AuditStaffId = applicationDepartment.ManagerStaffId;
+                        auditStaffId = applicationDepartment.ManagerStaffId;
                     }
                     else
                     {
                         // If there is no department manager, this level is skipped and the next
-                        // level's step takes its place. The detail then carries that step's
-                        // CurrentLevel, not this one's.
+                        // level's step takes its place, with its own audit type resolved below.
+                        // The detail then carries that step's CurrentLevel, not this one's.
                         templateHistoryModel = ctx.WorkflowTemplateDetailHistories.Where
                        (s => s.TemplateId == templateModel.Id && s.CurrentLevel == level + 1).OrderByDescending(s => s.Version).FirstOrDefault();
                         if (templateHistoryModel == null)
                         {
                             return (false, $"{templateModel.Id}审批流模板下没有第{level + 1}步审批步骤", 0);
                         }
+                        auditStaffId = templateHistoryModel.AuditStaffId;
+                        auditCompanyId = templateHistoryModel.AuditCompanyId;
                     }
                 }
-                else if (templateHistoryModel.AuditTypeId == (int)AuditTypeEnum.申请公司)
+                if (templateHistoryModel.AuditTypeId == (int)AuditTypeEnum.申请公司)
                 {
                     // For the department-31 branch this is 0. In the matching below, 0 makes a
                     // role or position match count for any company.
-                    templateHistoryModel.AuditCompanyId = applicationComapnyId;
+                    auditCompanyId = applicationComapnyId;
                 }
                 else if (templateHistoryModel.AuditTypeId == (int)AuditTypeEnum.申请公司所在大区负责人)
                 {
                     // This falls back to 0 when the company, its region or the region manager is
                     // missing. A 0 approver then matches no staff id, so only the role or position
                     // fields can still match.
-                    templateHistoryModel.AuditStaffId = ctx.Companies.Where(s => s.Id == applicationComapnyId).SingleOrDefault()?.Region?.ManagerStaffId ?? 0;
+                    auditStaffId = ctx.Companies.Where(s => s.Id == applicationComapnyId).SingleOrDefault()?.Region?.ManagerStaffId ?? 0;
                 }
 
-                // The header record is created or reset only on the first pass. The second pass
-                // reuses workflowServiceFeeCheckId.
+                // The header record is created or reset only on the first pass. Later passes
+                // reuse workflowServiceFeeCheckId.
                 if (i == 0)
                 {
                     var WorkflowServiceFeeCheckModel = ctx.WorkflowServiceFeeChecks.Where(s => s.ServiceFeeCheckId == serviceFeeCheckId).SingleOrDefault();
@@ -182,11 +189,11 @@ namespace Jalnenex.HeadHunter.Model
 
                 var WorkflowServiceFeeCheckDetail = new WorkflowServiceFeeCheckDetail()
                 {
-                    AuditCompanyId = templateHistoryModel.AuditCompanyId,
+                    AuditCompanyId = auditCompanyId,
                     AuditDate = DateTime.Now,
                     AuditPositionId = templateHistoryModel.AuditPositionId,
                     AuditRoleId = templateHistoryModel.AuditRoleId,
-                    AuditStaffId = templateHistoryModel.AuditStaffId,
+                    AuditStaffId = auditStaffId,
                     CurrentAuditCompanyId = 0,
                     CurrentAuditStaffId = 0,
                     AuditTypeId = templateHistoryModel.AuditTypeId,
@@ -291,6 +298,11 @@ namespace Jalnenex.HeadHunter.Model
                     // navigation property being populated once the detail has been saved with its
                     // WorkflowServiceFeeCheckId.
                     WorkflowServiceFeeCheckDetail.WorkflowServiceFeeCheck.CurrentLevel = WorkflowServiceFeeCheckDetail.CurrentLevel + 1;
+                    if (templateHistoryModel.CurrentLevel >= templateModel.LevelCount)
+                    {
+                        WorkflowServiceFeeCheckDetail.WorkflowServiceFeeCheck.IsFinish = true;
+                        WorkflowServiceFeeCheckDetail.WorkflowServiceFeeCheck.Status = (int)WorkFlowEnum.同意;
+                    }
                     var log = new WorkflowServiceFeeCheckDetailLog
                     {
                         ServiceFeeCheckId = serviceFeeCheckId,
@@ -313,6 +325,7 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     break;
                 }
+                i = templateHistoryModel.CurrentLevel - 1;
             }
 
             return (true, null, workflowServiceFeeCheckMergeId);
