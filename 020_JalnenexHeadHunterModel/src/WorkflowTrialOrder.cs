@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.Entity;
 using EmitMapper;
 
 namespace Jalnenex.HeadHunter.Model
@@ -56,7 +57,7 @@ namespace Jalnenex.HeadHunter.Model
             for (int ii = 0; ii < levelCount; ii++)
             {
                 //模板流程
-                var templateDetailModel = ctx.WorkflowTemplateDetailHistories.Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == (ii + 1)).OrderByDescending(s => s.Version).FirstOrDefault();
+                var templateDetailModel = ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == (ii + 1)).OrderByDescending(s => s.Version).FirstOrDefault();
                 if (templateDetailModel == null)
                 {
                     return (false, $"{templateModel.Id}审批流模板下没有审批步骤", 0);
@@ -70,10 +71,9 @@ namespace Jalnenex.HeadHunter.Model
                     if (departmentModel == null || departmentModel.ManagerStaffId == 0)
                     {
                         // When the department is missing or has no manager, this step is skipped
-                        // and the next level's step is used instead. The replacement step is not
-                        // checked against the audit types 100–102, so it keeps whatever approver
-                        // the template gives it.
-                        templateDetailModel = ctx.WorkflowTemplateDetailHistories.Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == (2 + ii)).OrderByDescending(s => s.Version).FirstOrDefault();
+                        // and the next level's step is used instead. The replacement step's own
+                        // audit type 101 or 102 is resolved below.
+                        templateDetailModel = ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == (2 + ii)).OrderByDescending(s => s.Version).FirstOrDefault();
                         if (templateDetailModel == null)
                         {
                             return (false, $"{templateModel.Id}审批流模板下没有第{2 + ii}步审批步骤", 0);
@@ -81,14 +81,14 @@ namespace Jalnenex.HeadHunter.Model
                     }
                     else
                     {
-                        // templateDetailModel is read without AsNoTracking, so Entity Framework
-                        // tracks it. This assignment, and the ones for types 101 and 102, are
-                        // written back to the history row by the next SaveChanges.
+                        // templateDetailModel is read with AsNoTracking, so this assignment,
+                        // and the ones for types 101 and 102, only shape the new step and are
+                        // not written back to the history row.
                         templateDetailModel.AuditStaffId = departmentModel.ManagerStaffId;
                     }
                 }
                 //如果是省区负责人
-                else if (templateDetailModel.AuditTypeId == 101)
+                if (templateDetailModel.AuditTypeId == 101)
                 {
                     // For this audit type, the applying company is recorded on the step instead of
                     // a person.
