@@ -41,9 +41,9 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono
         private static readonly Regex homeTelTester = new Regex(@"^(\w+?)\(家\)", RegexOptions.Compiled);
 
         /// <summary>
-        /// The lazy \w+? captures just one character, so Blog holds at most one character.
+        /// The \w+ captures the whole run of word characters after the label.
         /// </summary>
-        private static readonly Regex blogTester = new Regex(@"我的博客：(\w+?)", RegexOptions.Compiled);
+        private static readonly Regex blogTester = new Regex(@"我的博客：(\w+)", RegexOptions.Compiled);
 
         public HtmlBaseInfo()
         {
