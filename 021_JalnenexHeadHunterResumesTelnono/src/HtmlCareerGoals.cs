@@ -37,9 +37,9 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono
 
             return new HtmlCareerGoals
                        {
-                           Occupations = occupationsNode.InnerText.Split('、'),
-                           Industries = industriesNode.InnerText.Split('、'),
-                           Locations = jobLocationsNode.InnerText.Split('、'),
+                           Occupations = occupationsNode == null ? new string[0] : occupationsNode.InnerText.Split('、'),
+                           Industries = industriesNode == null ? new string[0] : industriesNode.InnerText.Split('、'),
+                           Locations = jobLocationsNode == null ? new string[0] : jobLocationsNode.InnerText.Split('、'),
                            Salary = salaryNode == null ? string.Empty : salaryNode.InnerHtml.Trim(),
                            WorkStatus = workStatusNode == null ? string.Empty : workStatusNode.InnerHtml.Trim()
                        };
