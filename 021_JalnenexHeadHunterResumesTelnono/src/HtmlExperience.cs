@@ -176,7 +176,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono
         /// </summary>
         private static void FillContent(ExperienceCompanyInfo2 info, string field)
         {
-            if (IndustryDictionary.Contains(field))
+            if (IndustryDictionary.Contains(field) && (info.Industry == null || !CompanyNatureDictionary.Contains(field)))
             {
                 info.Industry = field;
                 return;
