@@ -1053,8 +1053,7 @@ namespace Telnono.HtmlResume.CalbeTro
         #region Methods
         /// <summary>
         /// The fields are replaced by whatever the new document contains. A section missing from
-        /// this page is not cleared, though, and keeps the node from an earlier Load on the same
-        /// instance.
+        /// this page is cleared, so no node from an earlier Load on the same instance is kept.
         /// </summary>
         public void Load(string html)
         {
@@ -1080,6 +1079,9 @@ namespace Telnono.HtmlResume.CalbeTro
         /// </summary>
         private void GetNodes(HtmlNode documentNode)
         {
+            experienceContentNode = null;
+            educationContentNode = null;
+            selfContentNode = null;
             var panels = documentNode.SelectNodes("//*[@class=\"panel-default\"]");
             // SelectNodes returns null, not an empty collection, when nothing matches, so null is
             // checked before the collection is enumerated.
@@ -1125,10 +1127,10 @@ namespace Telnono.HtmlResume.CalbeTro
             resume.ResumeCode = string.Empty;
 
             var name = summaryNode.SelectSingleNode("//dd[contains(@class,'contact_detail_name')]");
-            resume.Name = name.InnerText.Trim();
+            if (name != null) resume.Name = name.InnerText.Trim();
 
             var imgNode = summaryNode.SelectSingleNode("//img[@id=\"contact_avatar\"]");
-            string photoUrl = imgNode.GetAttributeValue("src", string.Empty);
+            string photoUrl = imgNode == null ? string.Empty : imgNode.GetAttributeValue("src", string.Empty);
             resume.PhotoUrl = photoUrl;
 
             var phoneNode = summaryNode.SelectSingleNode("//span[contains(@class,\"icon_phone_gray\")]");
@@ -1391,10 +1393,10 @@ namespace Telnono.HtmlResume.CalbeTro
             {
                 cateNameHierarchal = paramsNode.InnerText.Trim();
             }
-            // These fields have no source on the page. They are set to empty strings so they are
-            // never null.
+            // Fields without a source on the page are set to empty strings so they are never
+            // null.
             exp.JobCategory = string.Empty;
-            exp.Department = string.Empty;
+            exp.Department = exp.Department ?? string.Empty;
             exp.JobTitle = cateNameHierarchal;
             exp.Salary = string.Empty;
             exp.Industry = string.Empty;
