@@ -501,7 +501,7 @@ namespace Telnono.HtmlResume.CalbeTro
             // An XPath starting with "//" searches the whole document, not just summaryNode, so
             // the first 'name' span on the page is used.
             HtmlNode fnameNode = (this.summaryNode.SelectSingleNode(@"//span[contains(@class,'name')]"));
-            resume.Name = fnameNode.InnerText.Trim();
+            resume.Name = fnameNode == null ? string.Empty : fnameNode.InnerText.Trim();
             // As above, this finds the first 'info' div image anywhere in the document. With no
             // image, PhotoUrl is an empty string.
             HtmlNode imgNode = this.summaryNode.SelectSingleNode(@"//div[contains(@class,'info')]/img");
