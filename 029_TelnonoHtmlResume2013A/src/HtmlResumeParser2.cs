@@ -91,8 +91,8 @@ namespace Telnono.HtmlResume2013A
 
 
         /// <summary>
-        /// Keys are the Chinese language names shown on the page. An unknown name makes GetLanguage
-        /// throw.
+        /// Keys are the Chinese language names shown on the page. GetLanguage reads an unknown name
+        /// as Other.
         /// </summary>
         static readonly Dictionary<string, LanguageCategory> LanguageDictionary = new Dictionary<string, LanguageCategory>();
         static readonly Dictionary<string, LanguageLevel> LanguageLevelDictionary = new Dictionary<string, LanguageLevel>();
@@ -2001,7 +2001,7 @@ namespace Telnono.HtmlResume2013A
             // "999" is accepted as a name for Other alongside "其他".
             LanguageDictionary.Add("999", LanguageCategory.Other);
 
-            // Only these four level words are known. Any other level text makes GetLanguage throw.
+            // Only these four level words are known. GetLanguage reads any other level text as General.
             LanguageLevelDictionary.Add("一般", LanguageLevel.General);
             LanguageLevelDictionary.Add("良好", LanguageLevel.Good);
             LanguageLevelDictionary.Add("熟练", LanguageLevel.Skilled);
@@ -2160,11 +2160,9 @@ namespace Telnono.HtmlResume2013A
                 HtmlNode intentionNode = SelectResumePreviewNode("求职意向");
                 if (intentionNode != null)
                 {
-                    // "//" searches the whole document, so this returns the first such body in the
-                    // page even when it sits outside the intention section. A null result makes
-                    // FirstChild throw.
-                    HtmlNode v3 = intentionNode.SelectSingleNode("//div[@class='resume-content__body']");
-                    HtmlNode v4 = v3.FirstChild;
+                    // The search is scoped to the intention section. A missing body leaves v4 null.
+                    HtmlNode v3 = intentionNode.SelectSingleNode(".//div[@class='resume-content__body']");
+                    HtmlNode v4 = v3?.FirstChild;
                     if (v4 != null)
                     {
                         GetJobIntention(resume, v4.InnerHtml);
@@ -2343,11 +2341,19 @@ namespace Telnono.HtmlResume2013A
             }
 
 
-            // Indexer lookups throw KeyNotFoundException for any language or level name missing
-            // from the dictionaries. A single unknown entry aborts the whole GetResume call.
-            lang.LanguageCategory = LanguageDictionary[cat];
-            lang.ListenSpeakLevel = LanguageLevelDictionary[listenspeaklevel.Trim()];
-            lang.ReadWrtiteLevel = LanguageLevelDictionary[readwritelevel.Trim()];
+            // A language name missing from the dictionary maps to Other, and an unknown level
+            // maps to General.
+            LanguageCategory category;
+            if (!LanguageDictionary.TryGetValue(cat, out category))
+                category = LanguageCategory.Other;
+            lang.LanguageCategory = category;
+            LanguageLevel level;
+            if (!LanguageLevelDictionary.TryGetValue(listenspeaklevel.Trim(), out level))
+                level = LanguageLevel.General;
+            lang.ListenSpeakLevel = level;
+            if (!LanguageLevelDictionary.TryGetValue(readwritelevel.Trim(), out level))
+                level = LanguageLevel.General;
+            lang.ReadWrtiteLevel = level;
 
             return lang;
         }
