@@ -34,7 +34,7 @@ namespace Caldalio.ResumeParsers.CaldalioUpdate
                     skill.SkillName = divs[0].InnerText;
                     //掌握程度
                     List<HtmlNode> spans = divs[1].ChildNodes.Where(m => m.Name == "span").ToList();
-                    LanguageLevel languageLevel = TextDictHelper.ParseFromDict<LanguageLevel>(TextDictHelper.LanguageLevelDict, spans[0].InnerText);
+                    LanguageLevel languageLevel = spans.Count > 0 ? TextDictHelper.ParseFromDict<LanguageLevel>(TextDictHelper.LanguageLevelDict, spans[0].InnerText) : null;
                     // An unrecognised level text gives a degree of 0; a matched entry's Value must
                     // be an integer string or int.Parse throws.
                     skill.Degree = languageLevel != null ? int.Parse(languageLevel.Value) : 0;
