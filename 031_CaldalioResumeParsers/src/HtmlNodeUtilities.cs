@@ -19,8 +19,10 @@ namespace Caldalio.ResumeParsers
         private static readonly Regex BrRegex = new Regex(@"<br\s*/?>", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
         internal static string InnerParagraphText(this HtmlNode node)
         {
-            // Line breaks become CRLF, and then the whole result is HTML-encoded again.
-            return HtmlDocument.HtmlEncode(BrRegex.Replace(node.InnerHtml, "\r\n"));
+            // Line breaks become CRLF, then tags are dropped and entities decoded.
+            var doc = new HtmlDocument();
+            doc.LoadHtml(BrRegex.Replace(node.InnerHtml, "\r\n"));
+            return HtmlEntity.DeEntitize(doc.DocumentNode.InnerText);
         }
 
         /// <summary>
