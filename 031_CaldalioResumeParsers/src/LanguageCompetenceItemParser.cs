@@ -48,12 +48,11 @@ namespace Caldalio.ResumeParsers
 
         private string ParseText(string title)
         {
-            // Removes the label's length from the start of the whole text rather than from where
-            // the label is found, so the value is correct only when the text begins with the
-            // label.
-            if (this.groupNode != null && this.groupNode.InnerText.IndexOf(title) >= 0)
+            // Returns the text that follows the label, measured from where the label is found.
+            int titleIndex = this.groupNode != null ? this.groupNode.InnerText.IndexOf(title) : -1;
+            if (this.groupNode != null && titleIndex >= 0)
             {
-                return this.groupNode.InnerText.Substring(title.Length);
+                return this.groupNode.InnerText.Substring(titleIndex + title.Length);
             }
             return null;
         }
