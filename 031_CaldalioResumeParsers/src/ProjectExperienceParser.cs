@@ -70,11 +70,11 @@ namespace Caldalio.ResumeParsers
                         string endMonth = string.Empty;
 
                         // The date range is split on an em dash, as in 2012.01—2013.01; without a
-                        // dash startAndEnd has one element and indexing [1] throws.
+                        // dash startAndEnd has one element and the end side is left unparsed.
                         string[] startAndEnd = d1[0].Split('—');
                         DateTime startTime, endTime;
                         DateTime.TryParse(startAndEnd[0], out startTime);
-                        DateTime.TryParse(startAndEnd[1], out endTime);
+                        DateTime.TryParse(startAndEnd.Length > 1 ? startAndEnd[1] : string.Empty, out endTime);
 
                         // TryParse leaves MinValue on failure, so an unparsed side keeps empty
                         // year and month strings.
