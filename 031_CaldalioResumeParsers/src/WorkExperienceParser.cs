@@ -96,7 +96,7 @@ namespace Caldalio.ResumeParsers
                         int indexP = p1.InnerText.IndexOf(indusryStr);
                         if (indexP >= 0)
                         {
-                            string indusryValue = p1.InnerText.Substring(indexP + indusryStr.Length);
+                            string indusryValue = p1.InnerText.Substring(indexP + indusryStr.Length).Trim();
                             workExperience.Industry = TextDictHelper.ParseFromDict(TextDictHelper.IndustryDict, indusryValue);
                         }
                     }
