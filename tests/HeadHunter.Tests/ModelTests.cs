@@ -93,6 +93,19 @@ namespace HeadHunter.Tests
                 log.ResumeEditLog_Change.Select(c => c.ActionType + " " + c.PropertyCode + " " + c.ValueBefore + "/" + c.ValueAfter));
         }
 
+        [Fact]
+        public void Resume_AddResumeViewLog_OnePerViewerADay()
+        {
+            var r = NewResume();
+            r.StaffId = 1;
+            r.AddResumeViewLog(2);
+            r.AddResumeViewLog(2);
+            // A second viewer on the same day gets an entry too; the owner never does.
+            r.AddResumeViewLog(3);
+            r.AddResumeViewLog(1);
+            Assert.Equal(new[] { 2, 3 }, r.ResumeAccessLogs.Select(l => l.StaffId).OrderBy(i => i).ToArray());
+        }
+
         // ---- Staff ----
 
         private static Staff NewStaff(int id = 7)
