@@ -273,6 +273,17 @@ namespace HeadHunter.Tests
             Assert.Null(new JobCandidateMessageService(sender, step).CreateRuzhiMessage());
         }
 
+        [Fact]
+        public void JobCandidate_JobWithoutClient_CreateAndAddOffer()
+        {
+            var job = new Job();
+            var candidate = JobCandidate.CreateNew(job, NewResume(), "1", NewStaff(22), new DateTime(2024, 3, 5));
+            candidate.AddStep(new JobCandidateStep { Status = JobCandidateStepStatus.Offer, CreatedTime = new DateTime(2024, 3, 6), EntryTime = new DateTime(2024, 4, 1), Guarantee = 3, JobCandidate = candidate });
+            Assert.Equal(1, job.RenXuan);
+            Assert.Equal(JobCandidateStepStatus.Offer, candidate.StepStatus);
+            Assert.Equal(new DateTime(2024, 7, 1), candidate.WarrantyTime);
+        }
+
         // ---- Code tables ----
 
         [Fact]
