@@ -248,6 +248,16 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void ProfitCollection_Quarters_IgnoreTheTimeOfDay()
+        {
+            var profits = new[] { new DateTime(2024, 1, 1), new DateTime(2024, 4, 1), new DateTime(2024, 5, 1), new DateTime(2024, 7, 1) }
+                .Select(d => new Profit { Date = d }).ToList();
+            var now = new DateTime(2024, 5, 15, 10, 0, 0);
+            Assert.Equal(new[] { new DateTime(2024, 4, 1), new DateTime(2024, 5, 1) }, profits.CurrentQuarter(now).Select(p => p.Date));
+            Assert.Equal(new[] { new DateTime(2024, 1, 1) }, profits.PreQuarter(now).Select(p => p.Date));
+        }
+
+        [Fact]
         public void StaffShortMessageBuilder_Create()
         {
             Assert.StartsWith("王五，你好！欢迎加入", StaffShortMessageBuilder.Create("0", DateTime.MinValue, DateTime.MinValue, "王五"));
