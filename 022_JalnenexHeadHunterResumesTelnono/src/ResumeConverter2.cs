@@ -236,7 +236,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             LocationDict.Add("593", "0507");
             LocationDict.Add("587", "0501");
             LocationDict.Add("597", "0508");
-            LocationDict.Add("590", "0804");
+            LocationDict.Add("590", "0504");
             LocationDict.Add("591", "0505");
             LocationDict.Add("592", "0506");
             LocationDict.Add("595", "0511");
