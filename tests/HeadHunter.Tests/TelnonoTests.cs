@@ -220,6 +220,24 @@ namespace HeadHunter.Tests
             Assert.NotEmpty(resume.Experiences);
         }
 
+        /// <summary>
+        /// Source code 590 is 赤峰, Jalnenex 0504; 0804 is 鹤岗 (source 625).
+        /// </summary>
+        [Theory]
+        [InlineData("CalbeTroResumeConverter1", "calbetro1.html", "广东深圳", "内蒙古赤峰")]
+        [InlineData("CalbeTroResumeConverter2", "calbetro2.html", "浙江杭州", "内蒙古赤峰")]
+        [InlineData("CalbeTroResumeConverter3", "calbetro3.html", "·北京", "·赤峰")]
+        [InlineData("RalnoRexResumeConverter", "ralnorex2.html", "</span>北京", "</span>赤峰")]
+        [InlineData("ResumeConverter", "resume2013a.html", "北京，上海", "赤峰，上海")]
+        [InlineData("ResumeConverter2", "resume2013a2.html", "现居上海", "现居赤峰")]
+        public void ChifengIsMappedToItsOwnCity(string converter, string page, string city, string chifeng)
+        {
+            bool valid;
+            var resume = Convert(converter, Page(page).Replace(city, chifeng), out valid).Resume;
+
+            Assert.Contains("0504", new[] { resume.LiveLocationId }.Concat(resume.DesiredLocations.Select(l => l.LocationId)));
+        }
+
         [Fact]
         public void ResumeConverter2GivesAnUnknownDegreeNoLevel()
         {
