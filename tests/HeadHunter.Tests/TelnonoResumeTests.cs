@@ -83,6 +83,10 @@ namespace HeadHunter.Tests
             Assert.Empty(resume.Experiences);
             Assert.Empty(resume.Educations);
             Assert.Empty(resume.Languages);
+
+            var salaryOnly = HtmlResume.FromHtml(Head + Section("求职意向", "itemCon", "<table><tr><td>期望月薪：</td><td>面议</td></tr></table>") + Tail);
+            Assert.Empty(salaryOnly.CareerGoals.Locations);
+            Assert.Equal("面议", salaryOnly.CareerGoals.Salary);
         }
 
         [Fact]
