@@ -40,6 +40,11 @@ namespace HeadHunter.Tests
                 // CanControlClient counts InnerCLient == 0 instead: A and C.
                 Assert.True(service.CanControlClient(48, ctx));
                 Assert.False(service.CanControlClient(49, ctx));
+
+                // A vice president (position 57) holding no client has the same quota of 50.
+                var vicePresident = new ClientControlService(NewStaff(ctx, s => { s.PositionId = 57; s.DepartmentId = 1; s.Company = company; }));
+                Assert.Equal(50, vicePresident.SurplusNumOfControlClient(ctx));
+                Assert.True(vicePresident.CanControlClient(1, ctx));
             }
         }
 
