@@ -5,8 +5,8 @@ namespace Jalnenex.HeadHunter.Model
     public class IncomeAssessmentDetail : AssessmentDetail
     {
         /// <summary>
-        /// Strings are compared with Equals on this side's value, so a null ClientName or
-        /// JobCandidateName here throws rather than returning false. A null argument returns false.
+        /// Strings are compared with static string.Equals, so a null ClientName or JobCandidateName
+        /// matches only a null value on the other object. A null argument returns false.
         /// </summary>
         public bool Equals(IncomeAssessmentDetail income)
         {
@@ -17,9 +17,9 @@ namespace Jalnenex.HeadHunter.Model
             // ratio makes the two records unequal.
             if (base.Equals(income)
                 && ClientId == income.ClientId
-                && ClientName.Equals(income.ClientName)
+                && string.Equals(ClientName, income.ClientName)
                 && JobCandidateId == income.JobCandidateId
-                && JobCandidateName.Equals(income.JobCandidateName)
+                && string.Equals(JobCandidateName, income.JobCandidateName)
                 && IncomeType == income.IncomeType
                 && IncomeAmount == income.IncomeAmount
                 && PerformanceRatio == income.PerformanceRatio

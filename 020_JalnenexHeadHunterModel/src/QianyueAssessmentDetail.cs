@@ -5,7 +5,7 @@ namespace Jalnenex.HeadHunter.Model
     public class QianyueAssessmentDetail : AssessmentDetail
     {
         /// <summary>
-        /// Adds the client fields to the base comparison. Throws if this ClientName is null.
+        /// Adds the client fields to the base comparison. A null ClientName matches only a null one.
         /// Doesn't override object.Equals or GetHashCode, so collections ignore it.
         /// </summary>
         public Boolean Equals(QianyueAssessmentDetail detail)
@@ -16,7 +16,7 @@ namespace Jalnenex.HeadHunter.Model
             }
             else
             {
-                return base.Equals(detail) && this.ClientId == detail.ClientId && this.ClientName.Equals(detail.ClientName) && this.ClientStatus == detail.ClientStatus;
+                return base.Equals(detail) && this.ClientId == detail.ClientId && string.Equals(this.ClientName, detail.ClientName) && this.ClientStatus == detail.ClientStatus;
             }
         }
 
