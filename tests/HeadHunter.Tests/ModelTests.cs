@@ -258,6 +258,31 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void AssistantAssessment_UpdateIncomeDetails_KeepsTheDetailsStillSubmitted()
+        {
+            Func<string, IncomeAssessmentDetail> detail = client => new IncomeAssessmentDetail
+            {
+                AssessmentId = 9, StaffId = 7, StaffName = "李四", CheckerStaffName = "王五",
+                ClientName = client, JobCandidateName = "赵六", PerformanceDate = new DateTime(2024, 3, 1)
+            };
+            var a = detail("甲");
+            var b = detail("乙");
+            var assessment = new AssistantAssessment { Id = 9 };
+            assessment.IncomeAssessmentDetails.Add(a);
+            assessment.IncomeAssessmentDetails.Add(b);
+            // Held {A, B}, submitted {B, C}: only A is left over.
+            Assert.Equal(new[] { a }, assessment.UpdateIncomeDetails1(new[] { detail("乙"), detail("丙") }).ToArray());
+
+            assessment = new AssistantAssessment { Id = 9 };
+            assessment.IncomeAssessmentDetails.Add(a);
+            assessment.IncomeAssessmentDetails.Add(b);
+            assessment.UpdateIncomeDetails2(new[] { detail("乙"), detail("丙") });
+            Assert.Equal(new[] { "乙", "丙" }, assessment.IncomeAssessmentDetails.Select(d => d.ClientName).ToArray());
+            Assert.Equal(9, b.AssessmentId);
+            Assert.Equal(0, a.AssessmentId);
+        }
+
+        [Fact]
         public void StaffShortMessageBuilder_Create()
         {
             Assert.StartsWith("王五，你好！欢迎加入", StaffShortMessageBuilder.Create("0", DateTime.MinValue, DateTime.MinValue, "王五"));
