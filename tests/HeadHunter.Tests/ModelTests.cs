@@ -319,6 +319,15 @@ namespace HeadHunter.Tests
             Assert.Equal(new DateTime(2024, 7, 1), candidate.WarrantyTime);
         }
 
+        [Fact]
+        public void EmployerConfirmLetter_EmailConfirmEntry_KeepsTheChosenOptions()
+        {
+            var letter = new EmployerConfirmLetter();
+            letter.EmailConfirmEntry("邮件确认", "u1", new List<int> { 1, 3 });
+            Assert.Equal(new[] { 1, 3 }, letter.EmployerEvaluates.Single().EmployerEvaluateOptionRelations.Select(r => r.OptionId).ToArray());
+            Assert.Equal((int)EmployerConfirmLetter.ConfirmStatusEnum.Confirmed, letter.ConfirmStatus);
+        }
+
         // ---- Code tables ----
 
         [Fact]
