@@ -162,6 +162,30 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void ExpendApplication_AddAuditFlow_LargeAmountWaitsForTheCfo()
+        {
+            Func<int, int, int, Staff> staff = (id, position, company) =>
+            {
+                var s = NewStaff(id);
+                s.PositionId = position;
+                s.CompanyId = company;
+                return s;
+            };
+            Func<Staff, ExpendApplicationFlow> pass = s => new ExpendApplicationFlow { AuditStaffId = s.StaffId, Staff = s, Status = (short)ExpendApplicationStatus.Pass };
+            var applicant = staff(30, 2, 5);
+            var application = new ExpendApplication(applicant, applicant, 5, 1, 1, 1, 1, 20000m, 20000m, false, "差旅", null, "", 2, "", "", "", new DateTime(2024, 3, 1), 0, 0);
+
+            // HQ finance (any finance position at company 1) takes the first step, then the CFO
+            // position at company 84 is next; a finance clerk there may not take it.
+            Assert.Equal("", application.AddAuditFlow(pass(staff(31, 80, 1))));
+            Assert.Equal((int)Positions.BU31XX_CFO, application.NextAuditPositionId);
+            Assert.Equal("没有审核权限", application.AddAuditFlow(pass(staff(32, 80, 84))));
+            Assert.False(application.IsPass);
+            Assert.Equal("", application.AddAuditFlow(pass(staff(33, (int)Positions.BU31XX_CFO, 84))));
+            Assert.True(application.IsPass);
+        }
+
+        [Fact]
         public void Staff_RCurrencyCredit_InitAddRemove()
         {
             var staff = NewStaff();
