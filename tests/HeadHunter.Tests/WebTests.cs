@@ -300,6 +300,9 @@ namespace HeadHunter.Tests
         public void ValidateContextStopsAtTheFirstFailedRule()
         {
             Assert.Equal(Tuple.Create(true, "Code", "编码须以A开头"), Check(Valid()));
+            var dotted = Valid();
+            dotted.Email = "zhou.li@example.com";
+            Assert.Equal(Tuple.Create(true, "Code", "编码须以A开头"), Check(dotted));
 
             var cases = new List<Tuple<Action<Candidate>, string, string>>
             {
