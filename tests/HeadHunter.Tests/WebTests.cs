@@ -113,6 +113,14 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void StaffStreamEncodesNamesInItsHtml()
+        {
+            var staff = new StaffStream(new Staff { Name = "张三 (R&D)" }, new[] { new Staff { Name = "李四 <助理>" } });
+            Assert.Equal("<strong>张三 (R&amp;D)</strong>, 李四 &lt;助理&gt;", staff.GetHtmlView(", "));
+            Assert.Equal("<strong>张三 (R&amp;D)</strong>", staff.GetManagerHtmlView());
+        }
+
+        [Fact]
         public void Sm4AndSm2RoundTrip()
         {
             var sm4 = new SM4Utils { secretKey = "0123456789abcdef", iv = "fedcba9876543210", hexString = false };
