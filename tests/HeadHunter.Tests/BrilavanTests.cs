@@ -108,6 +108,28 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void EntriesWithoutTheirDetailsStillParse()
+        {
+            var adapter = new BrilavanResumeAdapter(new BrilavanResumeParser(@"<html><body>
+<h2>工作经历：</h2>
+<div>
+ <div><div>2012.01 - 至今</div><div><div>乙公司</div></div></div>
+ <div><div>2010.03 - 2011.12</div><div><div>甲软件公司</div><div><div><span>2010.03 - 2011.12</span>工程师</div></div></div></div>
+</div>
+<h2>教育经历：</h2>
+<div>
+ <div><div>2008.09 - 2010.07</div><div><div>某商学院</div></div></div>
+ <div><div>2003.09 - 2007.07</div><div><div>某大学</div><div><p>专业：计算机</p><p>学历：本科&nbsp;&nbsp;&nbsp;&nbsp;统招</p></div></div></div>
+</div>
+</body></html>"));
+
+            Assert.Equal(new[] { "工程师" }, adapter.GetWorks().Select(w => w.GetJobTitle()).ToArray());
+            var educations = adapter.GetEducations();
+            Assert.Equal(new[] { "某商学院", "某大学" }, educations.Select(e => e.GetInstitution()).ToArray());
+            Assert.Equal(new[] { null, "3" }, educations.Select(e => e.GetEducationLevel()).ToArray());
+        }
+
+        [Fact]
         public void UnknownOrMalformedValuesGiveNullAndAbsentSectionsGiveNoList()
         {
             var adapter = new BrilavanResumeAdapter(new BrilavanResumeParser(@"<html><body><dl>
