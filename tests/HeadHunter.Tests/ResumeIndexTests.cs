@@ -64,6 +64,7 @@ namespace HeadHunter.Tests
             Assert.Equal(new[] { 1 }, resumes.SelectResumeIndex(new SearchResumeQuery { Page = 1, PageSize = 10, ExcludeResumeIds = new[] { "2" } }).Data.Select(s => s.ResumeId));
 
             Assert.Equal(new[] { 1 }, resumes.SelectResumeIndex("SRC1", 1, 10).Data.Select(s => s.ResumeId));
+            Assert.Equal(resumes.SelectResumeIndex("", 1, 10).TotalCount, resumes.SelectResumeIndex((string)null, 1, 10).TotalCount);
             var excel = resumes.SelectResumeIndex("excel", 1, 10).Data.Single();
             Assert.Equal(new object[] { 2, "李四 13800000002 Accountant, <em>Excel</em> and audits" }, new object[] { excel.ResumeId, excel.KeywordsHtml });
 
