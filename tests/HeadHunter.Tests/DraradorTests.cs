@@ -102,6 +102,17 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void NewLayoutWithoutBasicInfoRowGivesEmptyValues()
+        {
+            // The basic-info block holds only the name box, without the row of values.
+            var doc = new HtmlDocument();
+            doc.LoadHtml("<div id='resume-detail-basic-info'><div class='basic-cont'><div class='name-box'><h4>王五</h4></div></div></div>");
+            var page = doc.DocumentNode;
+
+            Assert.Equal(0, new AgeParser(page).NewParseAge());
+        }
+
+        [Fact]
         public void EachCompanyKeepsItsOwnFieldsAndNegotiableSalaryIsMianyi()
         {
             var doc = new HtmlDocument();
