@@ -69,9 +69,9 @@ namespace Drarador.ResumeParsers.ResumeV2014
                 {
                     if (node.InnerText.Contains(name))
                     {
-                        // NextSibling may be a whitespace text node rather than the value column,
-                        // depending on the HTML.
-                        var dn = node.NextSibling;
+                        // The value column is the title's next element sibling; whitespace text
+                        // nodes between them are skipped.
+                        var dn = node.SelectSingleNode("following-sibling::*[1]");
                         if (dn == null)
                         {
                             return string.Empty;
