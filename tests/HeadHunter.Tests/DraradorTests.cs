@@ -124,6 +124,11 @@ namespace HeadHunter.Tests
             Assert.True(salary.Data.IsMianyi);
             Assert.Equal("面议", salary.Text);
 
+            // The newer layout with line breaks around the negotiable word.
+            var newDoc = new HtmlDocument();
+            newDoc.LoadHtml("<div id='resume-detail-job-exp-info'><div><div></div><div><div><div>期望月薪</div><div><span>\n面议\n</span></div></div></div></div></div>");
+            Assert.True(new DesiredSalaryParser(newDoc.DocumentNode).NewParseDesiredSalary().Data.IsMianyi);
+
             var works = new WorkExperienceParser(doc.DocumentNode).ParseWorkExperiences();
             Assert.Equal(new[] { "甲公司", "乙公司" }, works.Select(w => w.CompanyName));
             Assert.NotNull(works[0].DateRange.To);
