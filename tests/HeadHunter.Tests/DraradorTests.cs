@@ -110,6 +110,7 @@ namespace HeadHunter.Tests
             var page = doc.DocumentNode;
 
             Assert.Equal(0, new AgeParser(page).NewParseAge());
+            Assert.Equal("", new EducationLevelParser(page).NewParseEducationLevel().Data);
         }
 
         [Fact]
