@@ -112,6 +112,7 @@ namespace HeadHunter.Tests
             Assert.Equal(0, new AgeParser(page).NewParseAge());
             Assert.Equal("", new EducationLevelParser(page).NewParseEducationLevel().Data);
             Assert.Equal("", new GenderParser(page).NewParseGender().Data);
+            Assert.Equal("", new LiveLocationParser(page).NewParseLiveLocation().Data);
         }
 
         [Fact]
