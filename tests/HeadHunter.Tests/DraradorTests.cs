@@ -113,6 +113,7 @@ namespace HeadHunter.Tests
             Assert.Equal("", new EducationLevelParser(page).NewParseEducationLevel().Data);
             Assert.Equal("", new GenderParser(page).NewParseGender().Data);
             Assert.Equal("", new LiveLocationParser(page).NewParseLiveLocation().Data);
+            Assert.Equal(0, new SalaryParser(page).NewParseSalaryV2().Data);
         }
 
         [Fact]
