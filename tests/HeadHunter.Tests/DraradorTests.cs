@@ -137,6 +137,11 @@ namespace HeadHunter.Tests
             Assert.Equal(new[] { "甲公司", "乙公司" }, works.Select(w => w.CompanyName));
             Assert.NotNull(works[0].DateRange.To);
             Assert.Null(works[1].DateRange.To);
+
+            // A div without a class ahead of the first company is skipped.
+            var plainDiv = new HtmlDocument();
+            plainDiv.LoadHtml("<div class='resume-work'><div>工作经历</div><div class='resume-job-title'><em class='compony'>丙公司\n（30人）</em></div><div class='resume-indent'></div></div>");
+            Assert.Equal("丙公司", new WorkExperienceParser(plainDiv.DocumentNode).ParseWorkExperiences().Single().CompanyName);
         }
     }
 }
