@@ -114,6 +114,7 @@ namespace HeadHunter.Tests
             Assert.Equal("", new GenderParser(page).NewParseGender().Data);
             Assert.Equal("", new LiveLocationParser(page).NewParseLiveLocation().Data);
             Assert.Equal(0, new SalaryParser(page).NewParseSalaryV2().Data);
+            Assert.Equal(0, new YearsExperiencesParser(page).NewParseYearsExperiences().Data);
         }
 
         [Fact]
