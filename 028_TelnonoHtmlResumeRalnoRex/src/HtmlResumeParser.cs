@@ -2053,6 +2053,10 @@ new DataInfo("304","2","其他")
             nameWrapper = documentNode.SelectSingleNode(@"//*[@id=""resume""]/div/table/tbody/tr/td/table[1]/tbody/tr/td[2]/table/tbody/tr[1]/td[1]");
             summaryNode = documentNode.SelectSingleNode(@"//*[@id=""resume""]/div/table/tbody/tr/td/table[1]");
             updateTimeNode = documentNode.SelectSingleNode(@"//*[@id=""cardhtml""]/div[5]");
+            previewAllNodes = null;
+            experienceContentNode = null;
+            educationContentNode = null;
+            languageContentNode = null;
 
             // SelectNodes returns null when nothing matches; a page without this table path has no
             // sections, and IsValid is then false.
@@ -2121,7 +2125,7 @@ new DataInfo("304","2","其他")
 
             resume.Name = rawName;
 
-            var photoUrl = summaryNode.SelectSingleNode("tbody/tr/td[1]").SelectSingleNode("img").GetAttributeValue("src", string.Empty);
+            var photoUrl = summaryNode.SelectSingleNode("tbody/tr/td[1]").SelectSingleNode("img")?.GetAttributeValue("src", string.Empty) ?? string.Empty;
             resume.PhotoUrl = photoUrl;
 
             var personalInfo = summaryNode.SelectSingleNode("tbody/tr/td[2]/table/tbody/tr[2]");

@@ -2099,6 +2099,10 @@ namespace Telnono.HtmlResume.RalnoRex
             this.nameWrapper = documentNode.SelectSingleNode("//*[@id=\"mgrBaseInfo\"]/div[1]/div[1]/div/h3/span[1]");
             this.summaryNode = documentNode.SelectSingleNode("//*[@id=\"mgrBaseInfo\"]");
             this.updateTimeNode = documentNode.SelectSingleNode("//*[@id=\"mgrBaseInfo\"]/div[1]/div[2]/p/span");
+            this.previewAllNodes = null;
+            this.experienceContentNode = null;
+            this.educationContentNode = null;
+            this.languageContentNode = null;
 
             //初始化关键节点
             var mainPartNodes = documentNode.SelectNodes("//*[@id=\"resumeBody\"]/div/div");
@@ -2183,7 +2187,7 @@ namespace Telnono.HtmlResume.RalnoRex
 
             // A leading "//" in XPath searches from the document root, not from summaryNode. A
             // missing src attribute gives an empty string.
-            var photoUrl = this.summaryNode.SelectSingleNode("//div[1]/div[1]/p/a/img").GetAttributeValue("src", string.Empty);
+            var photoUrl = this.summaryNode.SelectSingleNode("//div[1]/div[1]/p/a/img")?.GetAttributeValue("src", string.Empty) ?? string.Empty;
             resume.PhotoUrl = photoUrl;
 
             var phoneNodes = this.summaryNode.SelectSingleNode(@"//*[@id=""mgrmobilephone""]");

@@ -977,7 +977,7 @@ namespace Telnono.HtmlResume2013A
 
                 //照片
                 var photoWrapper = summaryNode.SelectSingleNode("//div[@class='resume-content__portrait']/div[contains(@class, 'resume-content__portrait-inner')]");
-                string photoUrl = photoWrapper.SelectSingleNode("img[1]").GetAttributeValue("src", string.Empty);
+                string photoUrl = photoWrapper?.SelectSingleNode("img[1]")?.GetAttributeValue("src", string.Empty) ?? string.Empty;
                 resume.PhotoUrl = photoUrl;
 
                 //求职意向简洁显示
