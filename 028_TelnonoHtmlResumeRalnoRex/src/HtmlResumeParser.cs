@@ -2331,8 +2331,9 @@ new DataInfo("304","2","其他")
                 {
                     // The page shows a single level, so both the listening/speaking and
                     // reading/writing levels take the same value.
-                    language.ListenSpeakLevel = LanguageLevelDictionary[langLevelNode.InnerText.Trim()];
-                    language.ReadWrtiteLevel = LanguageLevelDictionary[langLevelNode.InnerText.Trim()];
+                    // A level text outside the four known values reads as General.
+                    language.ListenSpeakLevel = LanguageLevelDictionary.ContainsKey(langLevelNode.InnerText.Trim()) ? LanguageLevelDictionary[langLevelNode.InnerText.Trim()] : LanguageLevel.General;
+                    language.ReadWrtiteLevel = language.ListenSpeakLevel;
                 }
 
 

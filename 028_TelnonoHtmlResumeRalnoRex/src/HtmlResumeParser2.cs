@@ -2036,8 +2036,7 @@ namespace Telnono.HtmlResume.RalnoRex
             //熟练  3
             //精通  4
             LanguageLevelDictionary.Add("一般", LanguageLevel.Normal);
-            // GetLanguage indexes this table directly, so a level text missing from here throws
-            // KeyNotFoundException.
+            // GetLanguage reads a level text missing from here as General.
             LanguageLevelDictionary.Add("良好", LanguageLevel.Good);
             LanguageLevelDictionary.Add("熟练", LanguageLevel.Fluently);
             LanguageLevelDictionary.Add("精通", LanguageLevel.Expertise);
@@ -2406,9 +2405,9 @@ namespace Telnono.HtmlResume.RalnoRex
                     language.LanguageCategory = LanguageDictionary[childnode.InnerText.Trim()];
                     if (next != null)
                     {
-                        // Uses the indexer, so a level text outside the four known values throws.
-                        language.ListenSpeakLevel = LanguageLevelDictionary[next.InnerText.Trim()];
-                        language.ReadWrtiteLevel = LanguageLevelDictionary[next.InnerText.Trim()];
+                        // A level text outside the four known values reads as General.
+                        language.ListenSpeakLevel = LanguageLevelDictionary.ContainsKey(next.InnerText.Trim()) ? LanguageLevelDictionary[next.InnerText.Trim()] : LanguageLevel.General;
+                        language.ReadWrtiteLevel = language.ListenSpeakLevel;
                     }
                 }
             }

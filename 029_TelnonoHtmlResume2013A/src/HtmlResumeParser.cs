@@ -1216,8 +1216,8 @@ namespace Telnono.HtmlResume2013A
                         // GetLanguage does not throw for the name.
                         if (!LanguageDictionary.Any(m => m.Key == langName.InnerText.Trim())) continue;
 
-                        // Group 1 is the text after "听说" and group 2 the text after "读写". Both
-                        // must be LanguageLevelDictionary keys, or the lookup throws.
+                        // Group 1 is the text after "听说" and group 2 the text after "读写". A
+                        // text that is no LanguageLevelDictionary key reads as General.
                         Language lang = GetLanguage(langName.InnerText, match.Groups[2].Value, match.Groups[1].Value);
 
                         list.Add(lang);
@@ -1323,15 +1323,15 @@ namespace Telnono.HtmlResume2013A
         }
 
         /// <summary>
-        /// Every name and level is trimmed before lookup. An unknown key throws
-        /// KeyNotFoundException.
+        /// Every name and level is trimmed before lookup. An unknown name throws
+        /// KeyNotFoundException; an unknown level reads as General.
         /// </summary>
         private static Language GetLanguage(string lang, string readWriteLevel, string listenSpeakLevel)
         {
             Language language = new Language();
             language.LanguageCategory = LanguageDictionary[lang.Trim()];
-            language.ListenSpeakLevel = LanguageLevelDictionary[listenSpeakLevel.Trim()];
-            language.ReadWrtiteLevel = LanguageLevelDictionary[readWriteLevel.Trim()];
+            language.ListenSpeakLevel = LanguageLevelDictionary.ContainsKey(listenSpeakLevel.Trim()) ? LanguageLevelDictionary[listenSpeakLevel.Trim()] : LanguageLevel.General;
+            language.ReadWrtiteLevel = LanguageLevelDictionary.ContainsKey(readWriteLevel.Trim()) ? LanguageLevelDictionary[readWriteLevel.Trim()] : LanguageLevel.General;
             return language;
         }
 
