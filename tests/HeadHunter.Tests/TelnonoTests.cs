@@ -36,9 +36,17 @@ namespace HeadHunter.Tests
             Assert.Equal("认真负责", resume.Statements);
             Assert.Equal(2, resume.Experiences.Length);
             Assert.True(resume.Experiences[0].DateRange.IsCurrent);
+            Assert.Equal("研发部", resume.Experiences[0].Department);
             Assert.Equal(new[] { 2014, 7, 2015, 2 }, new[] { resume.Experiences[1].DateRange.DateFromYear, resume.Experiences[1].DateRange.DateFromMonth, resume.Experiences[1].DateRange.DateToYear, resume.Experiences[1].DateRange.DateToMonth });
             Assert.Equal(Degree.Bachelor, resume.Educations.Single().Degree);
             Assert.Equal("中山大学", resume.Educations.Single().School);
+
+            // The next page on the same parser has no avatar and no work panel: it gives no
+            // photo and none of the first page's work.
+            parser.Load(Page("calbetro1.html").Replace("<img id=\"contact_avatar\" src=\"http://127.0.0.1/zhang.jpg\" />", "").Replace("工作经历", "项目经历"));
+            var next = parser.GetResume();
+            Assert.Equal(string.Empty, next.PhotoUrl);
+            Assert.Empty(next.Experiences);
         }
 
         [Fact]
