@@ -186,6 +186,10 @@ namespace HeadHunter.Tests
             // 听说：良好, 读写：精通
             Assert.Equal(LanguageLevel.Good, lang.ListenSpeakLevel);
             Assert.Equal(LanguageLevel.Expert, lang.ReadWrtiteLevel);
+
+            // A language missing from the table is read as Other, and the page still parses.
+            parser.Load(Page("resume2013a2.html").Replace(">英语<", ">粤语<"));
+            Assert.Equal(LanguageCategory.Other, parser.GetResume().Languages.Single().LanguageCategory);
         }
 
         private static ResumeInfo Convert(string converter, string html, out bool valid)
