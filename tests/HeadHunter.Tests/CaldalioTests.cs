@@ -66,6 +66,13 @@ namespace HeadHunter.Tests
             Assert.Equal("带领团队", project.Duty);
             Assert.Equal("客户管理系统", project.ProjectDescription);
             Assert.False(project.Date.IsCurrent);
+
+            // A project with a start date only still parses.
+            var doc = new HtmlDocument();
+            doc.LoadHtml(File.ReadAllText(Path.Combine("Data", "caldalio.html")).Replace("2016.01—2017.01", "2016.01"));
+            project = new ProjectExperienceParser(doc.DocumentNode).ParseProjectExperiences().Single();
+            Assert.Equal("客户系统", project.ProjectName);
+            Assert.Equal(2016, project.Date.From.BirthYear);
         }
 
         [Fact]
