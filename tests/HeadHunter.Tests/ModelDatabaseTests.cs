@@ -288,6 +288,35 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void WorkflowIncome_CreateWorkflowIncome_SkipsTheMissingManagerAndFinishesWhenEveryStepPasses()
+        {
+            using (var ctx = new HeadHunterEntities())
+            {
+                var staff = NewStaff(ctx);
+                var department = new Department { DepartmentName = "无主管", ManagerStaffId = 0 };
+                ctx.Departments.Add(department);
+                ctx.SaveChanges();
+                // Level 1 is the direct manager (missing, so level 2 stands in); levels 2 and 3 are the applicant.
+                NewTemplate(ctx, 202, 0, -1, -1, 0, 0, staff.StaffId, staff.StaffId);
+                var templateId = ctx.WorkflowTemplates.Single(t => t.BusinessTypeId == 202).Id;
+                ctx.WorkflowTemplateDetailHistories.Single(h => h.TemplateId == templateId && h.CurrentLevel == 1).AuditTypeId = 100;
+                ctx.SaveChanges();
+                var accountId = NewId();
+
+                var (ok, message, detailId) = WorkflowIncome.CreateWorkflowIncome(ctx, accountId, 1, 5, department.Id, staff.StaffId, 0, 3);
+
+                Assert.True(ok, message);
+                var income = ctx.WorkflowIncomes.AsNoTracking().Single(w => w.AccountId == accountId);
+                var steps = ctx.WorkflowIncomeDetails.AsNoTracking().Where(d => d.WorkflowIncomeId == income.Id).OrderBy(d => d.Id).ToList();
+                Assert.Equal(new[] { 2, 3 }, steps.Select(s => s.CurrentLevel));
+                Assert.All(steps, s => Assert.True(s.IsAudit));
+                Assert.Equal(detailId, steps[1].Id);
+                Assert.Equal(new object[] { true, (int)ProcessAuditStatus.已通过 }, new object[] { income.IsFinish, income.Status });
+                Assert.Equal(new[] { "提交申请", "审批通过", "审批通过" }, ctx.WorkflowIncomeDetailLogs.AsNoTracking().Where(l => l.AccountId == accountId).OrderBy(l => l.Id).Select(l => l.Description));
+            }
+        }
+
+        [Fact]
         public void WorkflowFeeBargain_CreateWorkflowFeeBargain_AddsThePendingStep()
         {
             using (var ctx = new HeadHunterEntities())
