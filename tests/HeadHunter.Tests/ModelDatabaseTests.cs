@@ -282,6 +282,8 @@ namespace HeadHunter.Tests
                 var income = ctx.WorkflowIncomes.AsNoTracking().Single(w => w.AccountId == accountId);
                 var step = ctx.WorkflowIncomeDetails.AsNoTracking().Single(d => d.WorkflowIncomeId == income.Id);
                 Assert.Equal(new object[] { detailId, manager.StaffId, false }, new object[] { step.Id, step.AuditStaffId, step.IsAudit });
+                // The manager goes onto the step only; the template's own row keeps approver 0.
+                Assert.Equal(0, ctx.WorkflowTemplateDetailHistories.AsNoTracking().Single(h => h.Id == step.HistoryId).AuditStaffId);
                 Assert.Equal("提交申请", ctx.WorkflowIncomeDetailLogs.AsNoTracking().Single(l => l.AccountId == accountId).Description);
                 AssertQueued(detailId, (int)WorkflowTypeEnum.WorkflowIncomeCheck, manager.StaffId);
             }
