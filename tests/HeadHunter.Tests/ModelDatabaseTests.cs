@@ -340,6 +340,29 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void WorkflowFeeBargain_CreateWorkflowFeeBargain_FinishesAOneLevelTemplateTheApplicantPasses()
+        {
+            using (var ctx = new HeadHunterEntities())
+            {
+                var staff = NewStaff(ctx);
+                var department = new Department { DepartmentName = "议价", ManagerStaffId = staff.StaffId };
+                ctx.Departments.Add(department);
+                ctx.SaveChanges();
+                NewTemplate(ctx, 401, 0, -1, -1, 100, 0);
+                var feeBargainId = NewId();
+
+                var (ok, message, detailId) = WorkflowFeeBargain.CreateWorkflowFeeBargain(ctx, feeBargainId, 5, department.Id, staff.StaffId);
+
+                Assert.True(ok, message);
+                var header = ctx.WorkflowFeeBargains.AsNoTracking().Single(w => w.FeeBargainId == feeBargainId);
+                var step = ctx.WorkflowFeeBargainDetails.AsNoTracking().Single(d => d.WorkflowFeeBargainId == header.Id);
+                Assert.Equal(new object[] { detailId, staff.StaffId, true }, new object[] { step.Id, step.AuditStaffId, step.IsAudit });
+                Assert.Equal(new object[] { true, 2 }, new object[] { header.IsFinish, header.Status });
+                Assert.Equal(0, ctx.WorkflowTemplateDetailHistories.AsNoTracking().Single(h => h.Id == step.HistoryId).AuditStaffId);
+            }
+        }
+
+        [Fact]
         public void WorkflowServiceFeeCheck_CreateWorkflowServiceFeeCheck_AddsThePendingStep()
         {
             using (var ctx = new HeadHunterEntities())
