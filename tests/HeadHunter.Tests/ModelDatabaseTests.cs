@@ -384,6 +384,32 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void WorkflowServiceFeeCheck_CreateWorkflowServiceFeeCheck_PassesEveryLevelTheApplicantManages()
+        {
+            using (var ctx = new HeadHunterEntities())
+            {
+                var staff = NewStaff(ctx);
+                var department = new Department { DepartmentName = "服务费", ManagerStaffId = staff.StaffId };
+                ctx.Departments.Add(department);
+                ctx.SaveChanges();
+                NewTemplate(ctx, (int)WorkflowBusinessTypeEnum.服务费审核代理, 0, -1, -1, 100, 0, 0, 0);
+                var checkId = NewId();
+
+                var (ok, message, detailId) = WorkflowServiceFeeCheck.CreateWorkflowServiceFeeCheck(ctx, checkId, 5, department.Id, staff.StaffId);
+
+                Assert.True(ok, message);
+                var header = ctx.WorkflowServiceFeeChecks.AsNoTracking().Single(w => w.ServiceFeeCheckId == checkId);
+                var steps = ctx.WorkflowServiceFeeCheckDetails.AsNoTracking().Where(d => d.WorkflowServiceFeeCheckId == header.Id).OrderBy(d => d.Id).ToList();
+                Assert.Equal(new[] { 1, 2, 3 }, steps.Select(s => s.CurrentLevel));
+                Assert.All(steps, s => Assert.Equal(new object[] { staff.StaffId, true }, new object[] { s.AuditStaffId, s.IsAudit }));
+                Assert.Equal(new object[] { true, (int)WorkFlowEnum.同意 }, new object[] { header.IsFinish, header.Status });
+                // The manager goes onto the steps only; the template's rows keep approver 0.
+                var historyIds = steps.Select(s => s.HistoryId).ToList();
+                Assert.All(ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(h => historyIds.Contains(h.Id)).ToList(), h => Assert.Equal(0, h.AuditStaffId));
+            }
+        }
+
+        [Fact]
         public void WorkflowTrialOrder_CreateWorkflowTrialOrder_AddsThePendingStep()
         {
             using (var ctx = new HeadHunterEntities())
