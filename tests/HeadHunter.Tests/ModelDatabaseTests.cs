@@ -431,6 +431,27 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void WorkflowTrialOrder_CreateWorkflowTrialOrder_LeavesTheTemplateRowUnchanged()
+        {
+            using (var ctx = new HeadHunterEntities())
+            {
+                var staff = NewStaff(ctx);
+                var manager = NewStaff(ctx);
+                var department = new Department { DepartmentName = "试单", ManagerStaffId = manager.StaffId };
+                ctx.Departments.Add(department);
+                ctx.SaveChanges();
+                NewTemplate(ctx, 301, 0, -1, -1, 100, 0);
+
+                var (ok, message, detailId) = WorkflowTrialOrder.CreateWorkflowTrialOrder(ctx, NewId(), 5, department.Id, staff.StaffId);
+
+                Assert.True(ok, message);
+                var step = ctx.WorkflowTrialOrderDetails.AsNoTracking().Single(d => d.Id == detailId);
+                Assert.Equal(manager.StaffId, step.AuditStaffId);
+                Assert.Equal(0, ctx.WorkflowTemplateDetailHistories.AsNoTracking().Single(h => h.Id == step.HistoryId).AuditStaffId);
+            }
+        }
+
+        [Fact]
         public void WorkflowMerge_RefreshStaffWorkflowCount_DropsTheStaffsCachedList()
         {
             var staffId = NewId();
