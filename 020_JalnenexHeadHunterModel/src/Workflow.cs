@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using System.Data.Entity;
 
 
 namespace Jalnenex.HeadHunter.Model
@@ -169,7 +170,7 @@ namespace Jalnenex.HeadHunter.Model
                 // Each level takes the highest version it has, which may differ from the version
                 // used for the count above.
                 var templateDetailModel =
-                    ctx.WorkflowTemplateDetailHistories.Where(
+                    ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(
                             s => s.TemplateId == templateModel.Id && s.CurrentLevel == (1 + i))
                         .OrderByDescending(s => s.Version)
                         .FirstOrDefault();
@@ -184,9 +185,9 @@ namespace Jalnenex.HeadHunter.Model
                     if (companyDepartment == null || companyDepartment.ManagerStaffId == 0)
                     {
                         // If the department has no manager, this level is replaced by the next
-                        // one, CurrentLevel 2 + i. The next iteration then loads that same level
-                        // again, so it can be created twice.
-                        templateDetailModel = ctx.WorkflowTemplateDetailHistories
+                        // one, CurrentLevel 2 + i, with its own audit type resolved below. The next
+                        // iteration then moves on past that level, so it is created once.
+                        templateDetailModel = ctx.WorkflowTemplateDetailHistories.AsNoTracking()
                             .Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == (2 + i))
                             .OrderByDescending(s => s.Version)
                             .FirstOrDefault();
@@ -197,12 +198,13 @@ namespace Jalnenex.HeadHunter.Model
                     }
                     else
                     {
-                        // This change goes onto a tracked history row, so the SaveChanges calls
-                        // below also write the manager into that template row. The same happens
+                        // The history row is read with AsNoTracking, so this change only shapes
+                        // the new step and is not written back to the template row. The same holds
                         // for the company and region values set below.
                         templateDetailModel.AuditStaffId = companyDepartment.ManagerStaffId;
                     }
-                }else if (templateDetailModel.AuditTypeId == 101)
+                }
+                if (templateDetailModel.AuditTypeId == 101)
                 {
                     templateDetailModel.AuditCompanyId = applicationComapnyId;
 
@@ -375,6 +377,7 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     return (true, null, detailId, workflowDetail);
                 }
+                i = templateDetailModel.CurrentLevel - 1;
             }
             // This is reached when every step was auto-approved, or when count is 0. With a count
             // of 0 the workflow is never created and the returned step is null.
