@@ -450,6 +450,14 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void Talent_NewFromStaff_AsksForEducationAndIndustry()
+        {
+            var t = new Talent(new Staff { Name = "顾问" });
+            Assert.Contains("请选择教育水平！", t.CheckBaseInfo());
+            Assert.Contains("请选择行业", t.CheckCareerGoals());
+        }
+
+        [Fact]
         public void ResumeReportLimitService_HundredDistinctReportsADay()
         {
             const int staffId = 910001;
