@@ -9,7 +9,7 @@ namespace Examples
 {
     /// <summary>
     /// ModelDatabase &lt;group&gt; &lt;input...&gt;: 020's HeadHunterEntities jobs on the rows of the PostgreSQL database of
-    /// App.config's "HeadHunterEntities" (schema 020_JalnenexHeadHunterModel/Sql/HeadHunter.sql). Groups:
+    /// App.config's "HeadHunterEntities" (schema Jalnenex.HeadHunter.Model/Sql/HeadHunter.sql). Groups:
     ///   clients &lt;staffId&gt; &lt;num&gt;            ClientControlService.SurplusNumOfControlClient and CanControlClient(num)
     ///   indextask &lt;resumeId&gt;                IndexTaskService.NewResumeIndexTask, saved
     ///   region &lt;staffId&gt;                    Region.Is*Manager

@@ -13,7 +13,7 @@ namespace HeadHunter.Tests
 {
     /// <summary>
     /// 020's HeadHunterEntities jobs against the PostgreSQL that .ci/run starts, with the schema of
-    /// 020_JalnenexHeadHunterModel/Sql/HeadHunter.sql (connection string in App.config). The workflow
+    /// Jalnenex.HeadHunter.Model/Sql/HeadHunter.sql (connection string in App.config). The workflow
     /// jobs also queue to the redis-server, so this class shares ModelRedisTests' collection.
     /// </summary>
     [Collection("Model Redis")]
