@@ -5,7 +5,7 @@ using Jalnenex.HeadHunter.Model;
 namespace Examples
 {
     /// <summary>
-    /// ModelCodes &lt;table&gt; &lt;code...&gt;: the texts of the given codes in one of 020's code tables (Gender, Location,
+    /// ModelCodes &lt;table&gt; &lt;code...&gt;: the texts of the given codes in one of Jalnenex.HeadHunter.Model's code tables (Gender, Location,
     /// Industry, Occupation, EducationLevel, MBAStatus, LanguageCategory, LanguageProficiency, ResumeWorkStatus,
     /// MaritalStatus, FertilityStatus); for EducationLevel also the highest of them and their scores.
     /// ModelCodes vip &lt;amount...&gt;: ClientVipLevel.GetVipLevel. ModelCodes call &lt;channel&gt; &lt;code&gt;: CallStatusCode.GetCode.

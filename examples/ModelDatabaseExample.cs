@@ -8,7 +8,7 @@ using Jalnenex.HeadHunter.Model.DomainServices;
 namespace Examples
 {
     /// <summary>
-    /// ModelDatabase &lt;group&gt; &lt;input...&gt;: 020's HeadHunterEntities jobs on the rows of the PostgreSQL database of
+    /// ModelDatabase &lt;group&gt; &lt;input...&gt;: Jalnenex.HeadHunter.Model's HeadHunterEntities jobs on the rows of the PostgreSQL database of
     /// App.config's "HeadHunterEntities" (schema Jalnenex.HeadHunter.Model/Sql/HeadHunter.sql). Groups:
     ///   clients &lt;staffId&gt; &lt;num&gt;            ClientControlService.SurplusNumOfControlClient and CanControlClient(num)
     ///   indextask &lt;resumeId&gt;                IndexTaskService.NewResumeIndexTask, saved

@@ -7,7 +7,7 @@ using Newtonsoft.Json.Linq;
 namespace Examples
 {
     /// <summary>
-    /// ModelResume &lt;resume.json&gt;: the 020 résumé checks (CheckBaseInfo, IsValidate, completeness V1/V2), the
+    /// ModelResume &lt;resume.json&gt;: the Jalnenex.HeadHunter.Model résumé checks (CheckBaseInfo, IsValidate, completeness V1/V2), the
     /// contact rules, the code-table texts of its codes and the talent initials, for a résumé read from a JSON
     /// object with Name, MobileNumber, Email, GenderId, EducationLevelId, LiveLocationId, LiveLocationText,
     /// WorkStatusId, Birthdate and Experiences ([{Company, JobTitle, DateFrom, DateTo}]).

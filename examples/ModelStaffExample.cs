@@ -7,7 +7,7 @@ using Newtonsoft.Json.Linq;
 namespace Examples
 {
     /// <summary>
-    /// ModelStaff &lt;staff.json&gt;: the 020 staff checks and R-currency credit for a staff member read from a JSON
+    /// ModelStaff &lt;staff.json&gt;: the Jalnenex.HeadHunter.Model staff checks and R-currency credit for a staff member read from a JSON
     /// object with StaffId, PositionId, RolePermissions ({"roleId": [permission...]}), OpenedRegion (bool),
     /// Check ([permission...]) and Credit (["+20 remark", "-50 remark", ...]).
     /// </summary>

@@ -1,4 +1,4 @@
--- The two tables of ResumeDocEntities (013), as Model/ResumeDocModel.ssdl names them, for PostgreSQL.
+-- The two tables of ResumeDocEntities (HeadHunter.ResumeDocs), as Model/ResumeDocModel.ssdl names them, for PostgreSQL.
 CREATE TABLE "ResumeDocs" (
     "ResumeDocID" serial PRIMARY KEY,
     "DocContent" text NOT NULL,

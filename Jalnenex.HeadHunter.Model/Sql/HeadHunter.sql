@@ -1,4 +1,4 @@
--- The tables of HeadHunterEntities (020) that its database jobs read and write, as Model/HeadHunterModel.ssdl
+-- The tables of HeadHunterEntities (Jalnenex.HeadHunter.Model) that its database jobs read and write, as Model/HeadHunterModel.ssdl
 -- names them, and the functions behind its function imports MergeResume2, MergeClient and MergeResume3.
 CREATE TABLE "Clients" (
     "ClientId" serial PRIMARY KEY,

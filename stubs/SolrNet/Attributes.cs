@@ -1,5 +1,5 @@
 // Stand-in for SolrNet's mapping attributes (SolrNet.Attributes): the Solr field name of a property
-// and the core's unique key. Written from the callers in 006, 014, 018 and 019.
+// and the core's unique key. Written from the callers in HeadHunter.AskIndex, HeadHunter.TalentIndex, Jalnenex.HeadHunter.ResumeIndex and Jalnenex.HeadHunter.JobIndex.
 using System;
 
 namespace SolrNet.Attributes

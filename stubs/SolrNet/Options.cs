@@ -1,5 +1,5 @@
 // Stand-in for SolrNet's query options and results (QueryOptions, SortOrder, Order, StartOrCursor,
-// SolrQueryResults, HighlightedSnippets): only the members that 006, 014, 018 and 019 use.
+// SolrQueryResults, HighlightedSnippets): only the members that HeadHunter.AskIndex, HeadHunter.TalentIndex, Jalnenex.HeadHunter.ResumeIndex and Jalnenex.HeadHunter.JobIndex use.
 using System.Collections.Generic;
 using System.Linq;
 using SolrNet.Impl;

@@ -12,7 +12,7 @@ using Xunit;
 namespace HeadHunter.Tests
 {
     /// <summary>
-    /// 020's HeadHunterEntities jobs against the PostgreSQL that .ci/run starts, with the schema of
+    /// Jalnenex.HeadHunter.Model's HeadHunterEntities jobs against the PostgreSQL that .ci/run starts, with the schema of
     /// Jalnenex.HeadHunter.Model/Sql/HeadHunter.sql (connection string in App.config). The workflow
     /// jobs also queue to the redis-server, so this class shares ModelRedisTests' collection.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace HeadHunter.Tests
 {
     /// <summary>
-    /// 020's Redis-backed helpers against the redis-server that .ci/run starts (RedisConnection in
+    /// Jalnenex.HeadHunter.Model's Redis-backed helpers against the redis-server that .ci/run starts (RedisConnection in
     /// App.config), and WorkflowMergeMNS on the MNS queue stand-in (MNSEndpoint).
     /// </summary>
     [Collection("Model Redis")]

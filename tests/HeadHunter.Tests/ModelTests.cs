@@ -9,7 +9,7 @@ using Xunit;
 namespace HeadHunter.Tests
 {
     /// <summary>
-    /// 020 Jalnenex.HeadHunter.Model: the rules that need no database.
+    /// Jalnenex.HeadHunter.Model: the rules that need no database.
     /// </summary>
     public class ModelTests
     {

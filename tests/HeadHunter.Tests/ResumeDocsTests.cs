@@ -5,7 +5,7 @@ using Xunit;
 
 namespace HeadHunter.Tests
 {
-    /// <summary>ResumeDocEntities (013) against the PostgreSQL that .ci/run starts (connection string in App.config).</summary>
+    /// <summary>ResumeDocEntities (HeadHunter.ResumeDocs) against the PostgreSQL that .ci/run starts (connection string in App.config).</summary>
     public class ResumeDocsTests
     {
         [Fact]

@@ -12,8 +12,8 @@ using Resume2013A = Telnono.HtmlResume2013A;
 namespace HeadHunter.Tests
 {
     /// <summary>
-    /// The Telnono page parsers (027-029) each on a hand-written page in its layout, and the six
-    /// converters of 022 from page to Jalnenex résumé.
+    /// The Telnono page parsers (Telnono.HtmlResume.CalbeTro, Telnono.HtmlResume.RalnoRex, Telnono.HtmlResume2013A) each on a hand-written page in its layout, and the six
+    /// converters of Jalnenex.HeadHunter.Resumes.Telnono2 from page to Jalnenex résumé.
     /// </summary>
     public class TelnonoTests
     {

@@ -23,7 +23,7 @@ using Xunit;
 
 namespace HeadHunter.Tests
 {
-    /// <summary>Jalnenex.HeadHunter.Web (005): handlers, data configs, helpers, cookies, photos, URLs, page settings, validation.</summary>
+    /// <summary>Jalnenex.HeadHunter.Web: handlers, data configs, helpers, cookies, photos, URLs, page settings, validation.</summary>
     public class WebTests
     {
         /// <summary>A handler as the web application writes them: one action per response kind.</summary>

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace HeadHunter.Tests
 {
-    /// <summary>U8ApiContext (005) against the U8 cloud API stand-in (stubs/U8Api), started here on u8capiurl.</summary>
+    /// <summary>U8ApiContext (Jalnenex.HeadHunter.Web) against the U8 cloud API stand-in (stubs/U8Api), started here on u8capiurl.</summary>
     public class WebU8Tests : IDisposable
     {
         readonly ApiServer api = new ApiServer(ConfigurationManager.AppSettings["u8capiurl"] + "/");
