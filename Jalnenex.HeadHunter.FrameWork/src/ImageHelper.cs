@@ -27,7 +27,7 @@ namespace Jalnenex.HeadHunter.FrameWork
                 var codec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
                 using (var ps = new EncoderParameters(1))
                 {
-                    ps.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
+                    ps.Param[0] = new EncoderParameter(Encoder.Quality, quality);
                     bmp.Save(output, codec, ps);
                 }
             }

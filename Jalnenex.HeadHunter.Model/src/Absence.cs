@@ -127,16 +127,16 @@ namespace Jalnenex.HeadHunter.Model
         /// <summary>
         /// 全扣
         /// </summary>
-        public bool FullDeductMoney => AbsenceCategory.FullDeduct.Contains((int)Category);
+        public bool FullDeductMoney => AbsenceCategory.FullDeduct.Contains(Category);
 
         /// <summary>
         /// 不扣
         /// </summary>
-        public bool NoneDeductMoney => AbsenceCategory.NoneDeduct.Contains((int)Category);
+        public bool NoneDeductMoney => AbsenceCategory.NoneDeduct.Contains(Category);
 
         /// <summary>
         /// 半扣
         /// </summary>
-        public bool HalfDeductMoney => AbsenceCategory.HalfDeduct.Contains((int)Category);
+        public bool HalfDeductMoney => AbsenceCategory.HalfDeduct.Contains(Category);
     }
 }

@@ -25,7 +25,7 @@ namespace Jalnenex.HeadHunter.Model
             // Reads staff.StaffId, so staff must not be null.
             this.StaffId = staff.StaffId;
             this.VacancyDate = date;
-            this.VancancyType = (short)type;
+            this.VancancyType = type;
             this.Reason = reason;
         }
 

@@ -337,7 +337,7 @@ namespace Jalnenex.HeadHunter.Model
                             {
                                 return Decimal.Zero;
                             }
-                            return (decimal)s.ruzhi / (decimal)s.num;
+                            return s.ruzhi / (decimal)s.num;
                         }).Average();
             }
         }

@@ -37,7 +37,7 @@ namespace Jalnenex.HeadHunter.Model
             Staff = staff;
             // This cast throws if OfferSalary is nullable and has no value, so the candidate must
             // already carry an offer salary.
-            OfferSalary = (decimal)candidate.OfferSalary;
+            OfferSalary = candidate.OfferSalary;
             SalaryType =  candidate.OfferSalaryType;
             // Takes the newest step whose status is "8", the confirm-offer status in
             // JobCandidateStepStatusInner. If a candidate re-enters that status several times,
@@ -75,7 +75,7 @@ namespace Jalnenex.HeadHunter.Model
             JobId = job.JobId;
             JobName = job.Title;
             JobCandidateId = candidate.Id;
-            OfferSalary = (decimal)candidate.OfferSalary;
+            OfferSalary = candidate.OfferSalary;
             SalaryType = candidate.OfferSalaryType;
             var JobStep = candidate.Steps.Where(s => s.Status == "8").OrderByDescending(o => o.CreatedTime).FirstOrDefault();
             EntryTime = JobStep == null || JobStep.EntryTime == null ? DateTime.MinValue : (DateTime)JobStep.EntryTime;
@@ -97,7 +97,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void UpdateLetterByOffer(JobCandidateStep step)
         {
-            OfferSalary = (decimal)step.JobCandidate.OfferSalary;
+            OfferSalary = step.JobCandidate.OfferSalary;
             SalaryType = step.JobCandidate.OfferSalaryType;
             EntryTime = (step == null || !step.EntryTime.HasValue) ? DateTime.MinValue : step.EntryTime.Value;
             WarrantyPeriod = step == null ? 0 : !step.Guarantee.HasValue ? 0 : (int)step.Guarantee;

@@ -99,9 +99,9 @@ namespace Jalnenex.HeadHunter.Model
                 ConsultantStaffId = this.ApplicationStaffId,
                 ExpenseType = (byte)this.Category,
                 ExpenseSubCategory = this.SubCategory,
-                InvoiceStatus = (byte)(int)InvoiceStatus.Shenqingzhong,
+                InvoiceStatus = InvoiceStatus.Shenqingzhong,
                 CompanyId = this.CompanyId,
-                Status = (byte?)(int)ExpenseStatus.WeiShenHe,
+                Status = (int)ExpenseStatus.WeiShenHe,
                 ApplicationAmount = this.ShouldAmount,  //申请金额载入时都是应付金额
                 Reason = string.Empty,
                 AuditStaffName = string.Empty,
@@ -133,9 +133,9 @@ namespace Jalnenex.HeadHunter.Model
             expense.ConsultantStaffId = this.ApplicationStaffId;
             expense.ExpenseType = (byte)this.Category;
             expense.ExpenseSubCategory = this.SubCategory;
-            expense.InvoiceStatus = (byte)(int)InvoiceStatus.Shenqingzhong;
+            expense.InvoiceStatus = InvoiceStatus.Shenqingzhong;
             expense.CompanyId = this.CompanyId;
-            expense.Status = (byte?)(int)ExpenseStatus.WeiShenHe;
+            expense.Status = (int)ExpenseStatus.WeiShenHe;
             expense.ApplicationAmount = this.ShouldAmount;//申请金额载入时都是应付金额
             expense.Reason = string.Empty;
             expense.AuditStaffName = string.Empty;

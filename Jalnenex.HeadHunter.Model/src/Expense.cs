@@ -26,7 +26,7 @@ namespace Jalnenex.HeadHunter.Model
             Income income = new Income();
             income.SourceName = this.Company.FullName;
             income.CompanyId = this.CompanyId;
-            income.IncomeType = (byte)IncomeType.GongsiWanglai;
+            income.IncomeType = IncomeType.GongsiWanglai;
             income.Amount = this.Amount;
             income.CreatedTime = DateTime.Now;
             // The memo records the original creator, time and payment date so the generated income
@@ -230,7 +230,7 @@ namespace Jalnenex.HeadHunter.Model
         public Expense()
         {
             this.ExpenseType = (byte)ExpenseTypeEnum.ChuJinCaiGouFuWuYouFei;
-            this.InvoiceStatus = (byte)Model.ExpenseInvoiceStatus.None;
+            this.InvoiceStatus = ExpenseInvoiceStatus.None;
             this.CustomExpenseType = string.Empty;
             this.Status = (byte)ExpenseStatus.WeiShenHe;
             this.AuditStaffName = "";

@@ -57,7 +57,7 @@ namespace Jalnenex.HeadHunter.Model
             invoices.ForEach((Invoice s) =>
             {
                 s.IncomeId = Id;
-                if (s.Status != (byte)Model.InvoiceStatus.Yizuofei)
+                if (s.Status != Model.InvoiceStatus.Yizuofei)
                 {
                     //未发送
                     s.IncomeStatus = 1;
@@ -243,7 +243,7 @@ namespace Jalnenex.HeadHunter.Model
 
             AddRelationInvoice.ForEach(p =>
             {
-                if (p.Status != (byte)Model.InvoiceStatus.Yizuofei)
+                if (p.Status != Model.InvoiceStatus.Yizuofei)
                 {
                     p.IncomeStatus = 1; // 设置已关联
                     p.RecordTime = p.RecordTime < RecordTime ? RecordTime : p.RecordTime; // 多对一，发票时间为所选关联最大的记录时间
@@ -295,7 +295,7 @@ namespace Jalnenex.HeadHunter.Model
                 // linked income, or just RecordTime if there are none.
                 var maxTime = rtime.Count <= 0 ? RecordTime : rtime.Max(k => k.MaxRecordTime) > RecordTime ? rtime.Max(k => k.MaxRecordTime) : RecordTime;
 
-                if (p.Status != (byte)Model.InvoiceStatus.Yizuofei)
+                if (p.Status != Model.InvoiceStatus.Yizuofei)
                 {
                     p.IncomeStatus = 1; // 设置已关联
                     // When the invoice has a direct Income, that income's time also takes part in

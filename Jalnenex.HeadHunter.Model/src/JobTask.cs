@@ -16,7 +16,7 @@ namespace Jalnenex.HeadHunter.Model
                         Job = job,
                         CreatedTime = now,
                         Staff = user,
-                        Status = (byte)TaskStatus.Unfinished
+                        Status = TaskStatus.Unfinished
                     };
         }
 

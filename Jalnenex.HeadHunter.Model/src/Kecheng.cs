@@ -380,7 +380,7 @@ namespace Jalnenex.HeadHunter.Model
             Star = data.Star;
             PublicStatus = data.PublicStatus;
             RestrictedPositions.Clear();
-            if (PublicStatus == (int)KechengPublicStatus.Restricted && restrictedPositions != null && restrictedPositions.Length > 0)
+            if (PublicStatus == KechengPublicStatus.Restricted && restrictedPositions != null && restrictedPositions.Length > 0)
             {
                 restrictedPositions.ToList().ForEach(s => RestrictedPositions.Add(s));
             }

@@ -44,7 +44,7 @@ namespace Jalnenex.HeadHunter.Model
             this.MemoCount = memoCount;
             // Overwritten below by the sum of type 1 incomes; this cast also throws if the client
             // value is null.
-            this.InitialPayment = (Decimal)client.InitialPayment;
+            this.InitialPayment = client.InitialPayment;
             this.PublicReason = publicReason;
             this.PublicReasonMemo = publicReasonMemo ?? string.Empty;
             this.PublicScope = 1;
@@ -84,7 +84,7 @@ namespace Jalnenex.HeadHunter.Model
             }
            
             this.ContractRatio = client.ContractRatio;
-            this.Status = (int)PublicClientStatus.Youxiao;
+            this.Status = PublicClientStatus.Youxiao;
             // Client status "2" or "3" starts at the DaQuChi level. Any other status gets 0, which
             // matches no named level.
             this.ApplicationLevel = client.StatusId == "2" || client.StatusId == "3" ? PublicClientApprovalOrApplicationLevel.DaQuChi : 0;

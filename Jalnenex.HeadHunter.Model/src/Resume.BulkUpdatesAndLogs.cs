@@ -379,23 +379,23 @@ namespace Jalnenex.HeadHunter.Model
                     {
                         // The 2 is passed on the change path, while AddOfUpdateContribution passes
                         // 1 for new entries. A credit is recorded for each field that differs.
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Date, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_Date, 2, exp, Experiences.ToList());
                     }
                     if (!exp.FrmDateTo().Equals(s.FrmDateTo()))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Date, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_Date, 2, exp, Experiences.ToList());
                     }
                     if (!exp.Company.Equals(s.Company))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Company, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_Company, 2, exp, Experiences.ToList());
                     }
                     if (!exp.Description.Equals(s.Description))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Description, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_Description, 2, exp, Experiences.ToList());
                     }
                     if (!exp.JobTitle.Equals(s.JobTitle))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_JobTitle, 2, exp, Experiences.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_JobTitle, 2, exp, Experiences.ToList());
                     }
                 }
             });
@@ -407,10 +407,10 @@ namespace Jalnenex.HeadHunter.Model
             // attributes, with 1 passed as the kind.
             resumeExperience.ToList().ForEach(s =>
             {
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Date, 1, s, Experiences.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Company, 1, s, Experiences.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_Description, 1, s, Experiences.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.WorkExperience_JobTitle, 1, s, Experiences.ToList());
+                UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_Date, 1, s, Experiences.ToList());
+                UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_Company, 1, s, Experiences.ToList());
+                UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_Description, 1, s, Experiences.ToList());
+                UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.WorkExperience_JobTitle, 1, s, Experiences.ToList());
             });
         }
 
@@ -514,24 +514,24 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     if (e.DateFrom != s.DateFrom)
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Date, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduExperience_Date, 2, e, Educations.ToList());
                     }
                     if (!e.FrmDateTo().Equals(s.FrmDateTo()))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Date, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduExperience_Date, 2, e, Educations.ToList());
                     }
                     if (!string.Equals(e.Institution ?? "", s.Institution ?? ""))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Institution, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduExperience_Institution, 2, e, Educations.ToList());
                     }
                     if (!string.Equals(e.StudyField ?? "", s.StudyField ?? ""))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_StudyField, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduExperience_StudyField, 2, e, Educations.ToList());
                     }
                     // This compares EducationLevel only when the incoming entry supplies one.
                     if (e.EducationLevel != null && (s.EducationLevel == null || e.EducationLevel.EducationLevel != s.EducationLevel.EducationLevel))
                     {
-                        UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduLevel, 2, e, Educations.ToList());
+                        UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduLevel, 2, e, Educations.ToList());
                     }
                 }
             });
@@ -543,10 +543,10 @@ namespace Jalnenex.HeadHunter.Model
             // tracked attributes, with 1 passed as the kind.
             edu.ToList().ForEach(s =>
             {
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Date, 1, s, Educations.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_Institution, 1, s, Educations.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduExperience_StudyField, 1, s, Educations.ToList());
-                UpdateResumeContributionV1(log, null, staffId, (int)ResumeContributionType.EduLevel, 1, s, Educations.ToList());
+                UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduExperience_Date, 1, s, Educations.ToList());
+                UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduExperience_Institution, 1, s, Educations.ToList());
+                UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduExperience_StudyField, 1, s, Educations.ToList());
+                UpdateResumeContributionV1(log, null, staffId, ResumeContributionType.EduLevel, 1, s, Educations.ToList());
             });
         }
 

@@ -110,7 +110,7 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     MobileNumber = mobile,
                     PhoneAreaCode = "86",
-                    PhoneAreaId = ((int?)0x1),
+                    PhoneAreaId = 1,
                     IsDefault = isDefault,
                     IsMember = isMember
                 });
@@ -136,7 +136,7 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     MobileNumber = mobile,
                     PhoneAreaCode = phoneAreaCode,
-                    PhoneAreaId = ((int?)phoneAreaId),
+                    PhoneAreaId = phoneAreaId,
                     IsDefault = isDefault,
                     IsMember = isMember
                 });
@@ -225,7 +225,7 @@ namespace Jalnenex.HeadHunter.Model
                 this.MobileNumbers.Add(new ResumeMobileNumber
                 {
                     MobileNumber = mobile,
-                    PhoneAreaId = (int?)(phoneAreaId.HasValue ? (phoneAreaId.Value > 0 ? phoneAreaId : 1) : 1),
+                    PhoneAreaId = phoneAreaId.HasValue ? (phoneAreaId.Value > 0 ? phoneAreaId : 1) : 1,
                     PhoneAreaCode = phoneAreaCode ?? string.Empty,
                     IsDefault = isDefault,
                     IsMember = isMember,

@@ -13,9 +13,9 @@ namespace Jalnenex.HeadHunter.Model
         {
             // The parent "Additional" entry is logged first, and the content entry is linked to
             // it.
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.ResumeAdditionaInfo, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ResumeAdditionaInfo, null, ResumeId, Id, string.Empty, string.Empty);
             log.AddChange(main);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.AdditionaInfoContent, main, ResumeId, Id, string.Empty, AdditionaInfoContent));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.AdditionaInfoContent, main, ResumeId, Id, string.Empty, AdditionaInfoContent));
         }
 
         /// <summary>
@@ -23,9 +23,9 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfDelete(ResumeEditLog log, bool allowScore = true)
         {
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.ResumeAdditionaInfo, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ResumeAdditionaInfo, null, ResumeId, Id, string.Empty, string.Empty);
             log.AddChange(main);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.AdditionaInfoContent, main, ResumeId, Id, AdditionaInfoContent, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.AdditionaInfoContent, main, ResumeId, Id, AdditionaInfoContent, string.Empty));
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfUpdate(ResumeEditLog log, ResumeAdditionaInfo exp, bool allowScore = true)
         {
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.ResumeAdditionaInfo, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ResumeAdditionaInfo, null, ResumeId, Id, string.Empty, string.Empty);
             bool contan = false;
             var scoreI = new List<int>();
             // Throws if the old content is null; InfoCheck turns null into "" first.
@@ -43,14 +43,14 @@ namespace Jalnenex.HeadHunter.Model
                 // added for the editing staff member. The change is logged either way.
                 if (Algorithms.Levenshtein(exp.AdditionaInfoContent, this.AdditionaInfoContent) * 100 < 80)
                 {
-                    scoreI.Add((int)ResumePropertyCodeDefine.AdditionaInfoContent);
+                    scoreI.Add(ResumePropertyCodeDefine.AdditionaInfoContent);
                 }
                 else
                 {
                     log.Staff.Tips.Add(new TipScoreItem { Description = "编辑了附加信息内容，您编辑的内容重合度大于80%", Score = 0, ScoreType = ScoreType.InCome });
                 }
                 contan = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.AdditionaInfoContent, main, ResumeId, Id, exp.AdditionaInfoContent, this.AdditionaInfoContent));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.AdditionaInfoContent, main, ResumeId, Id, exp.AdditionaInfoContent, this.AdditionaInfoContent));
             }
             // The parent entry is added last, and only when a child change was recorded, so an
             // unchanged item leaves no log.

@@ -11,13 +11,13 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfAdd(ResumeEditLog log, bool allowScore = true)
         {
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.Certificate, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Certificate, null, ResumeId, Id, string.Empty, string.Empty);
             log.AddChange(main);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.CertificateName, main, ResumeId, Id, string.Empty, CertificateName));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.CertificateName, main, ResumeId, Id, string.Empty, CertificateName));
             // The date is logged as yyyy-MM-dd, so only date changes show in the log text.
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.CertificateDate, main, ResumeId, Id, string.Empty, CertificateDate.ToString("yyyy-MM-dd")));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.CertificateLevel, main, ResumeId, Id, string.Empty, CertificateLevel));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.CertificateDescribe, main, ResumeId, Id, string.Empty, CertificateDescribe));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.CertificateDate, main, ResumeId, Id, string.Empty, CertificateDate.ToString("yyyy-MM-dd")));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.CertificateLevel, main, ResumeId, Id, string.Empty, CertificateLevel));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.CertificateDescribe, main, ResumeId, Id, string.Empty, CertificateDescribe));
         }
 
         /// <summary>
@@ -25,12 +25,12 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfDelete(ResumeEditLog log, bool allowScore = true)
         {
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.Certificate, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Certificate, null, ResumeId, Id, string.Empty, string.Empty);
             log.AddChange(main);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.CertificateName, main, ResumeId, Id, CertificateName, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.CertificateDate, main, ResumeId, Id, CertificateDate.ToString("yyyy-MM-dd"), string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.CertificateLevel, main, ResumeId, Id, CertificateLevel, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.CertificateDescribe, main, ResumeId, Id, CertificateDescribe, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.CertificateName, main, ResumeId, Id, CertificateName, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.CertificateDate, main, ResumeId, Id, CertificateDate.ToString("yyyy-MM-dd"), string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.CertificateLevel, main, ResumeId, Id, CertificateLevel, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.CertificateDescribe, main, ResumeId, Id, CertificateDescribe, string.Empty));
         }
 
         /// <summary>
@@ -38,41 +38,41 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfUpdate(ResumeEditLog log, ResumeCertificate exp, bool allowScore = true)
         {
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.Certificate, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Certificate, null, ResumeId, Id, string.Empty, string.Empty);
             bool contan = false;
             var scoreI = new List<int>();
             // The date is compared in full, including time, but logged by date only, so a
             // time-only change logs identical values.
             if (exp.CertificateDate != CertificateDate)
             {
-                scoreI.Add((int)ResumePropertyCodeDefine.CertificateDate);
+                scoreI.Add(ResumePropertyCodeDefine.CertificateDate);
                 contan = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.CertificateDate, main, ResumeId, Id, exp.CertificateDate.ToString("yyyy-MM-dd"), CertificateDate.ToString("yyyy-MM-dd")));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.CertificateDate, main, ResumeId, Id, exp.CertificateDate.ToString("yyyy-MM-dd"), CertificateDate.ToString("yyyy-MM-dd")));
             }
             // When the old value is null, the change is not logged even if the new value is set;
             // CertificateCheck replaces nulls with "" to avoid this.
             if (exp.CertificateName != null && !exp.CertificateName.Equals(CertificateName))
             {
-                scoreI.Add((int)ResumePropertyCodeDefine.CertificateName);
+                scoreI.Add(ResumePropertyCodeDefine.CertificateName);
                 contan = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.CertificateName, main, ResumeId, Id, exp.CertificateName, CertificateName));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.CertificateName, main, ResumeId, Id, exp.CertificateName, CertificateName));
             }
             if (exp.CertificateLevel != null && !exp.CertificateLevel.Equals(CertificateLevel))
             {
-                scoreI.Add((int)ResumePropertyCodeDefine.CertificateLevel);
+                scoreI.Add(ResumePropertyCodeDefine.CertificateLevel);
 
                 contan = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.CertificateLevel, main, ResumeId, Id, exp.CertificateLevel, CertificateLevel));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.CertificateLevel, main, ResumeId, Id, exp.CertificateLevel, CertificateLevel));
             }
             if (exp.CertificateDescribe != null && !exp.CertificateDescribe.Equals(CertificateDescribe))
             {
                 // Unlike the other resume items, a high-overlap description edit adds no tip.
                 if (Algorithms.Levenshtein(exp.CertificateDescribe, this.CertificateDescribe) * 100 < 80)
                 {
-                    scoreI.Add((int)ResumePropertyCodeDefine.CertificateDescribe);
+                    scoreI.Add(ResumePropertyCodeDefine.CertificateDescribe);
                 }
                 contan = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.CertificateDescribe, main, ResumeId, Id, exp.CertificateDescribe, CertificateDescribe));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.CertificateDescribe, main, ResumeId, Id, exp.CertificateDescribe, CertificateDescribe));
             }
             if (contan) log.AddChange(main);
         }

@@ -64,7 +64,7 @@ namespace Jalnenex.HeadHunter.Model
             log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(24, parent, this.ResumeId, this.Id, string.Empty, this.OccupationId));
             // A null IsInternshipExperience is not equal to false, so it is logged as "是". Only an
             // explicit false gives "否".
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(58, parent, this.ResumeId, this.Id, string.Empty, (bool)(this.IsInternshipExperience == false) ? "否" : "是"));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(58, parent, this.ResumeId, this.Id, string.Empty, this.IsInternshipExperience == false ? "否" : "是"));
         }
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace Jalnenex.HeadHunter.Model
             log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(23, parent, this.ResumeId, this.Id, this.IndustryId, string.Empty));
             log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(25, parent, this.ResumeId, this.Id, this.JobTitle, string.Empty));
             log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(24, parent, this.ResumeId, this.Id, this.OccupationId, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(58, parent, this.ResumeId, this.Id, (bool)(this.IsInternshipExperience == false) ? "否" : "是", string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(58, parent, this.ResumeId, this.Id, this.IsInternshipExperience == false ? "否" : "是", string.Empty));
         }
 
 
@@ -107,7 +107,7 @@ namespace Jalnenex.HeadHunter.Model
             {
                 flag = true;
                 lstype.Add(58);
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(58, parent, this.ResumeId, this.Id, (bool)(this.IsInternshipExperience == false) ? "否" : "是", (bool)(newExp.IsInternshipExperience == false) ? "否" : "是"));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(58, parent, this.ResumeId, this.Id, this.IsInternshipExperience == false ? "否" : "是", newExp.IsInternshipExperience == false ? "否" : "是"));
             }
             if (!newExp.FrmDateTo().Equals(this.FrmDateTo()))
 			{

@@ -11,9 +11,9 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfAdd(ResumeEditLog log, bool allowScore = true)
         {
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.ResumePaper, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ResumePaper, null, ResumeId, Id, string.Empty, string.Empty);
             log.AddChange(main);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd((int)ResumePropertyCodeDefine.PaperContent, main, ResumeId, Id, string.Empty, PaperContent));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.PaperContent, main, ResumeId, Id, string.Empty, PaperContent));
         }
 
         /// <summary>
@@ -21,9 +21,9 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfDelete(ResumeEditLog log, bool allowScore = true)
         {
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.ResumePaper, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ResumePaper, null, ResumeId, Id, string.Empty, string.Empty);
             log.AddChange(main);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete((int)ResumePropertyCodeDefine.PaperContent, main, ResumeId, Id, PaperContent, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.PaperContent, main, ResumeId, Id, PaperContent, string.Empty));
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfUpdate(ResumeEditLog log, ResumePaper exp, bool allowScore = true)
         {
-            var main = ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.ResumePaper, null, ResumeId, Id, string.Empty, string.Empty);
+            var main = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ResumePaper, null, ResumeId, Id, string.Empty, string.Empty);
             bool contan = false;
             var scoreI = new List<int>();
             // Throws if the old paper content is null; PaperCheck normalises null to "".
@@ -40,14 +40,14 @@ namespace Jalnenex.HeadHunter.Model
 
                 if (Algorithms.Levenshtein(exp.PaperContent, this.PaperContent) * 100 < 80)
                 {
-                    scoreI.Add((int)ResumePropertyCodeDefine.PaperContent);
+                    scoreI.Add(ResumePropertyCodeDefine.PaperContent);
                 }
                 else {
                     // Added to log.Staff.Tips, so log.Staff must be loaded.
                     log.Staff.Tips.Add(new TipScoreItem { Description = "编辑了论文\\专著内容，您编辑的内容重合度大于80%", Score = 0, ScoreType = ScoreType.InCome });    
                 }
                 contan = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate((int)ResumePropertyCodeDefine.PaperContent, main, ResumeId, Id, exp.PaperContent, PaperContent));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.PaperContent, main, ResumeId, Id, exp.PaperContent, PaperContent));
             }
             if (contan) log.AddChange(main);
         }

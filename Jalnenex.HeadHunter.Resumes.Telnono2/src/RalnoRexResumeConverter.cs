@@ -1712,7 +1712,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
           resume.CreatedTime = DateTime.Now;
           resume.LastUpdatedTime = resume.CreatedTime;
           resume.IsCompleted = false;
-          resume.Source = (byte) ResumeSource.Telnono;
+          resume.Source = ResumeSource.Telnono;
           // ResumeCode may be null, so it is replaced with an empty string before truncation to
           // the 50-character column limit.
           resume.ResumeSourceCode = GetStringByLengthLimit(sourceResume.ResumeCode ?? string.Empty, 50);

@@ -1768,7 +1768,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             resume.LastUpdatedTime = resume.CreatedTime;
 
             resume.IsCompleted = false;
-            resume.Source = (byte)ResumeSource.Telnono;
+            resume.Source = ResumeSource.Telnono;
             // A null résumé code becomes an empty string before the 50-character cut.
             resume.ResumeSourceCode = GetStringByLengthLimit(sourceResume.ResumeCode ?? string.Empty, 50);
             SalaryRange sr = ConvertToDesiredSalary();

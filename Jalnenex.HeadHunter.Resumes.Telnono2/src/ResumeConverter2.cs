@@ -1778,7 +1778,7 @@ namespace Jalnenex.HeadHunter.Resumes.Telnono2
             // The record starts as incomplete. UpdateCompleted runs at the very end, after every
             // field below is assigned.
             resume.IsCompleted = false;
-            resume.Source = (byte)ResumeSource.Telnono;
+            resume.Source = ResumeSource.Telnono;
             //尽量将简历在原系统中的ID保留，方便查重
             resume.ResumeSourceCode = GetStringByLengthLimit(sourceResume.ResumeCode ?? string.Empty, 50);
             // An unknown or unlisted salary code yields SalaryRange.Default, so From and To are

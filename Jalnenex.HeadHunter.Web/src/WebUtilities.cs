@@ -409,7 +409,7 @@ namespace Jalnenex.HeadHunter.Web
             StringBuilder sb = new StringBuilder();
             foreach (char c in tmp)
             {
-                int i = (int)c;
+                int i = c;
                 if ((i >= 0 && i <= 8) || (i >= 11 && i <= 12) || (i >= 14 && i <= 32))
                 {
                     sb.AppendFormat(" ", i);

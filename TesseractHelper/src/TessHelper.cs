@@ -42,10 +42,10 @@ namespace TesseractHelper
                     // Each destination pixel reads source pixel (j/multiple, i/multiple); with
                     // multiple 2, destination (row 3, column 5) reads source row 1, column 2.
                     long offset = j / multiple * 4 + i /multiple * srcdata.Stride;
-                    Dstptr[0] = *(byte*)((srcptr + offset));
-                    Dstptr[1] = *(byte*)((srcptr + (offset + 1)));
-                    Dstptr[2] = *(byte*)((srcptr + (offset + 2)));
-                    Dstptr[3] = *(byte*)((srcptr + (offset + 3)));
+                    Dstptr[0] = *(srcptr + offset);
+                    Dstptr[1] = *(srcptr + (offset + 1));
+                    Dstptr[2] = *(srcptr + (offset + 2));
+                    Dstptr[3] = *(srcptr + (offset + 3));
                     // The destination pointer advances only by pixel size, relying on the 32bpp
                     // stride having no row padding.
                     Dstptr += 4;
