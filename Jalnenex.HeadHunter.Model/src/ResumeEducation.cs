@@ -66,19 +66,19 @@ namespace Jalnenex.HeadHunter.Model
 		/// </summary>
 		internal void CreateChangeOfAdd(ResumeEditLog log, bool allowScore = true)
 		{
-            var parent = ResumeEditLog_Change.CreateResumeEditLogOfAdd(34, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+            var parent = ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Edu, null, this.ResumeId, this.Id, string.Empty, string.Empty);
 
             log.AddChange(parent);
             // Dates are logged as yyyy-MM-dd. For example, the first of March 2010 becomes
             // "2010-03-01".
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(35, parent, this.ResumeId, this.Id, string.Empty, this.DateFrom.ToString("yyyy-MM-dd")));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(36, parent, this.ResumeId, this.Id, string.Empty, this.FrmDateTo()));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(37, parent, this.ResumeId, this.Id, string.Empty, this.Institution));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(38, parent, this.ResumeId, this.Id, string.Empty, this.StudyField));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Edu_DateFrom, parent, this.ResumeId, this.Id, string.Empty, this.DateFrom.ToString("yyyy-MM-dd")));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Edu_DateTo, parent, this.ResumeId, this.Id, string.Empty, this.FrmDateTo()));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Edu_Institution, parent, this.ResumeId, this.Id, string.Empty, this.Institution));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Edu_StudyField, parent, this.ResumeId, this.Id, string.Empty, this.StudyField));
             // The null-conditional lets a missing EducationLevel log a null value instead of
             // throwing.
             log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(4, parent, this.ResumeId, this.Id, string.Empty, this.EducationLevel?.EducationLevel));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(40, parent, this.ResumeId, this.Id, string.Empty, this.EducationLevel?.MBAStatus));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Edu_MBAStatus, parent, this.ResumeId, this.Id, string.Empty, this.EducationLevel?.MBAStatus));
         }
 
         /// <summary>
@@ -98,21 +98,21 @@ namespace Jalnenex.HeadHunter.Model
 		{
             // The parent is created up front so children can point to it. It is added to the log
             // only after at least one field differs, which keeps empty updates out of the log.
-            var parent = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(34, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+            var parent = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Edu, null, this.ResumeId, this.Id, string.Empty, string.Empty);
             bool flag = false;
             List<int> lstype = new List<int>();
 			if (this.DateFrom != s.DateFrom)
 			{
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(35, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), s.DateFrom.ToString("yyyy-MM-dd")));
-                lstype.Add(35);
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Edu_DateFrom, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), s.DateFrom.ToString("yyyy-MM-dd")));
+                lstype.Add(ResumePropertyCodeDefine.Edu_DateFrom);
 			}
 
             if (!this.FrmDateTo().Equals(s.FrmDateTo()))
 			{
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(36, parent, this.ResumeId, this.Id, this.FrmDateTo(), s.FrmDateTo()));
-                lstype.Add(36);
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Edu_DateTo, parent, this.ResumeId, this.Id, this.FrmDateTo(), s.FrmDateTo()));
+                lstype.Add(ResumePropertyCodeDefine.Edu_DateTo);
 			}
 
 			// Institution and StudyField on this must not be null, or Equals throws. The
@@ -120,15 +120,15 @@ namespace Jalnenex.HeadHunter.Model
 			if (!this.Institution.Equals(s.Institution))
 			{
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(37, parent, this.ResumeId, this.Id, this.Institution, s.Institution));
-                lstype.Add(37);
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Edu_Institution, parent, this.ResumeId, this.Id, this.Institution, s.Institution));
+                lstype.Add(ResumePropertyCodeDefine.Edu_Institution);
 			}
 
 			if (!this.StudyField.Equals(s.StudyField))
 			{
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(38, parent, this.ResumeId, this.Id, this.StudyField, s.StudyField));
-                lstype.Add(38);
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Edu_StudyField, parent, this.ResumeId, this.Id, this.StudyField, s.StudyField));
+                lstype.Add(ResumePropertyCodeDefine.Edu_StudyField);
 			}
 
 			// The education level is logged under option 4. Both entries need a non-null
@@ -137,13 +137,13 @@ namespace Jalnenex.HeadHunter.Model
 			{
                 flag = true;
                 log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(4, parent, this.ResumeId, this.Id, this.EducationLevel.EducationLevel, s.EducationLevel.EducationLevel));
-                lstype.Add(39);
+                lstype.Add(ResumePropertyCodeDefine.Edu_EducationLevel);
 			}
 			if (this.EducationLevel.MBAStatus != s.EducationLevel.MBAStatus)
 			{
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(40, parent, this.ResumeId, this.Id, this.EducationLevel.MBAStatus, s.EducationLevel.MBAStatus));
-                lstype.Add(40);
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Edu_MBAStatus, parent, this.ResumeId, this.Id, this.EducationLevel.MBAStatus, s.EducationLevel.MBAStatus));
+                lstype.Add(ResumePropertyCodeDefine.Edu_MBAStatus);
 			}
             // The parent goes in after its children, only when something changed.
             if (flag)
@@ -197,16 +197,16 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         internal void CreateChangeOfDelete(ResumeEditLog log, bool allowScore = true)
         {
-            var parent = ResumeEditLog_Change.CreateResumeEditLogOfDelete(34, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+            var parent = ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Edu, null, this.ResumeId, this.Id, string.Empty, string.Empty);
             log.AddChange(parent);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(35, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(36, parent, this.ResumeId, this.Id, this.FrmDateTo(), string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(37, parent, this.ResumeId, this.Id, this.Institution, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(38, parent, this.ResumeId, this.Id, this.StudyField, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Edu_DateFrom, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Edu_DateTo, parent, this.ResumeId, this.Id, this.FrmDateTo(), string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Edu_Institution, parent, this.ResumeId, this.Id, this.Institution, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Edu_StudyField, parent, this.ResumeId, this.Id, this.StudyField, string.Empty));
             // Unlike the add, this reads EducationLevel without a null check, so it must not be
             // null.
             log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(4, parent, this.ResumeId, this.Id, this.EducationLevel.EducationLevel, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(40, parent, this.ResumeId, this.Id, this.EducationLevel.MBAStatus, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Edu_MBAStatus, parent, this.ResumeId, this.Id, this.EducationLevel.MBAStatus, string.Empty));
         }
 
         /// <summary>
