@@ -52,19 +52,19 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfAdd(ResumeEditLog log, bool allowScore = true)
 		{
-            var parent = ResumeEditLog_Change.CreateResumeEditLogOfAdd(19, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+            var parent = ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp, null, this.ResumeId, this.Id, string.Empty, string.Empty);
 
             log.AddChange(parent);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(20, parent, this.ResumeId, this.Id, string.Empty, this.DateFrom.ToString("yyyy-MM-dd")));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(21, parent, this.ResumeId, this.Id, string.Empty, this.FrmDateTo()));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(22, parent, this.ResumeId, this.Id, string.Empty, this.Company));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(26, parent, this.ResumeId, this.Id, string.Empty, this.Description));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(23, parent, this.ResumeId, this.Id, string.Empty, this.IndustryId));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(25, parent, this.ResumeId, this.Id, string.Empty, this.JobTitle));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(24, parent, this.ResumeId, this.Id, string.Empty, this.OccupationId));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp_DateFrom, parent, this.ResumeId, this.Id, string.Empty, this.DateFrom.ToString("yyyy-MM-dd")));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp_DateTo, parent, this.ResumeId, this.Id, string.Empty, this.FrmDateTo()));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp_Company, parent, this.ResumeId, this.Id, string.Empty, this.Company));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp_Description, parent, this.ResumeId, this.Id, string.Empty, this.Description));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp_IndustryId, parent, this.ResumeId, this.Id, string.Empty, this.IndustryId));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp_JobTitle, parent, this.ResumeId, this.Id, string.Empty, this.JobTitle));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp_OccupationId, parent, this.ResumeId, this.Id, string.Empty, this.OccupationId));
             // A null IsInternshipExperience is not equal to false, so it is logged as "是". Only an
             // explicit false gives "否".
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(58, parent, this.ResumeId, this.Id, string.Empty, this.IsInternshipExperience == false ? "否" : "是"));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.Exp_IsInternshipExperience, parent, this.ResumeId, this.Id, string.Empty, this.IsInternshipExperience == false ? "否" : "是"));
         }
 
 		/// <summary>
@@ -73,16 +73,16 @@ namespace Jalnenex.HeadHunter.Model
 		/// </summary>
 		public void CreateChangeOfDelete(ResumeEditLog log, bool allowScore = true)
 		{
-            var parent = ResumeEditLog_Change.CreateResumeEditLogOfDelete(19, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+            var parent = ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp, null, this.ResumeId, this.Id, string.Empty, string.Empty);
             log.AddChange(parent);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(20, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(21, parent, this.ResumeId, this.Id, this.FrmDateTo(), string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(22, parent, this.ResumeId, this.Id, this.Company, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(26, parent, this.ResumeId, this.Id, this.Description, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(23, parent, this.ResumeId, this.Id, this.IndustryId, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(25, parent, this.ResumeId, this.Id, this.JobTitle, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(24, parent, this.ResumeId, this.Id, this.OccupationId, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(58, parent, this.ResumeId, this.Id, this.IsInternshipExperience == false ? "否" : "是", string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp_DateFrom, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp_DateTo, parent, this.ResumeId, this.Id, this.FrmDateTo(), string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp_Company, parent, this.ResumeId, this.Id, this.Company, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp_Description, parent, this.ResumeId, this.Id, this.Description, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp_IndustryId, parent, this.ResumeId, this.Id, this.IndustryId, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp_JobTitle, parent, this.ResumeId, this.Id, this.JobTitle, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp_OccupationId, parent, this.ResumeId, this.Id, this.OccupationId, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.Exp_IsInternshipExperience, parent, this.ResumeId, this.Id, this.IsInternshipExperience == false ? "否" : "是", string.Empty));
         }
 
 
@@ -94,33 +94,33 @@ namespace Jalnenex.HeadHunter.Model
         public void CreateChangeOfUpdate(ResumeEditLog log, ResumeExperience newExp, bool allowScore = true)
 		{
             // The parent is added only when at least one field differs, and after its children.
-            var parent = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(19, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+            var parent = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp, null, this.ResumeId, this.Id, string.Empty, string.Empty);
             bool flag = false;
             List<int> lstype = new List<int>();
             if (newExp.DateFrom != this.DateFrom)
             {
-                lstype.Add(20);
+                lstype.Add(ResumePropertyCodeDefine.Exp_DateFrom);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(20, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), newExp.DateFrom.ToString("yyyy-MM-dd")));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp_DateFrom, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), newExp.DateFrom.ToString("yyyy-MM-dd")));
             }
             if (newExp.IsInternshipExperience != this.IsInternshipExperience)
             {
                 flag = true;
-                lstype.Add(58);
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(58, parent, this.ResumeId, this.Id, this.IsInternshipExperience == false ? "否" : "是", newExp.IsInternshipExperience == false ? "否" : "是"));
+                lstype.Add(ResumePropertyCodeDefine.Exp_IsInternshipExperience);
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp_IsInternshipExperience, parent, this.ResumeId, this.Id, this.IsInternshipExperience == false ? "否" : "是", newExp.IsInternshipExperience == false ? "否" : "是"));
             }
             if (!newExp.FrmDateTo().Equals(this.FrmDateTo()))
 			{
-                lstype.Add(21);
+                lstype.Add(ResumePropertyCodeDefine.Exp_DateTo);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(21, parent, this.ResumeId, this.Id, this.FrmDateTo(), newExp.FrmDateTo()));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp_DateTo, parent, this.ResumeId, this.Id, this.FrmDateTo(), newExp.FrmDateTo()));
             }
 
 			if (!newExp.Company.Equals(Company))
 			{
-                lstype.Add(22);
+                lstype.Add(ResumePropertyCodeDefine.Exp_Company);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(22, parent, this.ResumeId, this.Id, Company, newExp.Company));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp_Company, parent, this.ResumeId, this.Id, Company, newExp.Company));
             }
 
 			if (!newExp.Description.Equals(Description))
@@ -129,32 +129,32 @@ namespace Jalnenex.HeadHunter.Model
 				// logged either way.
 				if (Algorithms.Levenshtein(newExp.Description, Description) * 100 < 80)
 				{
-                    lstype.Add(26);
+                    lstype.Add(ResumePropertyCodeDefine.Exp_Description);
 				}
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(26, parent, this.ResumeId, this.Id, Description, newExp.Description));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp_Description, parent, this.ResumeId, this.Id, Description, newExp.Description));
             }
 
 			if (newExp.IndustryId != IndustryId)
 			{
-				lstype.Add(23);
+				lstype.Add(ResumePropertyCodeDefine.Exp_IndustryId);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(23, parent, this.ResumeId, this.Id, IndustryId, newExp.IndustryId));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp_IndustryId, parent, this.ResumeId, this.Id, IndustryId, newExp.IndustryId));
 			}
 
 			if (!newExp.JobTitle.Equals(JobTitle))
 			{
-				lstype.Add(25);
+				lstype.Add(ResumePropertyCodeDefine.Exp_JobTitle);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(25, parent, this.ResumeId, this.Id, JobTitle, newExp.JobTitle));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp_JobTitle, parent, this.ResumeId, this.Id, JobTitle, newExp.JobTitle));
 			}
 			// Occupation ids are compared after CastTo(0), so two texts that cast to the same
 			// number are not logged as a change.
 			if (!newExp.OccupationId.CastTo(0).Equals(OccupationId.CastTo(0)))
 			{
-                lstype.Add(24);
+                lstype.Add(ResumePropertyCodeDefine.Exp_OccupationId);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(24, parent, this.ResumeId, this.Id, this.OccupationId, newExp.OccupationId));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.Exp_OccupationId, parent, this.ResumeId, this.Id, this.OccupationId, newExp.OccupationId));
             }
             if (flag)
             {
