@@ -61,14 +61,14 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfAdd(ResumeEditLog log, bool allowScore = true)
         {
-			var parent = ResumeEditLog_Change.CreateResumeEditLogOfAdd(27, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+			var parent = ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ProExp, null, this.ResumeId, this.Id, string.Empty, string.Empty);
             log.AddChange(parent);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(28, parent, this.ResumeId, this.Id, string.Empty, this.DateFrom.ToString("yyyy-MM-dd")));
-			log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(29, parent, this.ResumeId, this.Id, string.Empty, this.FrmDateTo()));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(32, parent, this.ResumeId, this.Id, string.Empty, this.Duty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(31, parent, this.ResumeId, this.Id, string.Empty, this.JobTitle));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(33, parent, this.ResumeId, this.Id, string.Empty, this.Performance));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(30, parent, this.ResumeId, this.Id, string.Empty, this.ProjectName));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ProExp_DateFrom, parent, this.ResumeId, this.Id, string.Empty, this.DateFrom.ToString("yyyy-MM-dd")));
+			log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ProExp_DateTo, parent, this.ResumeId, this.Id, string.Empty, this.FrmDateTo()));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ProExp_Duty, parent, this.ResumeId, this.Id, string.Empty, this.Duty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ProExp_JobTitle, parent, this.ResumeId, this.Id, string.Empty, this.JobTitle));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ProExp_Performance, parent, this.ResumeId, this.Id, string.Empty, this.Performance));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfAdd(ResumePropertyCodeDefine.ProExp_ProjectName, parent, this.ResumeId, this.Id, string.Empty, this.ProjectName));
         }
 
         /// <summary>
@@ -76,14 +76,14 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfDelete(ResumeEditLog log, bool allowScore = true)
         {
-			var parent = ResumeEditLog_Change.CreateResumeEditLogOfDelete(27, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+			var parent = ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ProExp, null, this.ResumeId, this.Id, string.Empty, string.Empty);
             log.AddChange(parent);
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(28, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), string.Empty));
-			log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(29, parent, this.ResumeId, this.Id, this.FrmDateTo(), string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(32, parent, this.ResumeId, this.Id, this.Duty, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(31, parent, this.ResumeId, this.Id, this.JobTitle, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(33, parent, this.ResumeId, this.Id, this.Performance, string.Empty));
-            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(30, parent, this.ResumeId, this.Id, this.ProjectName, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ProExp_DateFrom, parent, this.ResumeId, this.Id, this.DateFrom.ToString("yyyy-MM-dd"), string.Empty));
+			log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ProExp_DateTo, parent, this.ResumeId, this.Id, this.FrmDateTo(), string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ProExp_Duty, parent, this.ResumeId, this.Id, this.Duty, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ProExp_JobTitle, parent, this.ResumeId, this.Id, this.JobTitle, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ProExp_Performance, parent, this.ResumeId, this.Id, this.Performance, string.Empty));
+            log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfDelete(ResumePropertyCodeDefine.ProExp_ProjectName, parent, this.ResumeId, this.Id, this.ProjectName, string.Empty));
         }
 
 
@@ -93,22 +93,22 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public void CreateChangeOfUpdate(ResumeEditLog log, ResumeProjectExperience exp, bool allowScore = true)
         {
-            var parent = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(27, null, this.ResumeId, this.Id, string.Empty, string.Empty);
+            var parent = ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ProExp, null, this.ResumeId, this.Id, string.Empty, string.Empty);
             bool flag = false;
             List<int> lstype = new List<int>();
             if (exp.DateFrom != this.DateFrom)
             {
-                lstype.Add(28);
+                lstype.Add(ResumePropertyCodeDefine.ProExp_DateFrom);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(28, parent, this.ResumeId, this.Id, exp.DateFrom.ToString("yyyy-MM-dd"), this.DateFrom.ToString("yyyy-MM-dd")));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ProExp_DateFrom, parent, this.ResumeId, this.Id, exp.DateFrom.ToString("yyyy-MM-dd"), this.DateFrom.ToString("yyyy-MM-dd")));
 
 			}
 
 			if (!exp.FrmDateTo().Equals(this.FrmDateTo()))
 			{
-				lstype.Add(29);
+				lstype.Add(ResumePropertyCodeDefine.ProExp_DateTo);
 				flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(29, parent, this.ResumeId, this.Id, exp.FrmDateTo(), this.FrmDateTo()));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ProExp_DateTo, parent, this.ResumeId, this.Id, exp.FrmDateTo(), this.FrmDateTo()));
 			}
 
 			if (!exp.Duty.Equals(this.Duty))
@@ -117,7 +117,7 @@ namespace Jalnenex.HeadHunter.Model
 				// zero-score tip is added to log.Staff, which must not be null.
 				if (Algorithms.Levenshtein(exp.Duty, this.Duty) * 100 < 80)
 				{
-					lstype.Add(32);
+					lstype.Add(ResumePropertyCodeDefine.ProExp_Duty);
 				}
 				else
 				{
@@ -130,31 +130,31 @@ namespace Jalnenex.HeadHunter.Model
 				}
                 // Whatever the similarity, any difference in Duty still writes a change entry.
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(32, parent, this.ResumeId, this.Id, exp.Duty, this.Duty));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ProExp_Duty, parent, this.ResumeId, this.Id, exp.Duty, this.Duty));
 			}
 
 			if (!exp.JobTitle.Equals(this.JobTitle))
 			{
-                lstype.Add(31);
+                lstype.Add(ResumePropertyCodeDefine.ProExp_JobTitle);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(31, parent, this.ResumeId, this.Id, exp.JobTitle, this.JobTitle));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ProExp_JobTitle, parent, this.ResumeId, this.Id, exp.JobTitle, this.JobTitle));
 			}
 
 			if (!exp.Performance.Equals(this.Performance))
 			{
 				if (Algorithms.Levenshtein(exp.Performance, this.Performance) * 100 < 80)
 				{
-					lstype.Add(33);
+					lstype.Add(ResumePropertyCodeDefine.ProExp_Performance);
 				}
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(33, parent, this.ResumeId, this.Id, exp.Performance, this.Performance));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ProExp_Performance, parent, this.ResumeId, this.Id, exp.Performance, this.Performance));
             }
 
 			if (!exp.ProjectName.Equals(this.ProjectName))
 			{
-                lstype.Add(30);
+                lstype.Add(ResumePropertyCodeDefine.ProExp_ProjectName);
                 flag = true;
-                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(30, parent, this.ResumeId, this.Id, exp.ProjectName, this.ProjectName));
+                log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.ProExp_ProjectName, parent, this.ResumeId, this.Id, exp.ProjectName, this.ProjectName));
             }
             // The parent is added last and only if a field changed, so no empty update groups
             // reach the log.
