@@ -39,16 +39,16 @@ namespace Jalnenex.HeadHunter.Model
 			switch (s.Category)
 			{
 				case "full":
-					optId = 46;
+					optId = ResumePropertyCodeDefine.FullPictureUrl;
 					break;
 				case "big":
-					optId = 43;
+					optId = ResumePropertyCodeDefine.BigPictureUrl;
 					break;
 				case "middle":
-					optId = 44;
+					optId = ResumePropertyCodeDefine.MiddlePictureUrl;
 					break;
 				case "small":
-					optId = 45;
+					optId = ResumePropertyCodeDefine.SmallPictureUrl;
 					break;
 			}
 			// Values stored are this picture's ResumeId, Id and Url. ResumeId must have a value,
@@ -68,19 +68,19 @@ namespace Jalnenex.HeadHunter.Model
 			//没有所谓的删除，照片只能更新
 			if (s.Category.Equals("big"))
 			{
-				log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(43, null, ResumeId.Value, Id, Url, s.Url));
+				log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.BigPictureUrl, null, ResumeId.Value, Id, Url, s.Url));
 			}
 			if (s.Category.Equals("middle"))
 			{
-				log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(44, null, ResumeId.Value, Id, Url, s.Url));
+				log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.MiddlePictureUrl, null, ResumeId.Value, Id, Url, s.Url));
 			}
 			if (s.Category.Equals("small"))
 			{
-				log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(45, null, ResumeId.Value, Id, Url, s.Url));
+				log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.SmallPictureUrl, null, ResumeId.Value, Id, Url, s.Url));
 			}
 			if (s.Category.Equals("full"))
 			{
-				log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(46, null, ResumeId.Value, Id, Url, s.Url));
+				log.AddChange(ResumeEditLog_Change.CreateResumeEditLogOfUpdate(ResumePropertyCodeDefine.FullPictureUrl, null, ResumeId.Value, Id, Url, s.Url));
 			}
 		}
 
