@@ -461,7 +461,7 @@ namespace Jalnenex.HeadHunter.Model
                 ClientContractServiceFees.OrderBy(o => o.MinFee)
                     .ForEach(f =>
                     {
-                        string typeUnit = ContractTemplateType == 1 || ContractTemplateType == 2 ? "万" : string.Empty;
+                        string typeUnit = ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate ? "万" : string.Empty;
                         string item = string.Format("{0} {1}元 {2} {3} {4} {5} {6}元",
                             f.MinFee, typeUnit,
                             f.IsIncludeLowerLimit == 1 ? "≤" : "＜",
@@ -494,12 +494,12 @@ namespace Jalnenex.HeadHunter.Model
                 // Templates 1, 2 and 7 describe annual salary in 万, and others describe monthly
                 // salary with no unit. Example: template 1 with MinFee 20, MaxFee 30, lower
                 // inclusive and upper exclusive gives "20 万元 ≤ 年薪 ＜ 30 万元".
-                var salartType = ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == OtherType.SmallTemplate ? "年薪" : "月薪";
+                var salartType = ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate ? "年薪" : "月薪";
 
                 ClientContractServiceFees.OrderBy(o => o.MinFee)
                     .ForEach(f =>
                     {
-                        var typeUnit = ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == OtherType.SmallTemplate ? "万" : string.Empty;
+                        var typeUnit = ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate ? "万" : string.Empty;
                         string item = string.Format("{0} {1}元 {2} {3} {4} {5} {6}元", f.MinFee, typeUnit,
                             f.IsIncludeLowerLimit == 1 ? "≤" : "＜", salartType,
                             f.IsIncludeUperLimit == 1 ? "≤" : "＜", f.MaxFee, typeUnit);
@@ -715,7 +715,7 @@ namespace Jalnenex.HeadHunter.Model
                 warranty = job.Warranty;
                 // Only templates 1 and 2 force warrantyType 1 here. Template 7 takes the row's
                 // value, unlike the salary-range and delivery methods.
-                warrantyType = (ContractTemplateType == 1 || ContractTemplateType == 2) ? 1 : job.WarrantyType;
+                warrantyType = (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate) ? 1 : job.WarrantyType;
             }
 
             return result;
@@ -938,24 +938,24 @@ namespace Jalnenex.HeadHunter.Model
                 warranty = f3.Warranty;
                 // Templates 1, 2 and 7 always report warrantyType 1, and other templates take the
                 // matched row's WarrantyType. It stays 0 when nothing matches.
-                warrantyType = (ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == 7) ? 1 : f3.WarrantyType;
+                warrantyType = (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate) ? 1 : f3.WarrantyType;
             }
             if (fee == 0 && f2 != null)
             {
                 fee = f2.GetServiceFee(yearSalary, ContractTemplateType);
                 warranty = f2.Warranty;
-                warrantyType = (ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == 7) ? 1 : f2.WarrantyType;
+                warrantyType = (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate) ? 1 : f2.WarrantyType;
             }
             if (fee == 0 && f1 != null)
             {
                 fee = f1.GetServiceFee(yearSalary, ContractTemplateType);
                 warranty = f1.Warranty;
-                warrantyType = (ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == 7) ? 1 : f1.WarrantyType;
+                warrantyType = (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate) ? 1 : f1.WarrantyType;
 
 
             }
             //公司模板 客户模板 最低收费
-            if (ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == 7)
+            if (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate)
             {
                 // In this overload the minimum applies only to these templates, while the
                 // overloads without warrantyType apply it to every template. A fee of 0 is never
@@ -1067,23 +1067,23 @@ namespace Jalnenex.HeadHunter.Model
             {
                 fee = f3.GetServiceFee(yearSalary, ContractTemplateType);
                 warranty = f3.Warranty;
-                warrantyType = (ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == 7) ? 1 : f3.WarrantyType;
+                warrantyType = (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate) ? 1 : f3.WarrantyType;
             }
             if (fee == 0 && f2 != null)
             {
                 fee = f2.GetServiceFee(yearSalary, ContractTemplateType);
                 warranty = f2.Warranty;
-                warrantyType = (ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == 7) ? 1 : f2.WarrantyType;
+                warrantyType = (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate) ? 1 : f2.WarrantyType;
             }
             if (fee == 0 && f1 != null)
             {
                 fee = f1.GetServiceFee(yearSalary, ContractTemplateType);
                 warranty = f1.Warranty;
-                warrantyType = (ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == 7) ? 1 : f1.WarrantyType;
+                warrantyType = (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate) ? 1 : f1.WarrantyType;
             }
 
             // In this overload the minimum charge applies only to templates 1, 2 and 7.
-            if (ContractTemplateType == 1 || ContractTemplateType == 2 || ContractTemplateType == 7)
+            if (ContractTemplateType == OtherType.CompanyTemplate || ContractTemplateType == OtherType.ClientTemplate || ContractTemplateType == OtherType.SmallTemplate)
             {
                 if (TotalFuwuAmount > 0 && fee > 0 && fee < TotalFuwuAmount)
                 {
