@@ -626,16 +626,16 @@ namespace Jalnenex.HeadHunter.Model
 
             // Reads the relation from the context, not from ClientTagRelations, so the change is
             // tracked by ctx.
-            var lsstt = ctx.AllTagRelations.OfType<ClientTagRelation>().FirstOrDefault(s => s.TagId == tagId && s.ClientId == ClientId);
+            var tagRelation = ctx.AllTagRelations.OfType<ClientTagRelation>().FirstOrDefault(s => s.TagId == tagId && s.ClientId == ClientId);
 
             // When no displayed log remains for the tag, the stored relation is deleted through
             // the context instead of being set to 0.
             if (existsTagLogLevel == null || !existsTagLogLevel.Any())
             {
-                ctx.AllTagRelations.Remove(lsstt);
+                ctx.AllTagRelations.Remove(tagRelation);
                 return;
             }
-            lsstt.AvgLevel = (decimal)existsTagLogLevel.Average(s => s);
+            tagRelation.AvgLevel = (decimal)existsTagLogLevel.Average(s => s);
         }
 
         #region 虚拟属性
@@ -859,8 +859,8 @@ namespace Jalnenex.HeadHunter.Model
             // Only the in-memory relations are updated here. ReInitTagLog is the version that
             // works through a context.
             decimal avgL = GetTagAvgLevel(tagId);
-            var logs = ClientTagRelations.Where(s => s.TagId == tagId).ToList();
-            logs.ForEach(s =>
+            var relations = ClientTagRelations.Where(s => s.TagId == tagId).ToList();
+            relations.ForEach(s =>
             {
                 s.AvgLevel = avgL;
             });
@@ -911,7 +911,7 @@ namespace Jalnenex.HeadHunter.Model
 
         public static Client CreateNew(DateTime now)
         {
-            var eit = new Client()
+            return new Client()
             {
                 CreatedTime = now,
                 LastCommunicationTime = now,
@@ -919,8 +919,6 @@ namespace Jalnenex.HeadHunter.Model
                 VipLevel = ClientVipLevel.Normal,
                 TagKeyWords = string.Empty
             };
-
-            return eit;
         }
 
         /// <summary>
@@ -929,7 +927,7 @@ namespace Jalnenex.HeadHunter.Model
         /// </summary>
         public static Client CreateNew(DateTime time, Staff creater)
         {
-            var eit = new Client()
+            return new Client()
             {
                 Creater = creater,
                 CreatedTime = time,
@@ -940,8 +938,6 @@ namespace Jalnenex.HeadHunter.Model
                 VipLevel = ClientVipLevel.Normal,
                 TagKeyWords = string.Empty
             };
-
-            return eit;
         }
 
         /// <summary>
