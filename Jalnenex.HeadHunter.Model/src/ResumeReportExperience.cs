@@ -34,25 +34,25 @@ namespace Jalnenex.HeadHunter.Model
             get
             {
                 // For a current job the end is today's date, whatever DateTo holds.
-                DateTime zdate = DateTo;
+                DateTime endDate = DateTo;
                 if (IsCurrent)
                 {
-                    zdate = DateTime.Now.Date;
+                    endDate = DateTime.Now.Date;
                 }
                 // If the end is before the start, the text is empty and TotalCha keeps its old
                 // value.
-                if (zdate < DateFrom)
+                if (endDate < DateFrom)
                 {
                     return "";
                 }
-                int ksrqc = DateFrom.Year * 12 + DateFrom.Month;
+                int startMonths = DateFrom.Year * 12 + DateFrom.Month;
                 // Counts both the first and last month. For example, Jan 2020 to Mar 2021 gives
                 // (2021*12+3)-(2020*12+1)+1 = 15 months, shown as "(1年3个月)".
-                int datec = (zdate.Year * 12 + zdate.Month) - ksrqc + 1;
+                int monthCount = (endDate.Year * 12 + endDate.Month) - startMonths + 1;
                 // Reading WorkCycle sets TotalCha, so TotalCha is only current after this getter
                 // has run.
-                TotalCha = datec;
-                int y = datec / 12; int m = datec % 12;
+                TotalCha = monthCount;
+                int y = monthCount / 12; int m = monthCount % 12;
                 var sb = new StringBuilder();
                 if (y != 0) { sb.AppendFormat("{0}年", y); }
                 if (m != 0) { sb.AppendFormat("{0}个月", m); }
