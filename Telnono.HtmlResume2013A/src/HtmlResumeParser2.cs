@@ -2160,12 +2160,13 @@ namespace Telnono.HtmlResume2013A
                 HtmlNode intentionNode = SelectResumePreviewNode("求职意向");
                 if (intentionNode != null)
                 {
-                    // The search is scoped to the intention section. A missing body leaves v4 null.
-                    HtmlNode v3 = intentionNode.SelectSingleNode(".//div[@class='resume-content__body']");
-                    HtmlNode v4 = v3?.FirstChild;
-                    if (v4 != null)
+                    // The search is scoped to the intention section. A missing body leaves
+                    // intentionContent null.
+                    HtmlNode intentionBody = intentionNode.SelectSingleNode(".//div[@class='resume-content__body']");
+                    HtmlNode intentionContent = intentionBody?.FirstChild;
+                    if (intentionContent != null)
                     {
-                        GetJobIntention(resume, v4.InnerHtml);
+                        GetJobIntention(resume, intentionContent.InnerHtml);
                     }
                 }
                 //自我评价
@@ -2243,11 +2244,11 @@ namespace Telnono.HtmlResume2013A
                     List<Education> educations = new List<Education>();
                     for (int j = 0; j < educationNodes.Count; j++)
                     {
-                        string htmlStringNoecean = educationNodes[j].InnerHtml;
-                        if (!string.IsNullOrEmpty(htmlStringNoecean))
+                        string educationHtml = educationNodes[j].InnerHtml;
+                        if (!string.IsNullOrEmpty(educationHtml))
                         {
 
-                            Education edu = GetEducation(htmlStringNoecean);
+                            Education edu = GetEducation(educationHtml);
                             educations.Add(edu);
                         }
                     }
@@ -2266,11 +2267,11 @@ namespace Telnono.HtmlResume2013A
                     List<Language> langs = new List<Language>();
                     for (int j = 0; j < langNodes.Count; j++)
                     {
-                        string htmlStringNoecean = langNodes[j].InnerHtml;
-                        if (!string.IsNullOrEmpty(htmlStringNoecean))
+                        string languageHtml = langNodes[j].InnerHtml;
+                        if (!string.IsNullOrEmpty(languageHtml))
                         {
 
-                            Language lang = GetLanguage(htmlStringNoecean);
+                            Language lang = GetLanguage(languageHtml);
                             langs.Add(lang);
                         }
                     }
