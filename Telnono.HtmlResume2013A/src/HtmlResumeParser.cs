@@ -995,10 +995,10 @@ namespace Telnono.HtmlResume2013A
                 }
 
                 List<string> center = new List<string>();
-                var sp01 = otherNode.SelectNodes("span");
-                for (var i = 0; i < sp01.Count; i++)
+                var otherSpans = otherNode.SelectNodes("span");
+                for (var i = 0; i < otherSpans.Count; i++)
                 {
-                    center.Add(sp01[i].InnerText);
+                    center.Add(otherSpans[i].InnerText);
                 }
 
                 List<string> bottom = new List<string>();
@@ -1010,8 +1010,8 @@ namespace Telnono.HtmlResume2013A
                     {
                         // Strips HTML comment text that InnerText leaves in place, so the regex
                         // tests in SetSummary see only the visible value.
-                        var fuckHandHe = System.Text.RegularExpressions.Regex.Replace(ourInnerTextArray[i].InnerText, @"(<!-- (\S*?)[^>]*>.*?|<.*? -->)", "");
-                        bottom.Add(fuckHandHe.Trim());
+                        var visibleText = System.Text.RegularExpressions.Regex.Replace(ourInnerTextArray[i].InnerText, @"(<!-- (\S*?)[^>]*>.*?|<.*? -->)", "");
+                        bottom.Add(visibleText.Trim());
                     }
                 }
 
