@@ -39,9 +39,9 @@ namespace Jalnenex.HeadHunter.Model
                 return (false, "提交用户不存在", 0);
             }
 
-            // staff1 always stays the submitter and is used for the "提交申请" log. staff may be
+            // submitter is the one used for the "提交申请" log. staff may be
             // swapped for the applicant, and it is staff who is checked for auto-approval.
-            var staff1 = staff;
+            var submitter = staff;
             //  发布下单押金款审批流 申请人为下单人 
             if (accountBusinessTypeId == (int)AccountBusinessType.发布下单押金款&& applicationStaffId > 0 )
             {
@@ -93,7 +93,7 @@ namespace Jalnenex.HeadHunter.Model
             // levelCount comes from the template, so auto-passed steps move on to the next level
             // until a step needs a person or the last level is reached.
             int levelCount = templateModel.LevelCount;
-            int maxLevel = 0;
+            int incomeDetailId = 0;
             for (int i = 0; i < levelCount; i++)
             {
                 // Several history rows can exist for one level. The highest Version is taken as
@@ -149,16 +149,16 @@ namespace Jalnenex.HeadHunter.Model
 
                         if (WorkflowIncomeModel.IsFinish)
                         {
-                            // Both early returns pass maxLevel, which is still 0 here. Callers
-                            // therefore get 0 as the detail id on failure.
-                            return (false, "已经通过审核", maxLevel);
+                            // Both early returns pass incomeDetailId, which is still 0 here.
+                            // Callers therefore get 0 as the detail id on failure.
+                            return (false, "已经通过审核", incomeDetailId);
                         }
                         expendDetailId = WorkflowIncomeModel.Id;
                         // A header is reused only when all its steps are audited, so no step is
                         // ever pending twice for the same entry.
                         if (WorkflowIncomeModel.WorkflowIncomeDetails.Where(s => !s.IsAudit).Any())
                         {
-                            return (false, "已存在待审批的数据", maxLevel);
+                            return (false, "已存在待审批的数据", incomeDetailId);
                         }
                         #region 修改入账表
                         WorkflowIncomeModel.Status = (int)TrialOrderWorkflowStatus.正在审核;
@@ -226,14 +226,14 @@ namespace Jalnenex.HeadHunter.Model
                 };
 
                 int auditCompanyId = 0;
-                int staffId1 = 0;
+                int auditStaffId = 0;
                 string staffName = "";
                 List<int> roleIds = new List<int>();
-                bool flag = false;
+                bool isPass = false;
                 // These default to the applicant's values. The no-approver branch below overwrites
                 // them with 0 and "系统审核" so the log shows a system approval.
                 auditCompanyId = staff.CompanyId ?? 0;
-                staffId1 = staff.StaffId;
+                auditStaffId = staff.StaffId;
                 staffName = staff.Name;
                 roleIds = staff.StaffRoles.Select(s => s.RoleId).ToList();
                 //2021-1-23 特殊链路                      
@@ -246,38 +246,38 @@ namespace Jalnenex.HeadHunter.Model
                     WorkflowIncomeDetail.IsAudit = true;
                     WorkflowIncomeDetail.Description = "该环节审批人与申请人一致，自动通过";
                     WorkflowIncomeDetail.Status = (int)ProcessAuditStatus.已通过;
-                    flag = true;
+                    isPass = true;
                 }
                 else
                 {
                     // The same five rules are tested against every alive staff member. If nobody
                     // qualifies, the step passes automatically instead of waiting forever.
-                    var flag1 = ctx.Staffs.AsNoTracking().AliveStaffes().Where(
+                    var hasApprover = ctx.Staffs.AsNoTracking().AliveStaffes().Where(
                         s => s.StaffId == WorkflowIncomeDetail.AuditStaffId ||
                         (s.StaffRoles.Select(k => k.RoleId).Contains(WorkflowIncomeDetail.AuditRoleId) && WorkflowIncomeDetail.AuditCompanyId == 0) ||
                         (s.StaffRoles.Select(k => k.RoleId).Contains(WorkflowIncomeDetail.AuditRoleId) && s.CompanyId == WorkflowIncomeDetail.AuditCompanyId) ||
                         (s.PositionId == WorkflowIncomeDetail.AuditPositionId && WorkflowIncomeDetail.AuditCompanyId == 0) ||
                         (s.PositionId == WorkflowIncomeDetail.AuditPositionId && s.CompanyId == WorkflowIncomeDetail.AuditCompanyId)).Any();
-                    if (!flag1)
+                    if (!hasApprover)
                     {
                         //2020-11-09 该岗位为全球事业线总经理时，第二序列CEO、合作伙伴事业线副总经理也可以审核
                         if (WorkflowIncomeDetail.AuditPositionId == 81)
                         {
-                            flag1 = ctx.Staffs.AsNoTracking().AliveStaffes().Where(
+                            hasApprover = ctx.Staffs.AsNoTracking().AliveStaffes().Where(
                        s => s.StaffId == WorkflowIncomeDetail.AuditStaffId ||
                        (s.StaffRoles.Select(k => k.RoleId).Contains(WorkflowIncomeDetail.AuditRoleId) && WorkflowIncomeDetail.AuditCompanyId == 0) ||
                        (s.StaffRoles.Select(k => k.RoleId).Contains(WorkflowIncomeDetail.AuditRoleId) && s.CompanyId == WorkflowIncomeDetail.AuditCompanyId) ||
                        (s.PositionId == 130 && WorkflowIncomeDetail.AuditCompanyId == 0) ||
                        (s.PositionId == 130 && s.CompanyId == WorkflowIncomeDetail.AuditCompanyId)).Any();
                         }
-                        if (!flag1)
+                        if (!hasApprover)
                         {
                             WorkflowIncomeDetail.IsAudit = true;
                             WorkflowIncomeDetail.Description = "该环节无相关审批人，自动通过";
                             WorkflowIncomeDetail.Status = (int)ProcessAuditStatus.已通过;
-                            flag = true;
+                            isPass = true;
                             auditCompanyId = 0;
-                            staffId1 = 0;
+                            auditStaffId = 0;
                             staffName = "系统审核";
                         }
                     }
@@ -293,9 +293,8 @@ namespace Jalnenex.HeadHunter.Model
                 merge.BusinessId = WorkflowIncomeDetail.Id;
                 merge.BusinessTypeId = (int)Enum.WorkflowTypeEnum.WorkflowIncomeCheck;
                 merge.AddWorkflowMergeDataDelete(merge);
-                // maxLevel holds the last detail row's Id, not a level number. It is returned as
-                // incomeDetailId.
-                maxLevel = WorkflowIncomeDetail.Id;
+                // incomeDetailId holds the last detail row's Id.
+                incomeDetailId = WorkflowIncomeDetail.Id;
                 // The submission log is written once, before any approval log, so the log reads in
                 // chain order.
                 if (i == 0)
@@ -303,20 +302,20 @@ namespace Jalnenex.HeadHunter.Model
                     WorkflowIncomeDetailLog log = new WorkflowIncomeDetailLog
                     {
                         AccountId = accountId,
-                        CompanyId = staff1.CompanyId ?? 0,
-                        StaffId = staff1.StaffId,
+                        CompanyId = submitter.CompanyId ?? 0,
+                        StaffId = submitter.StaffId,
                         CreateDate = DateTime.Now,
                         Description = "提交申请",
                         DetailId = 0,
                         HistoryId = 0,
-                        StaffName = staff1.Name,
+                        StaffName = submitter.Name,
                         StepName = "申请人"
                     };
                     ctx.WorkflowIncomeDetailLogs.Add(log);
                     ctx.SaveChanges();
                 }
 
-                if (flag)
+                if (isPass)
                 {
                     // The header's navigation is used here, filled in once the detail was saved
                     // with its WorkflowIncomeId. Moving past a passed step sets the next level as
@@ -331,7 +330,7 @@ namespace Jalnenex.HeadHunter.Model
                     {
                         AccountId = accountId,
                         CompanyId = auditCompanyId,
-                        StaffId = staffId1,
+                        StaffId = auditStaffId,
                         CreateDate = DateTime.Now,
                         Description = "审批通过",
                         DetailId = WorkflowIncomeDetail.Id,
@@ -344,14 +343,14 @@ namespace Jalnenex.HeadHunter.Model
                 }
                 ctx.SaveChanges();
                 // The loop stops at the first step that needs a person, leaving it pending.
-                if (!flag)
+                if (!isPass)
                 {
                     break;
                 }
                 i = templateDetail.CurrentLevel - 1;
             }
             // Success returns a null message and the Id of the last step created.
-            return (true, null, maxLevel);
+            return (true, null, incomeDetailId);
         }
 
 
