@@ -58,31 +58,31 @@ namespace Jalnenex.HeadHunter.Model
             }
 
             #region 发起申请人单据流程
-            int feeBargaId = 0;    // 议价审批主键
+            int workflowFeeBargainId = 0;    // 议价审批主键
             int levelcount = templateModel.LevelCount;
-            int num = 0;
+            int detailId = 0;
             // The loop runs once per level of the template, so at most LevelCount steps are
             // created per call.
             for (int i = 0; i < levelcount; i++)
             {
                 // Takes the highest Version of the detail history for level 1 + i.
-                var templateModel1 = ctx.WorkflowTemplateDetailHistories.AsNoTracking()
+                var templateDetail = ctx.WorkflowTemplateDetailHistories.AsNoTracking()
                     .Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == 1 + i).OrderByDescending(s => s.Version)
                     .FirstOrDefault();
-                if (templateModel1 is null)
+                if (templateDetail is null)
                 {
                     return (false, string.Format("{0}审批流模板下没有审批步骤", templateModel.Id), 0);
                 }
                 // Type 100 routes to the department manager. If there is no department, or its
                 // ManagerStaffId is 0, the next level (2 + i) is used in its place, and that
                 // level's own audit type is resolved below.
-                if (templateModel1.AuditTypeId == 100)  // 审核操作人是相关人
+                if (templateDetail.AuditTypeId == 100)  // 审核操作人是相关人
                 {
                     Department department = ctx.Departments.Where(s => s.Id == _departmentId).SingleOrDefault();
                     if (department is null || department.ManagerStaffId == 0)
                     {
-                        templateModel1 = ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == 2 + i).OrderByDescending(s => s.Version).FirstOrDefault();
-                        if (templateModel1 is null)
+                        templateDetail = ctx.WorkflowTemplateDetailHistories.AsNoTracking().Where(s => s.TemplateId == templateModel.Id && s.CurrentLevel == 2 + i).OrderByDescending(s => s.Version).FirstOrDefault();
+                        if (templateDetail is null)
                         {
                             return (false, string.Format("{0}审批流模板下没有第{1}步审批步骤", templateModel.Id, 2 + i), 0);
                         }
@@ -92,38 +92,38 @@ namespace Jalnenex.HeadHunter.Model
                         // The history row is read with AsNoTracking, so this and the assignments
                         // below only shape the new step and are not written back to the template
                         // history.
-                        templateModel1.AuditStaffId = department.ManagerStaffId;
+                        templateDetail.AuditStaffId = department.ManagerStaffId;
                     }
                 }
-                if (templateModel1.AuditTypeId == 101)   // 申请公司
+                if (templateDetail.AuditTypeId == 101)   // 申请公司
                 {
-                    templateModel1.AuditCompanyId = applicationComapnyId;
+                    templateDetail.AuditCompanyId = applicationComapnyId;
                 }
-                else if (templateModel1.AuditTypeId == 102)  // 申请公司所属区域负责人
+                else if (templateDetail.AuditTypeId == 102)  // 申请公司所属区域负责人
                 {
                     // Gives 0 when the company or its region is missing. With 0 the step can still
                     // match through role or position.
-                    templateModel1.AuditStaffId = ctx.Companies.Where(s => s.Id == applicationComapnyId).SingleOrDefault()?.Region?.ManagerStaffId ?? 0;
+                    templateDetail.AuditStaffId = ctx.Companies.Where(s => s.Id == applicationComapnyId).SingleOrDefault()?.Region?.ManagerStaffId ?? 0;
                 }
                 if (i == 0)
                 {
                     // Only the first pass loads or creates the header row. Later passes reuse
-                    // feeBargaId.
+                    // workflowFeeBargainId.
                     WorkflowFeeBargain workflowFeeBargain = ctx.WorkflowFeeBargains.Where(s => s.FeeBargainId == _feeBargainId).SingleOrDefault();
                     if (workflowFeeBargain != null)
                     {
-                        feeBargaId = workflowFeeBargain.Id;
+                        workflowFeeBargainId = workflowFeeBargain.Id;
                         // Any detail that is still unaudited blocks a new submission. Otherwise
                         // the existing header is reset and used again.
                         if (workflowFeeBargain.WorkflowFeeBargainDetails.Where(s => s.IsAudit == false).Any())
                         {
-                            return (false, "已存在待审批的数据", num);
+                            return (false, "已存在待审批的数据", detailId);
                         }
                         else
                         {
                             workflowFeeBargain.Status = 1;
                             workflowFeeBargain.IsFinish = false;
-                            workflowFeeBargain.CurrentLevel = templateModel1.CurrentLevel;
+                            workflowFeeBargain.CurrentLevel = templateDetail.CurrentLevel;
                             workflowFeeBargain.LastAuditDate = DateTime.Now;
                         }
                     }
@@ -136,7 +136,7 @@ namespace Jalnenex.HeadHunter.Model
                             BusinessTypeId = businessTypeId,
                             CreatedDate = DateTime.Now,
                             CreatedStaffId = _staffId,
-                            CurrentLevel = templateModel1.CurrentLevel,
+                            CurrentLevel = templateDetail.CurrentLevel,
                             IsFinish = false,
                             LevelCount = templateModel.LevelCount,
                             Status = 1
@@ -145,29 +145,29 @@ namespace Jalnenex.HeadHunter.Model
                         // Saved right away so the generated Id is ready for the detail's
                         // WorkflowFeeBargainId.
                         ctx.SaveChanges();
-                        feeBargaId = workflowFeeBargain1.Id;
+                        workflowFeeBargainId = workflowFeeBargain1.Id;
                     }
                 }
                 WorkflowFeeBargainDetail WorkflowFeeBargainDetail = new WorkflowFeeBargainDetail()
                 {
-                    AuditCompanyId = templateModel1.AuditCompanyId,
+                    AuditCompanyId = templateDetail.AuditCompanyId,
                     AuditDate = DateTime.Now,
-                    AuditPositionId = templateModel1.AuditPositionId,
-                    AuditRoleId = templateModel1.AuditRoleId,
-                    AuditStaffId = templateModel1.AuditStaffId,
+                    AuditPositionId = templateDetail.AuditPositionId,
+                    AuditRoleId = templateDetail.AuditRoleId,
+                    AuditStaffId = templateDetail.AuditStaffId,
                     CurrentAuditCompanyId = 0,
                     CurrentAuditStaffId = 0,
-                    AuditTypeId = templateModel1.AuditTypeId,
+                    AuditTypeId = templateDetail.AuditTypeId,
                     IsAudit = false,
                     BusinessTypeId = businessTypeId,
-                    CurrentLevel = templateModel1.CurrentLevel,
+                    CurrentLevel = templateDetail.CurrentLevel,
                     Description = "",
-                    HistoryId = templateModel1.Id,
-                    HistoryVersion = templateModel1.Version,
-                    IsCountersign = templateModel1.IsCountersign,   // 是否会签
-                    TemplateId = templateModel1.TemplateId,
+                    HistoryId = templateDetail.Id,
+                    HistoryVersion = templateDetail.Version,
+                    IsCountersign = templateDetail.IsCountersign,   // 是否会签
+                    TemplateId = templateDetail.TemplateId,
                     Status = 1,
-                    WorkflowFeeBargainId = feeBargaId,
+                    WorkflowFeeBargainId = workflowFeeBargainId,
                 };
                 // These three start as the applicant and are changed to "system" only when the
                 // step auto-passes for lack of an approver.
@@ -209,7 +209,7 @@ namespace Jalnenex.HeadHunter.Model
                     isPass = false;
                 }
                 ctx.WorkflowFeeBargainDetails.Add(WorkflowFeeBargainDetail);
-                // Saved before mapping so the detail Id exists for BusinessId and for num.
+                // Saved before mapping so the detail Id exists for BusinessId and for detailId.
                 ctx.SaveChanges();
                 // Mirrors the step into the merged workflow table under business type 207.
                 WorkflowMerge WorkflowMerge = WorkflowFeeBargainDetail.MapTo<WorkflowFeeBargainDetail, WorkflowMerge>();
@@ -217,7 +217,7 @@ namespace Jalnenex.HeadHunter.Model
                 WorkflowMerge.BusinessId = WorkflowFeeBargainDetail.Id;
                 WorkflowMerge.BusinessTypeId = 207;
                 WorkflowMerge.AddWorkflowMergeDataDelete(WorkflowMerge);
-                num = WorkflowFeeBargainDetail.Id;
+                detailId = WorkflowFeeBargainDetail.Id;
                 // The applicant's own "submitted" log is written once, on the first step, before
                 // any approval log.
                 if (i == 0)
@@ -241,7 +241,7 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     // Moves the header on to the level after the one that just passed.
                     WorkflowFeeBargainDetail.WorkflowFeeBargain.CurrentLevel = WorkflowFeeBargainDetail.CurrentLevel + 1;
-                    if (templateModel1.CurrentLevel >= levelcount)
+                    if (templateDetail.CurrentLevel >= levelcount)
                     {
                         WorkflowFeeBargainDetail.WorkflowFeeBargain.IsFinish = true;
                         WorkflowFeeBargainDetail.WorkflowFeeBargain.Status = 2;
@@ -256,7 +256,7 @@ namespace Jalnenex.HeadHunter.Model
                         DetailId = WorkflowFeeBargainDetail.Id,
                         HistoryId = WorkflowFeeBargainDetail.HistoryId,
                         StaffName = _staffName,
-                        StepName = templateModel1.Name
+                        StepName = templateDetail.Name
                     };
                     ctx.WorkflowFeeBargainDetailLogs.Add(WorkflowFeeBargainDetailLog1);
                     ctx.SaveChanges();
@@ -268,11 +268,11 @@ namespace Jalnenex.HeadHunter.Model
                 {
                     break;
                 }
-                i = templateModel1.CurrentLevel - 1;
+                i = templateDetail.CurrentLevel - 1;
             }
             #endregion
 
-            return (true, null, num);
+            return (true, null, detailId);
         }
 
         public WorkflowFeeBargain()
