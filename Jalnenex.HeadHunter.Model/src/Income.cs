@@ -271,13 +271,13 @@ namespace Jalnenex.HeadHunter.Model
         public void HandleInvoiceRecordTime(HeadHunterEntities ctx)
         {
             if (HasRelationInvoice == null || HasRelationInvoice?.Count <= 0) return;
-            // These are invoice Ids despite the name. They are matched against r.InvoiceId.
-            var incomeIds = HasRelationInvoice.Select(p => p.Id).ToList();
+            // These invoice Ids are matched against r.InvoiceId.
+            var invoiceIds = HasRelationInvoice.Select(p => p.Id).ToList();
             // This finds the latest record time among the other incomes linked to each invoice.
             // The current income is left out and compared separately below.
             var temp = from r in ctx.InComeInvoiceRelations
                        join a in ctx.Accounts.OfType<Income>() on r.InComeId equals a.Id
-                       where incomeIds.Contains(r.InvoiceId) && r.InComeId != Id
+                       where invoiceIds.Contains(r.InvoiceId) && r.InComeId != Id
                        group a by new { r.InvoiceId, a.RecordTime } into g
                        select new
                        {
