@@ -201,21 +201,20 @@ namespace Jalnenex.HeadHunter.Model
         }
 
         /// <summary>
-        /// Same merge for QianyueAssessmentDetails. The local is named hiringAssessmentDetails but
-        /// holds the signing records.
+        /// Same merge for QianyueAssessmentDetails.
         /// </summary>
         public List<QianyueAssessmentDetail> UpdateQianyueDetails1(ICollection<QianyueAssessmentDetail> collection)
         {
             var newColl = new List<QianyueAssessmentDetail>();
             if (collection.Any()) newColl = collection.ToList();
 
-            var hiringAssessmentDetails = new List<QianyueAssessmentDetail>();
-            if (QianyueAssessmentDetails.Any()) hiringAssessmentDetails = QianyueAssessmentDetails.ToList();
+            var qianyueAssessmentDetails = new List<QianyueAssessmentDetail>();
+            if (QianyueAssessmentDetails.Any()) qianyueAssessmentDetails = QianyueAssessmentDetails.ToList();
 
             foreach (var s in collection)
             {
 
-                if (hiringAssessmentDetails.FirstOrDefault(a => a.Equals(s)) == null)
+                if (qianyueAssessmentDetails.FirstOrDefault(a => a.Equals(s)) == null)
                 {
                     QianyueAssessmentDetails.Add(new QianyueAssessmentDetail
                     {
@@ -231,7 +230,7 @@ namespace Jalnenex.HeadHunter.Model
                     });
                 }
             }
-            return hiringAssessmentDetails.Where(va => !newColl.Any(a => a.Equals(va))).ToList();
+            return qianyueAssessmentDetails.Where(va => !newColl.Any(a => a.Equals(va))).ToList();
         }
 
         /// <summary>
@@ -312,13 +311,13 @@ namespace Jalnenex.HeadHunter.Model
             var newColl = new List<QianyueAssessmentDetail>();
             if (collection.Any()) newColl = collection.ToList();
 
-            var hiringAssessmentDetails = new List<QianyueAssessmentDetail>();
-            if (QianyueAssessmentDetails.Any()) hiringAssessmentDetails = QianyueAssessmentDetails.ToList();
+            var qianyueAssessmentDetails = new List<QianyueAssessmentDetail>();
+            if (QianyueAssessmentDetails.Any()) qianyueAssessmentDetails = QianyueAssessmentDetails.ToList();
 
             foreach (var s in collection)
             {
 
-                if (hiringAssessmentDetails.FirstOrDefault(a => a.Equals(s)) == null)
+                if (qianyueAssessmentDetails.FirstOrDefault(a => a.Equals(s)) == null)
                 {
                     dateChangeClass.AddList.Add(new QianyueAssessmentDetail
                     {
@@ -334,7 +333,7 @@ namespace Jalnenex.HeadHunter.Model
                     });
                 }
             }
-            hiringAssessmentDetails.ForEach(s =>
+            qianyueAssessmentDetails.ForEach(s =>
            {
                if (!newColl.Any(a => a.Equals(s)))
                {
