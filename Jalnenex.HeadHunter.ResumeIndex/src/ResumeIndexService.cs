@@ -1401,20 +1401,19 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         {
             List<ISolrQuery> filter = new List<ISolrQuery>();
 
-            var qeue1 = new SolrQueryInList("candidatestatus", ResumeTuijianStatus.WuraoStatusList);
-            var qeue2 = new SolrQueryInList("candidatestatus", ResumeTuijianStatus.WuraoKetuiByTimeStatusList);
-            var qeue3 = new SolrQueryByRange<DateTime>("candidatelastcommunicationtime", time, DateTime.MaxValue, false, true);
+            var wuraoStatusQuery = new SolrQueryInList("candidatestatus", ResumeTuijianStatus.WuraoStatusList);
+            var byTimeStatusQuery = new SolrQueryInList("candidatestatus", ResumeTuijianStatus.WuraoKetuiByTimeStatusList);
+            var afterTimeQuery = new SolrQueryByRange<DateTime>("candidatelastcommunicationtime", time, DateTime.MaxValue, false, true);
 
-            var m1 = new SolrMultipleCriteriaQuery(new List<ISolrQuery>{
-                qeue2,
-                qeue3,
+            var byTimeQuery = new SolrMultipleCriteriaQuery(new List<ISolrQuery>{
+                byTimeStatusQuery,
+                afterTimeQuery,
             }, "AND");
 
-            filter.Add(qeue1);
-            filter.Add(m1);
+            filter.Add(wuraoStatusQuery);
+            filter.Add(byTimeQuery);
 
-            var msult = new SolrMultipleCriteriaQuery(filter, "OR");
-            return msult;
+            return new SolrMultipleCriteriaQuery(filter, "OR");
         }
 
         /// <summary>
@@ -1424,19 +1423,18 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         {
             List<ISolrQuery> filter = new List<ISolrQuery>();
 
-            var qeue1 = new SolrQueryInList("candidatestatus", ResumeTuijianStatus.KetuiStatusList);
-            var qeue2 = new SolrQueryByRange<DateTime>("candidatelastcommunicationtime", DateTime.MinValue, time, true, true);
-            var qeue3 = new SolrQueryInList("candidatestatus", ResumeTuijianStatus.WuraoKetuiByTimeStatusList);
+            var ketuiStatusQuery = new SolrQueryInList("candidatestatus", ResumeTuijianStatus.KetuiStatusList);
+            var upToTimeQuery = new SolrQueryByRange<DateTime>("candidatelastcommunicationtime", DateTime.MinValue, time, true, true);
+            var byTimeStatusQuery = new SolrQueryInList("candidatestatus", ResumeTuijianStatus.WuraoKetuiByTimeStatusList);
 
-            var m1 = new SolrMultipleCriteriaQuery(new List<ISolrQuery>{
-                qeue2,qeue3
+            var byTimeQuery = new SolrMultipleCriteriaQuery(new List<ISolrQuery>{
+                upToTimeQuery,byTimeStatusQuery
             }, "AND");
 
-            filter.Add(qeue1);
-            filter.Add(m1);
+            filter.Add(ketuiStatusQuery);
+            filter.Add(byTimeQuery);
 
-            var msult = new SolrMultipleCriteriaQuery(filter, "OR");
-            return msult;
+            return new SolrMultipleCriteriaQuery(filter, "OR");
         }
 
         /// <summary>
