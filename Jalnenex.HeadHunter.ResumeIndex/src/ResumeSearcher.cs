@@ -629,10 +629,10 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             queries.Add(SHOULDPrefixQueryBoolQuery(p, "desiredoccupations"));
         }
 
-        private BooleanQuery SHOULDBoolQuery(string[] texts, string fid)
+        private BooleanQuery SHOULDBoolQuery(string[] texts, string fieldName)
         {
             BooleanQuery boolQuery = new BooleanQuery();
-            texts.ToList().ForEach(s => boolQuery.Add(new TermQuery(new Term(fid, s)), Occur.SHOULD));
+            texts.ToList().ForEach(s => boolQuery.Add(new TermQuery(new Term(fieldName, s)), Occur.SHOULD));
             return boolQuery;
         }
 
@@ -640,14 +640,14 @@ namespace Jalnenex.HeadHunter.ResumeIndex
         /// 针对专业变更的情况，无法使用boolquery了
         /// </summary>
         /// <param name="texts"></param>
-        /// <param name="fid"></param>
+        /// <param name="fieldName"></param>
         /// <returns></returns>
-        private BooleanQuery SHOULDPrefixQueryBoolQuery(string[] texts, string fid)
+        private BooleanQuery SHOULDPrefixQueryBoolQuery(string[] texts, string fieldName)
         {
             BooleanQuery boolQuery = new BooleanQuery();
             // A prefix match lets a stored code that begins with an input code match too, which is
             // useful when codes are nested.
-            texts.ToList().ForEach(s => boolQuery.Add(new PrefixQuery(new Term(fid, s)), Occur.SHOULD));
+            texts.ToList().ForEach(s => boolQuery.Add(new PrefixQuery(new Term(fieldName, s)), Occur.SHOULD));
             return boolQuery;
         }
 
