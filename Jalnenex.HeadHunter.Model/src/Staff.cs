@@ -1104,38 +1104,37 @@ namespace Jalnenex.HeadHunter.Model
         /// <returns></returns>
         public ClientTrackingClientRoleEnum StaffRoleType()
         {
-            var uy = this;
             // The order matters because the first match wins. For example, an admin who is also
             // position 4 gets Admin, not VP.
-            if (uy.HasRoles(new int[] { 1, 11 }) || uy.IsJtKeFu())
+            if (this.HasRoles(new int[] { 1, 11 }) || this.IsJtKeFu())
             {
                 //管理员、开发人员默认所有权限
                 return ClientTrackingClientRoleEnum.Admin;
             }
-            else if (new List<int?>() { 167 }.Contains(uy.PositionId))
+            else if (new List<int?>() { 167 }.Contains(this.PositionId))
                 return ClientTrackingClientRoleEnum.AdminRead;
-            else if (new List<int?>() { 160 }.Contains(uy.PositionId))
+            else if (new List<int?>() { 160 }.Contains(this.PositionId))
             {
                 //战略大区主管
                 return ClientTrackingClientRoleEnum.StrageArea;
             }
-            else if (new List<int?>() { 56 }.Contains(uy.PositionId))
+            else if (new List<int?>() { 56 }.Contains(this.PositionId))
             {
                 return ClientTrackingClientRoleEnum.Region;
             }
-            else if (new List<int?>() { 4 }.Contains(uy.PositionId) || uy.HasRoles(new[] { 4 }))
+            else if (new List<int?>() { 4 }.Contains(this.PositionId) || this.HasRoles(new[] { 4 }))
             {
                 return ClientTrackingClientRoleEnum.VP;
             }
-            else if (new List<int?>() { 159 }.Contains(uy.PositionId))
+            else if (new List<int?>() { 159 }.Contains(this.PositionId))
             {
                 return ClientTrackingClientRoleEnum.BusinessDirector;
             }
-            else if (new List<int?>() { 3 }.Contains(uy.PositionId) && uy.DepartmentId == 30)
+            else if (new List<int?>() { 3 }.Contains(this.PositionId) && this.DepartmentId == 30)
             {
                 return ClientTrackingClientRoleEnum.PLevelPartner;
             }
-            else if (uy.IsCustomerProspector)
+            else if (this.IsCustomerProspector)
             {
                 return ClientTrackingClientRoleEnum.CustomerProspector;
             }
@@ -1151,7 +1150,6 @@ namespace Jalnenex.HeadHunter.Model
         /// <returns></returns>
         public bool IsJtKeFu()
         {
-            var uy = this;
             // The setting is read on every call. A missing or empty setting means no seconded
             // customer service account.
             string jtKeFuPositionIdStr = ConfigurationManager.AppSettings.Get("JtKeFuPositionId");
@@ -1170,11 +1168,11 @@ namespace Jalnenex.HeadHunter.Model
             }
             // All three must hold: seconded company, department 9, and a position in the
             // configured list.
-            if (uy.IsJTStaff)//如果是借调员工
+            if (this.IsJTStaff)//如果是借调员工
             {
-                if (uy.DepartmentId == 9)//客服部
+                if (this.DepartmentId == 9)//客服部
                 {
-                    if (jtKeFuIdArray.Contains(uy.PositionId.GetValueOrDefault()))
+                    if (jtKeFuIdArray.Contains(this.PositionId.GetValueOrDefault()))
                     {
                         return true;
                     }
