@@ -266,7 +266,7 @@ namespace Jalnenex.HeadHunter.Model
         {
             // Points are whole percentages of this 100 total. Base info can give up to 10+30+5+5
             // points, experience up to 30 and education up to 20.
-            var samx = 100;//简历完整性总评分
+            var totalScore = 100;//简历完整性总评分
             var baseInfoId = 0;
 
             #region 基本信息
@@ -276,13 +276,13 @@ namespace Jalnenex.HeadHunter.Model
                 // Each log records the staff member, the resume, the section from the enum, its
                 // points and the source row id. Base-info logs use 0 as the row id, and experience
                 // and education logs use the id of their item.
-                var item = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.姓名, (int)(samx * 0.10), baseInfoId);
+                var item = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.姓名, (int)(totalScore * 0.10), baseInfoId);
                 this.ResumeContributionLogs.Add(item);
             }
             //联系方式
             if (!string.IsNullOrEmpty(this.Email) || !string.IsNullOrEmpty(this.MobileNumber))
             {
-                var item = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.手机登录, (int)(samx * 0.3), baseInfoId);
+                var item = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.手机登录, (int)(totalScore * 0.3), baseInfoId);
                 this.ResumeContributionLogs.Add(item);
             }
             //性别
@@ -292,7 +292,7 @@ namespace Jalnenex.HeadHunter.Model
                 // nothing.
                 if (this.GenderId.Equals("1") || this.GenderId.Equals("2"))
                 {
-                    var item = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.性别, (int)(samx * 0.05), baseInfoId);
+                    var item = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.性别, (int)(totalScore * 0.05), baseInfoId);
                     this.ResumeContributionLogs.Add(item);
                 }
             }
@@ -300,7 +300,7 @@ namespace Jalnenex.HeadHunter.Model
             //年龄
             if (this.Birthdate != DateTime.MinValue)
             {
-                var item = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.年龄, (int)(samx * 0.05), baseInfoId);
+                var item = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.年龄, (int)(totalScore * 0.05), baseInfoId);
                 this.ResumeContributionLogs.Add(item);
             }
             #endregion
@@ -341,13 +341,13 @@ namespace Jalnenex.HeadHunter.Model
                     var percent = (double)(month / monthTotal); //占比
 
                     //公司
-                    var positions = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.公司, (int)Math.Round(samx * 0.3 * 0.2 * percent), item.Id);
+                    var positions = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.公司, (int)Math.Round(totalScore * 0.3 * 0.2 * percent), item.Id);
                     //行业
-                    var natures = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.行业, (int)Math.Round(samx * 0.3 * 0.3 * percent), item.Id);
+                    var natures = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.行业, (int)Math.Round(totalScore * 0.3 * 0.3 * percent), item.Id);
                     //职位名称
-                    var industrys = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.职位名称, (int)Math.Round(samx * 0.3 * 0.3 * percent), item.Id);
+                    var industrys = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.职位名称, (int)Math.Round(totalScore * 0.3 * 0.3 * percent), item.Id);
                     //工作描述
-                    var contents = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.工作描述, (int)Math.Round(samx * 0.3 * 0.2 * percent), item.Id);
+                    var contents = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.工作描述, (int)Math.Round(totalScore * 0.3 * 0.2 * percent), item.Id);
                     this.ResumeContributionLogs.Add(positions);
                     this.ResumeContributionLogs.Add(natures);
                     this.ResumeContributionLogs.Add(industrys);
@@ -366,13 +366,13 @@ namespace Jalnenex.HeadHunter.Model
                 foreach (var item in this.Educations)
                 {
                     //学校
-                    var school = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.学校, (int)Math.Round(samx * 0.2 * 0.2 / educationallevel), item.Id);
+                    var school = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.学校, (int)Math.Round(totalScore * 0.2 * 0.2 / educationallevel), item.Id);
                     //专业
-                    var pro = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.专业, (int)Math.Round(samx * 0.2 * 0.4 / educationallevel), item.Id);
+                    var pro = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.专业, (int)Math.Round(totalScore * 0.2 * 0.4 / educationallevel), item.Id);
                     //学位
-                    var degree = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.学位, (int)Math.Round(samx * 0.2 * 0.2 / educationallevel), item.Id);
+                    var degree = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.学位, (int)Math.Round(totalScore * 0.2 * 0.2 / educationallevel), item.Id);
                     //学历
-                    var education = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.学历, (int)Math.Round(samx * 0.2 * 0.2 / educationallevel), item.Id);
+                    var education = new ResumeContributionLog(staffId, this, (int)Model.ResumeContributionLog.ResumeImportantLayerEnum.学历, (int)Math.Round(totalScore * 0.2 * 0.2 / educationallevel), item.Id);
 
                     this.ResumeContributionLogs.Add(school);
                     this.ResumeContributionLogs.Add(pro);
