@@ -539,14 +539,13 @@ namespace HeadHunter.TalentIndex
             // Fetches with default options, so only the server's default row count is grouped, not
             // the whole index; documents with a null JobTitle form their own group. Ties keep no
             // defined order.
-            var temp = solr.Query(SolrQuery.All).GroupBy(s => s.JobTitle)
+            return solr.Query(SolrQuery.All).GroupBy(s => s.JobTitle)
                 .Select(s => new
                     {
                         JobTitle = s.Key,
                         Count = s.Count()
                     })
                 .OrderByDescending(s => s.Count).Take(top).Select(s => s.JobTitle).ToArray();
-            return temp;
         }
 
         /// <summary>
