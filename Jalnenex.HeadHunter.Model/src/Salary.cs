@@ -19,7 +19,7 @@ namespace Jalnenex.HeadHunter.Model
             decimal? gjMoney = GongJiJinCharge ?? 0;
             // When OtherCharge is null, it counts as zero, so the other amounts still
             // apply.
-            decimal? bmv = bmcharge == null ? null : (sumAmount + bmcharge);
+            decimal? bmv = sumAmount + bmcharge;
             // A null GongJiJinCharge also counts as zero. For example, sum 100, other 20
             // and fund 300 give 420, but with the fund null the result is 120.
             decimal? gJMoney = bmv + gjMoney;
