@@ -76,7 +76,7 @@ namespace IdentityCardQuery {
 
         string GetPidValidateResult(string name, string pid) {
             HttpTool http = new HttpTool(BaseUrl + "/check.do");
-            string content = string.Format("checkname={0}&checknum={1}", name, pid);
+            string content = string.Format("checkname={0}&checknum={1}", UrlEncode(name), UrlEncode(pid));
             byte[] bytes = Encoding.GetEncoding("GBK").GetBytes(content);
             return http.HttpPost(bytes, this.SessionId).GetResponseStream().Content(Encoding.GetEncoding("GBK"));
         }
@@ -101,9 +101,15 @@ namespace IdentityCardQuery {
 
         public bool Login(string accountName, string pwd, string validateCode) {
             HttpTool http = new HttpTool(BaseUrl + "/newlogin.do");
-            string content = string.Format("loginMode=1&username={0}&password={1}&validateCode={2}", accountName, pwd, validateCode);
+            string content = string.Format("loginMode=1&username={0}&password={1}&validateCode={2}", UrlEncode(accountName), UrlEncode(pwd), UrlEncode(validateCode));
             byte[] bytes = Encoding.GetEncoding("GBK").GetBytes(content);
             return IsLoginSuccess(http.HttpPost(bytes, this.SessionId, false));
+        }
+
+        // A form value in GBK, the site's encoding, with '&', '=', '+' and the like escaped.
+        static string UrlEncode(string value) {
+            byte[] bytes = Encoding.GetEncoding("GBK").GetBytes(value);
+            return Encoding.ASCII.GetString(WebUtility.UrlEncodeToBytes(bytes, 0, bytes.Length));
         }
 
         bool IsLoginSuccess(HttpWebResponse response) {

@@ -41,7 +41,7 @@ namespace HeadHunter.Tests
 
         public IdentityCardTests()
         {
-            File.WriteAllText(data, "account\tdemo\tpw1\t10\nperson\t110101199003077777\t王小明\n", Encoding.UTF8);
+            File.WriteAllText(data, "account\tdemo\tpw1\t10\naccount\tdemo&co\tp+w=1 2\t10\nperson\t110101199003077777\t王小明\n", Encoding.UTF8);
             site = new SiteServer(OutsideServices.IdentityCardBaseUrl + "/", data);
             site.CaptchaIssued += (session, code) => lastCaptcha = code;
             site.Start();
@@ -63,6 +63,8 @@ namespace HeadHunter.Tests
             Assert.False(agent.CheckBalance());
             Assert.False(agent.Login("demo", "pw1", lastCaptcha == "0000" ? "1111" : "0000"));
 
+            IdentityCardAgent.GetValidateImageRequest(info.SessionId).Close();
+            Assert.True(agent.Login("demo&co", "p+w=1 2", lastCaptcha));
             IdentityCardAgent.GetValidateImageRequest(info.SessionId).Close();
             Assert.True(agent.Login("demo", "pw1", lastCaptcha));
             Assert.True(agent.CheckBalance());
