@@ -161,9 +161,6 @@ namespace Jalnenex.HeadHunter.Model
             var version = ctx.WorkflowTemplateDetailHistories.Where(s => s.TemplateId == templateModel.Id)
                 .Max(s => s.Version);
             var count = ctx.WorkflowTemplateDetailHistories.Count(s => s.TemplateId == templateModel.Id && s.Version == version);
-            // A template with more than three steps has its last step dropped here, so with four
-            // steps on the latest version only levels 1 to 3 are created.
-            if (count > 3) count--;
             var detailId = 0;
             for (int i = 0; i < count; i++)
             {

@@ -260,6 +260,14 @@ namespace HeadHunter.Tests
                     Assert.Equal(approver.StaffId, steps[1].AuditStaffId);
                     Assert.Equal(new[] { "提交申请", "审批通过" }, check.WorkflowDetailLogs.Where(l => l.ExpendApplicationId == expend.Id).OrderBy(l => l.Id).Select(l => l.Description));
                 }
+
+                // A four-step template: the applicant's three steps pass and the fourth waits for its approver.
+                var longer = new ExpendApplication { ApplicationStaffId = applicant.StaffId, CreatedTime = DateTime.Now };
+                ctx.ExpendApplications.Add(longer);
+                ctx.SaveChanges();
+                NewTemplate(ctx, 1001, 0, 0, 0, 0, applicant.StaffId, applicant.StaffId, applicant.StaffId, approver.StaffId);
+                var (_, _, _, last) = Workflow.CreateWorkflow(ctx, longer, longer.Id, 1001, new Dictionary<int, decimal>(), 5, 0, false, 800m, applicant.StaffId, applicant.StaffId, false, 0m);
+                Assert.Equal(new object[] { 4, approver.StaffId, false }, new object[] { last.CurrentLevel, last.AuditStaffId, last.IsAudit });
             }
         }
 
