@@ -331,14 +331,13 @@ namespace Jalnenex.HeadHunter.Model
                         {
                             // A job with NumberOfHiring 0 contributes a rate of 0 instead of
                             // dividing by zero. For example, RuZhi 2 of 4 gives 0.5, and averaged
-                            // with a zero-hiring job gives 0.25. Average throws on a client with
-                            // no jobs.
+                            // with a zero-hiring job gives 0.25. A client with no jobs gives 0.
                             if (s.num == 0)
                             {
                                 return Decimal.Zero;
                             }
                             return s.ruzhi / (decimal)s.num;
-                        }).Average();
+                        }).DefaultIfEmpty().Average();
             }
         }
 

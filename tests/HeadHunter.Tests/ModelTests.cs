@@ -474,6 +474,16 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void Client_DeliveryRate_AveragesTheJobs()
+        {
+            var client = new Client();
+            Assert.Equal(0m, client.DeliveryRate);
+            client.Jobs.Add(new Job { RuZhi = 2, NumberOfHiring = 4 });
+            client.Jobs.Add(new Job { RuZhi = 1, NumberOfHiring = 0 });
+            Assert.Equal(0.25m, client.DeliveryRate);
+        }
+
+        [Fact]
         public void QueryFilters_RunOnInMemoryLists()
         {
             var open = new Company { Id = 1, Status = 1, RegionId = 5 };
