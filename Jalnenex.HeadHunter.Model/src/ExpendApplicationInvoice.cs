@@ -81,14 +81,13 @@ namespace Jalnenex.HeadHunter.Model
                 (
                 t.InvoiceType < (int)FrameWork.InvoiceType.TrainFeeInvoice
                 || t.InvoiceType == (int)FrameWork.InvoiceType.MedicalInvoice)).Select(t => decimal.Parse(t.InvoiceNo)).ToArray();
-            // Only neighbours in list order are compared, with no sorting; false means two
-            // adjacent entries differ by exactly 1, e.g. 1005 followed by 1006. With zero or one
-            // number, the result is true.
+            // Every pair is compared, in any list order; false means two numbers differ by
+            // exactly 1, e.g. 1005 and 1006. With zero or one number, the result is true.
             for (int i = 0; i < invoceNos.Length - 1; i++)
             {
-                for (int j = 0; j < invoceNos.Length - 1 - i; j++)
+                for (int j = i + 1; j < invoceNos.Length; j++)
                 {
-                    if (Math.Abs(invoceNos[j] - invoceNos[j + 1]) == 1) return false;
+                    if (Math.Abs(invoceNos[i] - invoceNos[j]) == 1) return false;
                 }
             }
 

@@ -484,6 +484,16 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void ExpendApplicationInvoice_ValidateSerialNumber_FindsConsecutiveNumbers()
+        {
+            Func<string[], bool> validate = nos => new ExpendApplicationInvoice().ValidateSerialNumber(
+                nos.Select(n => new ExpendApplicationInvoice { InvoiceNo = n, InvoiceType = 1 }).ToList());
+            Assert.True(validate(new[] { "1005", "1007", "2000" }));
+            Assert.False(validate(new[] { "1006", "1005" }));
+            Assert.False(validate(new[] { "1005", "2000", "1006" }));
+        }
+
+        [Fact]
         public void QueryFilters_RunOnInMemoryLists()
         {
             var open = new Company { Id = 1, Status = 1, RegionId = 5 };
