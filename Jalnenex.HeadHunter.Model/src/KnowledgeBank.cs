@@ -28,7 +28,7 @@ namespace Jalnenex.HeadHunter.Model
 
             this.CreatedStaffPicUrl = staff.SmallPictureUrl;
 
-            this.IsPublish = 0;
+            this.IsPublish = KnowledgeBankIsPublish.No;
         }
 
         /// <summary>

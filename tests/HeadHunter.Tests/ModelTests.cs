@@ -494,6 +494,13 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void KnowledgeBank_NewFromStaff_StartsUnpublished()
+        {
+            var staff = new Staff { StaffId = 7, Name = "李四", CompanyId = 10, Company = new Company { Id = 10, CompanyName = "北京" } };
+            Assert.Equal(KnowledgeBankIsPublish.No, new KnowledgeBank(staff).IsPublish);
+        }
+
+        [Fact]
         public void QueryFilters_RunOnInMemoryLists()
         {
             var open = new Company { Id = 1, Status = 1, RegionId = 5 };
