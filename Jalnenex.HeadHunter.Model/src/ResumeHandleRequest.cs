@@ -13,8 +13,8 @@ namespace Jalnenex.HeadHunter.Model
        }
 
        /// <summary>
-       /// Staff.Company is read even when CompanyId is null, so the staff must have a loaded
-       /// company; AppCompanyId stays 0 when CompanyId is null.
+       /// Staff.Company must be loaded when CompanyId has a value; AppCompanyId stays 0 and
+       /// AppCompanyName null when CompanyId is null.
        /// </summary>
        public ResumeHandleRequest(Staff staff,string html,int type,string hashCode,string summary,string code, DateTime birthday, string eduId, string genderId, string liveId)
        {
@@ -23,8 +23,8 @@ namespace Jalnenex.HeadHunter.Model
            if (staff.CompanyId != null)
            {
                AppCompanyId = (int)staff.CompanyId;
+               this.AppCompanyName = staff.Company.CompanyName;
            }
-           this.AppCompanyName = staff.Company.CompanyName;
            this.CreatedTime = DateTime.Now;
            IsHandle = false;
            HandleStatus = 0;

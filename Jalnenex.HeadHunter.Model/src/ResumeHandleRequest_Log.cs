@@ -16,9 +16,8 @@ namespace Jalnenex.HeadHunter.Model
            : this()
        {
            StaffId = staff.StaffId;
-           // The cast throws when staff.CompanyId is null, so the logging staff must belong to a
-           // company.
-           CompanyId = (int)staff.CompanyId;
+           // A staff member without a company is logged with CompanyId 0.
+           CompanyId = staff.GetCompanyId();
        }
 
        public int Id { get; set; }

@@ -501,6 +501,15 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void ResumeHandleRequest_StaffWithoutCompany()
+        {
+            var request = new ResumeHandleRequest(NewStaff(), "<html/>", 1, "h", "s", null, new DateTime(1990, 1, 1), "3", "1", null);
+            Assert.Equal(0, request.AppCompanyId);
+            Assert.Equal(0, request.ResumeHandleRequest_Doc.ResumeHandleRequest_Log.Single().CompanyId);
+            Assert.Equal(1, request.ResumeHandleRequest_Doc.Weight);
+        }
+
+        [Fact]
         public void QueryFilters_RunOnInMemoryLists()
         {
             var open = new Company { Id = 1, Status = 1, RegionId = 5 };
