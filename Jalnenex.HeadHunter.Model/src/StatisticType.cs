@@ -192,7 +192,7 @@ namespace Jalnenex.HeadHunter.Model {
         /// <summary>
         /// 客户确认回退OFFER
         /// </summary>
-        public const int ClientConfirmRollBackToOffer = 38;
+        public const int ClientConfirmRollBackToOffer = 52;
 
         //以下为职位统计
 

@@ -510,6 +510,13 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void StatisticType_IdsAreDistinct()
+        {
+            var ids = typeof(StatisticType).GetFields().Select(f => (int)f.GetValue(null)).ToList();
+            Assert.Equal(ids.Count, ids.Distinct().Count());
+        }
+
+        [Fact]
         public void QueryFilters_RunOnInMemoryLists()
         {
             var open = new Company { Id = 1, Status = 1, RegionId = 5 };
