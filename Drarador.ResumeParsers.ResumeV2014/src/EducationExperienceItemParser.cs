@@ -40,9 +40,9 @@ namespace Drarador.ResumeParsers.ResumeV2014
             result.SchoolName = NewParseSchoolName().NoHTML();
             result.MajorName = NewParseMajorName().NoHTML();
             result.EducationLevel = NewParseEducationLevel();
-            // UnifiedAdmission is set only when the entry text contains 统招. Otherwise it keeps its
-            // default value.
-            if(htmlNode.InnerText.Contains("统招"))
+            // UnifiedAdmission is set only when the entry text contains 统招 and not 非统招. Otherwise it
+            // keeps its default value.
+            if(htmlNode.InnerText.Contains("统招") && !htmlNode.InnerText.Contains("非统招"))
             {
                 result.UnifiedAdmission = true;
             }

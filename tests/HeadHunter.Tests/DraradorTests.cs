@@ -92,6 +92,9 @@ namespace HeadHunter.Tests
             Assert.Equal("金融学", edu.MajorName);
             Assert.Equal("030", edu.EducationLevel.Data);
             Assert.True(edu.UnifiedAdmission);
+            var nonUnified = new HtmlDocument();
+            nonUnified.LoadHtml(page.OuterHtml.Replace("| 统招", "| 非统招"));
+            Assert.False(new EducationExperienceParser(nonUnified.DocumentNode, true).ParseEducationExperiences().Single().UnifiedAdmission);
 
             var project = new ProjectExperienceParser(page, true).ParseProjectExperiences().Single();
             Assert.Equal("网银改版", project.ProjectName);
