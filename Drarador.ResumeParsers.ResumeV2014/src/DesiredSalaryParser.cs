@@ -12,7 +12,7 @@ namespace Drarador.ResumeParsers.ResumeV2014
         /// goes into group 3. A value in any other format does not match.
         /// </summary>
         static readonly Regex regex = new Regex(@"^期望月薪：[\n\r\s]*?(?:((\d+)元\/月)|(面议))$", RegexOptions.Compiled);
-        static readonly Regex newRegex = new Regex(@"(\d*)(?=k)|面议", RegexOptions.Compiled);
+        static readonly Regex newRegex = new Regex(@"(\d*(?:\.\d+)?)(?=k)|面议", RegexOptions.Compiled);
 
         public DesiredSalaryParser(HtmlNode htmlNode)
         {
@@ -50,8 +50,8 @@ namespace Drarador.ResumeParsers.ResumeV2014
 
         public DataView<DesiredSalary> NewParseDesiredSalary()
         {
-            // The newer layout gives salary in thousands, for example "8k". The Amount then holds
-            // 8, not 8000.
+            // The newer layout gives salary in thousands, for example "8k" or "8.5k". The Amount
+            // holds yuan, as in the older layout: 8000 or 8500.
             var node = htmlNode.SelectSingleNode("//*[@id='resume-detail-job-exp-info']/div/div[2]/div[1]/div[2]/span");
             if(node != null)
             {
@@ -63,12 +63,12 @@ namespace Drarador.ResumeParsers.ResumeV2014
                      return new DataView<DesiredSalary>(node.InnerText, salary);
                  }
                  // The pattern can match an empty string ahead of 'k'. Such a match is skipped, since
-                 // Convert.ToInt32 throws a FormatException on an empty string.
+                 // Convert.ToDecimal throws a FormatException on an empty string.
                  var match = newRegex.Match(node.InnerText);
                  if(match.Success && match.Groups[1].Value.Length > 0)
                  {
                      salary.IsMianyi = false;
-                     salary.Amount = System.Convert.ToInt32(match.Groups[0].Value);
+                     salary.Amount = (int)(System.Convert.ToDecimal(match.Groups[0].Value, System.Globalization.CultureInfo.InvariantCulture) * 1000);
                      return new DataView<DesiredSalary>(match.Groups[0].Value, salary);
                  }
              }

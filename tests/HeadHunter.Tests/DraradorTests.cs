@@ -73,7 +73,7 @@ namespace HeadHunter.Tests
             Assert.Equal("0", new WorkStatusParser(page).NewParseWorkStatus().Data);
             Assert.Equal(20000, new SalaryParser(page).NewParseSalary().Data);
             Assert.Equal(20000, new SalaryParser(page).NewParseSalaryV2().Data);
-            Assert.Equal(25, new DesiredSalaryParser(page).NewParseDesiredSalary().Data.Amount);
+            Assert.Equal(25000, new DesiredSalaryParser(page).NewParseDesiredSalary().Data.Amount);
             Assert.Equal(new[] { "040020" }, new DesiredOccupationParser(page).NewParseDesiredOccupations().Select(d => d.Data));
             // "北京朝阳" counts as 北京.
             Assert.Equal(new[] { "010", "020" }, new DesiredLocationParser(page).NewParseDesiredLocations().Select(d => d.Data));
@@ -136,6 +136,8 @@ namespace HeadHunter.Tests
             var newDoc = new HtmlDocument();
             newDoc.LoadHtml("<div id='resume-detail-job-exp-info'><div><div></div><div><div><div>期望月薪</div><div><span>\n面议\n</span></div></div></div></div></div>");
             Assert.True(new DesiredSalaryParser(newDoc.DocumentNode).NewParseDesiredSalary().Data.IsMianyi);
+            newDoc.LoadHtml("<div id='resume-detail-job-exp-info'><div><div></div><div><div><div>期望月薪</div><div><span>8.5k</span></div></div></div></div></div>");
+            Assert.Equal(8500, new DesiredSalaryParser(newDoc.DocumentNode).NewParseDesiredSalary().Data.Amount);
 
             var works = new WorkExperienceParser(doc.DocumentNode).ParseWorkExperiences();
             Assert.Equal(new[] { "甲公司", "乙公司" }, works.Select(w => w.CompanyName));
