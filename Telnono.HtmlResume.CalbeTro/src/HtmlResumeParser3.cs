@@ -204,9 +204,9 @@ namespace Telnono.HtmlResume.CalbeTro
                 if (arr.Length > 1)
                 {
                     // Only the first location the helper finds is kept, and the result is empty
-                    // when nothing matches. The value is stored in LiveLocation.
+                    // when nothing matches. The value is stored in DesiredLocations.
                     string desirableLocation = GetLocationsByText(arr[1]);
-                    resume.LiveLocation = desirableLocation;
+                    resume.DesiredLocations = new[] { desirableLocation };
                 }
             }
 

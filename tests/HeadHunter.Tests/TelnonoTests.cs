@@ -75,8 +75,9 @@ namespace HeadHunter.Tests
             Assert.Equal("王五", resume.Name);
             Assert.Equal("wangwu@example.com", resume.Email);
             Assert.Equal(6, resume.YearsExperiences);
-            // The place after '·' in the hunting line.
-            Assert.Equal("530", resume.LiveLocation);
+            // The place after '·' in the hunting line is a desired location, not where he lives.
+            Assert.Equal(new[] { "530" }, resume.DesiredLocations);
+            Assert.Equal("", resume.LiveLocation);
             Assert.Equal("客户经理", resume.Experiences.Single().JobTitle);
             // The company and school stand in a <div> inside <p class="company-main">.
             Assert.Equal("某银行", resume.Experiences.Single().Company);
