@@ -225,9 +225,10 @@ namespace Telnono.HtmlResume2013A
             IndustryDictionary.Add("计算机硬件及网络设备", "160200");
 
             IndustryDictionary.Add("通信/电信/网络设备", "300100");
-            // This key uses "、" as its separator. SplitDesiredIndustry keeps a different spelling
-            // with "，" as one item, so only text matching this exact key gets the code.
+            // A work experience writes this item with "、"; the desired-industry list writes it with
+            // "，", which SplitDesiredIndustry keeps as one item. Both spellings get the code.
             IndustryDictionary.Add("通信/电信运营、增值服务", "160100");
+            IndustryDictionary.Add("通信/电信运营，增值服务", "160100");
             IndustryDictionary.Add("网络游戏", "160600");
 
             IndustryDictionary.Add("金融/银行/投资/基金/证券/期货", "180000");

@@ -158,6 +158,7 @@ namespace HeadHunter.Tests
             Assert.Equal("2142", resume.LiveLocation);
             Assert.Equal(Daogang.Lizhi, resume.Daogang);
             Assert.Equal(new[] { "530", "538" }, resume.DesiredLocations);
+            Assert.Equal(new[] { "160400", "160100" }, resume.DesiredIndustries);
             var exp = resume.Experiences.Single();
             Assert.Equal("北京某软件公司", exp.Company);
             Assert.Equal("Java开发工程师", exp.JobTitle);
