@@ -53,8 +53,7 @@ namespace Jalnenex.HeadHunter.Model
 
         public static Boolean IsAllManager(HeadHunterEntities ctx, int staffid)
         {
-            // Despite the name, leaves out SecondManagerStaffId.
-            return ctx.Regions.Any(a => a.ManagerStaffId == staffid || a.HRManager == staffid || a.TrainManager == staffid);
+            return ctx.Regions.Any(a => a.ManagerStaffId == staffid || a.SecondManagerStaffId == staffid || a.HRManager == staffid || a.TrainManager == staffid);
         }
 
         public Region()

@@ -92,6 +92,7 @@ namespace HeadHunter.Tests
                 Assert.True(Region.IsTrainOrHrManager(ctx, hr.StaffId));
                 Assert.False(Region.IsManagerStaffOrHrManager(ctx, second.StaffId));
                 Assert.True(Region.IsAllManager(ctx, manager.StaffId));
+                Assert.True(Region.IsAllManager(ctx, second.StaffId));
             }
         }
 
