@@ -303,12 +303,13 @@ namespace Jalnenex.HeadHunter.Model
                 // set count toward the total.
                 if (s.JobTitle != null && s.Company != null && s.JobTitle.Trim() != "" && s.Company.Trim() != "" && workExperiences.Contains(s.ExpDegree))
                 {
-                    // Whole months from DateFrom to the current month, with days ignored. For
-                    // example, March of one year to January four years later gives 4*12 + (1-3) =
-                    // 46.
+                    // Whole months from DateFrom to the current month, or to DateTo for a finished
+                    // job, with days ignored. For example, March of one year to January four years
+                    // later gives 4*12 + (1-3) = 46.
                     month = (DateTime.Now.Year - s.DateFrom.Year) * 12 + (DateTime.Now.Month - s.DateFrom.Month);
                     if (s.IsCurrent != true)
                     {
+                        month = (s.DateTo.Year - s.DateFrom.Year) * 12 + (s.DateTo.Month - s.DateFrom.Month);
                         monthTotal += month;
                     }
                     else
@@ -345,6 +346,7 @@ namespace Jalnenex.HeadHunter.Model
                         month = (DateTime.Now.Year-s.DateFrom.Year)*12+(DateTime.Now.Month-s.DateFrom.Month);
                         if (s.IsCurrent != true)
                         {
+                            month = (s.DateTo.Year-s.DateFrom.Year)*12+(s.DateTo.Month-s.DateFrom.Month);
                             monthTotal += month;
                         }
                         else
@@ -411,6 +413,7 @@ namespace Jalnenex.HeadHunter.Model
                         month = (DateTime.Now.Year - s.DateFrom.Year) * 12 + (DateTime.Now.Month - s.DateFrom.Month);
                         if (s.IsCurrent != true)
                         {
+                            month = (s.DateTo.Year - s.DateFrom.Year) * 12 + (s.DateTo.Month - s.DateFrom.Month);
                             monthTotal += month;
                         }
                         else

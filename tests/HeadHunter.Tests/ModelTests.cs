@@ -106,6 +106,15 @@ namespace HeadHunter.Tests
             Assert.Equal(new[] { 2, 3 }, r.ResumeAccessLogs.Select(l => l.StaffId).OrderBy(i => i).ToArray());
         }
 
+        [Fact]
+        public void Resume_UpdateResumeContributionV1_CountsAFinishedJobToItsEnd()
+        {
+            var r = NewResume();
+            var done = new ResumeExperience { JobTitle = "工程师", Company = "甲", ExpDegree = 23, DateFrom = new DateTime(2010, 1, 1), DateTo = new DateTime(2012, 1, 1) };
+            r.UpdateResumeContributionV1(null, null, 2, 23, 1, null, new List<ResumeExperience> { done });
+            Assert.Equal(24, r.ResumeContributionLogs.Single().MonthTotal);
+        }
+
         // ---- Staff ----
 
         private static Staff NewStaff(int id = 7)
