@@ -757,7 +757,11 @@ namespace Jalnenex.HeadHunter.Model
         /// <param name="resume"></param>
         public void SynchronizationFromResumeProject(Resume resume)
         {
-            // Entries are only added here, and the existing project experiences are kept.
+            // Clearing first keeps a second sync from adding the same entries again.
+            foreach (var pro in ResumeReportProjectExperiences.ToList())
+            {
+                ResumeReportProjectExperiences.Remove(pro);
+            }
             resume.SortOrderProjectExperiences.ToList().ForEach(re =>
             {
                 ResumeReportProjectExperience entity = ResumeReportProjectExperience.FromResume(re);

@@ -526,6 +526,17 @@ namespace HeadHunter.Tests
         }
 
         [Fact]
+        public void ResumeReport_SynchronizationFromResumeProject_ReplacesTheEntries()
+        {
+            var resume = NewResume();
+            resume.ResumeProjectExperiences.Add(new ResumeProjectExperience { ProjectName = "甲" });
+            var report = new ResumeReport();
+            report.SynchronizationFromResumeProject(resume);
+            report.SynchronizationFromResumeProject(resume);
+            Assert.Equal(new[] { "甲" }, report.ResumeReportProjectExperiences.Select(p => p.ProjectName));
+        }
+
+        [Fact]
         public void QueryFilters_RunOnInMemoryLists()
         {
             var open = new Company { Id = 1, Status = 1, RegionId = 5 };
