@@ -360,9 +360,8 @@ namespace HeadHunter.TalentIndex
                 return false;
             }
             var operation = ServiceLocator.Current.GetInstance<ISolrOperations<TalentIndex>>();
-            // Query without options returns only the server's default row count, so a staff member
-            // with more résumés than that has only that first batch updated.
-            var result = operation.Query(new SolrQueryByField("candidatestaffid", staffId));
+            // Rows asks for every résumé of the staff member, not the server's default row count.
+            var result = operation.Query(new SolrQueryByField("candidatestaffid", staffId), new QueryOptions { Rows = Int32.MaxValue });
             if (result == null)
             {
                 return true;

@@ -90,6 +90,11 @@ namespace HeadHunter.Tests
             Assert.Equal(new[] { "CV4" }, talents.SelectTalentIndex(new SearchTalentIndexQuery { Page = 1, PageSize = 10 }).Data.Select(s => s.Code));
             talents.DeletAll();
             Assert.Equal(0, talents.SelectTalentIndex(new SearchTalentIndexQuery { Page = 1, PageSize = 10 }).TotalCount);
+
+            // More talents than the server's default 10 rows all get the new leader.
+            talents.EditListIndex(Enumerable.Range(10, 11).Select(i => { var t = Talent(i, "D", 3, 1, 0); t.CandidateStaffId = 82; return t; }).ToArray());
+            Assert.True(talents.RefreshTalentIndex("82", 91));
+            Assert.Equal(11, talents.SelectTalentIndex(new ManageTalentIndexQuery { Role = IndexRole.Staff, UserStaffId = 91, Page = 1, PageSize = 20 }).TotalCount);
         }
     }
 }
