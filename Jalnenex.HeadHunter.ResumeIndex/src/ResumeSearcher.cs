@@ -80,7 +80,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
         public void SortOrderYearsExperience(bool asc)
         {
-            sortFields.Add(new SortField("yearsexperience", SortFieldType.INT32, asc));
+            sortFields.Add(new SortField("yearsexperience", SortFieldType.INT32, !asc));
         }
 
         public void SetLocation(string location)

@@ -126,7 +126,7 @@ namespace HeadHunter.Tests
                 {
                     searcher.SetYears(4);
                     searcher.SortOrderYearsExperience(true);
-                    Assert.Equal(new[] { 11, 13 }, searcher.GetSearResumeResult(1, 10).ResultItemDtos.Select(s => s.ResumeId));
+                    Assert.Equal(new[] { 13, 11 }, searcher.GetSearResumeResult(1, 10).ResultItemDtos.Select(s => s.ResumeId));
                 }
                 using (var searcher = new ResumeSearcher(folder))
                 {
