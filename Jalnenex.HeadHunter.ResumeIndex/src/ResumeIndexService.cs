@@ -297,13 +297,13 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
             if (dto.AgeTo != null)
             {
-                filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value), DateTime.MaxValue, true, false));//起始[明年今天, 生于)
+                filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value - 1).AddDays(1), DateTime.MaxValue, true, false));//起始[明年今天, 生于)
             }
             if (dto.AgeFrom != null)
             {
                 if (dto.AgeTo != null)
                 {
-                    filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value), DateTime.Now.Date.AddYears(-dto.AgeFrom.Value), true, true));
+                    filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value - 1).AddDays(1), DateTime.Now.Date.AddYears(-dto.AgeFrom.Value), true, true));
                 }
             }
 
@@ -646,13 +646,13 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
             if (dto.AgeTo != null)
             {
-                filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value), DateTime.MaxValue, true, false));//起始[明年今天, 生于)
+                filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value - 1).AddDays(1), DateTime.MaxValue, true, false));//起始[明年今天, 生于)
             }
             if (dto.AgeFrom != null)
             {
                 if (dto.AgeTo != null)
                 {
-                    filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value), DateTime.Now.Date.AddYears(-dto.AgeFrom.Value), true, true));
+                    filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value - 1).AddDays(1), DateTime.Now.Date.AddYears(-dto.AgeFrom.Value), true, true));
                 }
             }
 
@@ -1185,17 +1185,17 @@ namespace Jalnenex.HeadHunter.ResumeIndex
                 filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.MinValue, DateTime.Now.Date.AddYears(-dto.AgeFrom.Value), false, true)); //起始[生于, 去年今天)
             }
 
-            // AgeTo is the lower bound on birthdate: a person born on today minus AgeTo years
-            // matches, and anyone born earlier does not.
+            // AgeTo gives the lower bound on birthdate: a person born the day after today minus
+            // AgeTo + 1 years matches, and anyone born earlier does not.
             if (dto.AgeTo != null)
             {
-                filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value), DateTime.MaxValue, true, false));//起始[明年今天, 生于)
+                filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value - 1).AddDays(1), DateTime.MaxValue, true, false));//起始[明年今天, 生于)
             }
             if (dto.AgeFrom != null)
             {
                 if (dto.AgeTo != null)
                 {
-                    filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value), DateTime.Now.Date.AddYears(-dto.AgeFrom.Value), true, true));
+                    filter.Add(new SolrQueryByRange<DateTime>("birthdate", DateTime.Now.Date.AddYears(-dto.AgeTo.Value - 1).AddDays(1), DateTime.Now.Date.AddYears(-dto.AgeFrom.Value), true, true));
                 }
             } 
             #endregion

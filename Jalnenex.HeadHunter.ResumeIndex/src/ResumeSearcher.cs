@@ -495,15 +495,15 @@ namespace Jalnenex.HeadHunter.ResumeIndex
             }
             if (dto.AgeTo != null)
             {
-                // An age of at most N becomes a birthdate on or after today minus N years.
-                var from = DateTime.Now.Date.AddYears(-dto.AgeTo.Value);
+                // An age of at most N becomes a birthdate after today minus N + 1 years.
+                var from = DateTime.Now.Date.AddYears(-dto.AgeTo.Value - 1).AddDays(1);
                 SetBirthdateGreaterThanOrEquals(from);
             }
             // With both ages set, a range is added on top of the two one-sided ranges. Since every
             // clause is a MUST, the result is the intersection, which is the same range.
             if (dto.AgeFrom != null&& dto.AgeTo != null)
             {
-                var from = DateTime.Now.Date.AddYears(-dto.AgeTo.Value);
+                var from = DateTime.Now.Date.AddYears(-dto.AgeTo.Value - 1).AddDays(1);
                 var to = DateTime.Now.Date.AddYears(-dto.AgeFrom.Value);
 
                 SetBirthdateBetween(from,to,true,true);

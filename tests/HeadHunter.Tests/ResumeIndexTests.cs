@@ -75,6 +75,11 @@ namespace HeadHunter.Tests
             Assert.Equal(new[] { "李四", "13800000002", "Accountant" }, new[] { byName.Name, byName.MobileNumber, byName.JobName });
             var app = resumes.SelectAppResumeIndex(new SearchAppResumeQuery { Page = 1, PageSize = 10, Gender = new[] { "2" }, EducationLevel = new[] { 4 } });
             Assert.Equal(new[] { 2 }, app.Data.Select(s => s.ResumeId));
+
+            // 3, a day past the 30th birthday, is 30 and matches an age of 30 to 30.
+            resumes.EditIndex(new ResumeDoc { ResumeId = 3, Name = "王五", Birthdate = DateTime.Now.AddYears(-30).AddDays(-1), Lastupdated = DateTime.Now, FullText = "Java" });
+            var aged30 = new SearchResumeFilterDTO { AgeFrom = 30, AgeTo = 30, KeyWords = new string[0], Locations = new string[0], Desiredlocations = new string[0] };
+            Assert.Equal(new[] { 3 }, resumes.SelectResumeIndex(aged30, 1, 10).Data.Select(s => s.ResumeId));
         }
 
         [Fact]
@@ -148,6 +153,12 @@ namespace HeadHunter.Tests
                     var page = searcher.GetResume(1, 1, filter);
                     Assert.Equal(2, page.RecordCount);
                     Assert.Equal(new[] { 13 }, page.ResultItemDtos.Select(s => s.ResumeId));
+                }
+                using (var searcher = new ResumeSearcher(folder))
+                {
+                    // 13, born 1985-01-01, is as old as AgeTo and still matches.
+                    var filter = new SearchResumeFilterDTO { AgeTo = DateTime.Today.Year - 1985, KeyWords = new string[0], Locations = new string[0], Desiredlocations = new string[0] };
+                    Assert.Equal(new[] { 13, 12 }, searcher.GetResume(1, 10, filter).ResultItemDtos.Select(s => s.ResumeId));
                 }
             }
             finally
