@@ -51,6 +51,8 @@ namespace Jalnenex.HeadHunter.ResumeIndex
 
             doc.Add(new Field("location", resume.LiveLocationId, Field.Store.YES, Field.Index.NOT_ANALYZED));
 
+            doc.Add(new Field("nativelocation", resume.NativeLocationId ?? string.Empty, Field.Store.YES, Field.Index.NOT_ANALYZED));
+
             doc.Add(new Int32Field("annualsalary", resume.AnnualSalary, Field.Store.NO));
 
             doc.Add(new Field("industry", resume.RecentIndustry, Field.Store.YES, Field.Index.NOT_ANALYZED));

@@ -141,7 +141,7 @@ namespace Jalnenex.HeadHunter.ResumeIndex
                 RecentCompany = doc.Get("recentcompany"),
                 YearsExperience = (short)GetInt32OrZero(doc.Get("yearsexperience")),
                 LiveLocationId = doc.Get("location"),
-                NativeLocationId = doc.Get("navtivelocation"),
+                NativeLocationId = doc.Get("nativelocation"),
                 ResumeSource = (byte)GetInt32OrZero(doc.Get("source")),
                 ResumeReportId = GetInt32OrNull(GetFrmValue(doc.Get("resumereportid"))),
                 CreatedTime = GetDateTimeOrMinValue(doc.Get("createdtime")),

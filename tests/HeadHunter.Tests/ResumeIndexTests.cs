@@ -100,6 +100,7 @@ namespace HeadHunter.Tests
                 LastUpdatedTime = DateTime.Now.AddDays(-daysAgo), CreatedTime = DateTime.Now.AddDays(-30), MobileNumber = "1380000000" + id,
             };
             resume.Experiences.Add(new ResumeExperience { Company = "Acme", JobTitle = "Engineer", Description = statements, SortOrder = 1 });
+            resume.NativeLocationId = "4401";
             return resume;
         }
 
@@ -126,6 +127,7 @@ namespace HeadHunter.Tests
                     Assert.Equal(new[] { 12, 11 }, result.ResultItemDtos.Select(s => s.ResumeId));
                     Assert.Equal(new[] { "某女", "赵六" }, result.ResultItemDtos.Select(s => s.Name));
                     Assert.Contains("<b>Java</b>", result.ResultItemDtos[0].KeywordsHtml);
+                    Assert.Equal(new[] { "4401", "4401" }, result.ResultItemDtos.Select(s => s.NativeLocationId));
                 }
                 using (var searcher = new ResumeSearcher(folder))
                 {
