@@ -306,10 +306,10 @@ namespace Jalnenex.HeadHunter.Model
                     // Whole months from DateFrom to the current month, or to DateTo for a finished
                     // job, with days ignored. For example, March of one year to January four years
                     // later gives 4*12 + (1-3) = 46.
-                    month = (DateTime.Now.Year - s.DateFrom.Year) * 12 + (DateTime.Now.Month - s.DateFrom.Month);
+                    var end = s.IsCurrent == true ? DateTime.Now : s.DateTo;
+                    month = (end.Year - s.DateFrom.Year) * 12 + (end.Month - s.DateFrom.Month);
                     if (s.IsCurrent != true)
                     {
-                        month = (s.DateTo.Year - s.DateFrom.Year) * 12 + (s.DateTo.Month - s.DateFrom.Month);
                         monthTotal += month;
                     }
                     else
@@ -343,10 +343,10 @@ namespace Jalnenex.HeadHunter.Model
                     // the first pass rather than restarting at zero.
                     if (s.JobTitle != null && s.Company != null && s.JobTitle.Trim() != "" && s.Company.Trim() != "")
                     {
-                        month = (DateTime.Now.Year-s.DateFrom.Year)*12+(DateTime.Now.Month-s.DateFrom.Month);
+                        var end = s.IsCurrent == true ? DateTime.Now : s.DateTo;
+                        month = (end.Year-s.DateFrom.Year)*12+(end.Month-s.DateFrom.Month);
                         if (s.IsCurrent != true)
                         {
-                            month = (s.DateTo.Year-s.DateFrom.Year)*12+(s.DateTo.Month-s.DateFrom.Month);
                             monthTotal += month;
                         }
                         else
@@ -410,10 +410,10 @@ namespace Jalnenex.HeadHunter.Model
                     // Only education rows with a non-blank StudyField are counted and logged.
                     if (s.StudyField != null &&s.StudyField.Trim() != "")
                     {
-                        month = (DateTime.Now.Year - s.DateFrom.Year) * 12 + (DateTime.Now.Month - s.DateFrom.Month);
+                        var end = s.IsCurrent == true ? DateTime.Now : s.DateTo;
+                        month = (end.Year - s.DateFrom.Year) * 12 + (end.Month - s.DateFrom.Month);
                         if (s.IsCurrent != true)
                         {
-                            month = (s.DateTo.Year - s.DateFrom.Year) * 12 + (s.DateTo.Month - s.DateFrom.Month);
                             monthTotal += month;
                         }
                         else
